@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Windows.Forms.Design.Behavior;
+
+using System.Drawing;
+
+namespace Solvonex.Design
+{
+    /// <summary>
+    /// Designer for SwitchLever. It hides text, font and IME members, but it keeps the tab and key
+    /// members so the switch can still take focus.
+    /// </summary>
+    public class SwitchLeverDesigner : ControlDesigner
+    {
+        /// <summary>
+        /// Runs after the base filter, and removing a name that is missing does nothing.
+        /// </summary>
+        protected override void PostFilterProperties(System.Collections.IDictionary properties)
+        {
+            base.PostFilterProperties(properties);
+            properties.Remove("ImeMode");
+            properties.Remove("RightToLeft");
+            properties.Remove("Text");
+            properties.Remove("Font");
+            properties.Remove("ForeColor");
+        }
+        /// <summary>
+        /// Each event removed here matches a property hidden above.
+        /// </summary>
+        protected override void PostFilterEvents(System.Collections.IDictionary events)
+        {
+            base.PostFilterEvents(events);
+            events.Remove("ImeModeChanged");
+            events.Remove("RightToLeftChanged");
+            events.Remove("TextChanged");
+            events.Remove("FontChanged");
+            events.Remove("ForeColorChanged");
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace Solvonex.Design;
+using Solvonex.Instrumentation.Professional;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Solvonex.Classes;
+
+[ToolboxItem(false), DesignerCategory("Form")]
+public class MotorFanEditorPlugIn : Solvonex.Design.PlugInStandard {
+	
+	private Solvonex.Design.Plugin.EditorControls.FocusLabel label4;
+	private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
+	private System.ComponentModel.Container components;
+	
+	public MotorFanEditorPlugIn()
+	{
+		InitializeComponent();
+	}
+	
+	/// <summary>
+	///  Clean up any resources being used.
+	/// </summary>
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing) {
+			if (components != null) {
+				components.Dispose();
+			}
+		}
+		base.Dispose(disposing);
+	}
+	
+	/// <summary>
+	///  Required method for Designer support - do not modify 
+	///  the contents of this method with the code editor.
+	/// </summary>
+	private void InitializeComponent()
+	{
+		ColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+		label4 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
+		SuspendLayout();
+		//
+		//ColorPicker
+		//
+		ColorPicker.Location = new System.Drawing.Point(80, 8);
+		ColorPicker.Name = "ColorPicker";
+		ColorPicker.PropertyName = "BezelColor";
+		ColorPicker.TabIndex = 0;
+		//
+		//label4
+		//
+		label4.LoadingBegin();
+		label4.FocusControl = ColorPicker;
+						
+		label4.Location = new System.Drawing.Point(16, 11);
+		label4.Name = "label4";
+		label4.Size = new System.Drawing.Size(64, 15);
+		label4.Text = "Bezel Color";
+		label4.LoadingEnd();
+		//
+		//MotorFanEditorPlugIn
+		//
+		Controls.Add(ColorPicker);
+		Controls.Add(label4);
+		Name = "MotorFanEditorPlugIn";
+		Size = new System.Drawing.Size(328, 88);
+		Title = "Fan Editor";
+		ResumeLayout(false);
+	}
+}
