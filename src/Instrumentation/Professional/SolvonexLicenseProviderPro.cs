@@ -124,16 +124,6 @@ namespace Solvonex.Instrumentation.Professional
 				if(test == "90-DC-BB-BA-D9-54-DD-59-BA-1F-E7-DD-26-FD-6D-6C-B3-D7-DA-4E")
 					return(true);
 			}
-			if(type == typeof(SlidingCompass))
-			{
-				if(test == "76-46-1C-DC-A1-07-F0-1B-EA-3E-7D-BF-39-67-C7-7E-2B-55-EF-87")
-					return(true);
-			}
-			if(type == typeof(SlidingScale))
-			{
-				if(test == "21-FF-E6-D1-90-54-B2-4A-72-DD-14-0A-F0-C7-A7-7C-28-BC-12-A2")
-					return(true);
-			}
 			if(type == typeof(SpectrumDisplay))
 			{
 				if(test == "B3-32-8B-CC-94-C3-2B-C8-A8-FE-9E-4A-92-B4-3A-D5-91-36-3C-C8")

@@ -1,0 +1,514 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Solvonex.Interfaces;
+using Solvonex.Types;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// Base of the instrumentation controls. A derived constructor validates its licence, then
+	/// calls DoCreate, which builds the sub-objects (CreateObjects) and sets the defaults
+	/// (SetDefaults). A property change repaints the control and reaches PropertyChangedHook.
+	/// With AutoSize the control takes the size CalculateAutoSize gives, and a manual resize is
+	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
+	/// </summary>
+	[ToolboxItem(false)]
+	public class ControlBase : Control
+	{
+		#region Member Variables
+
+		/// <summary>
+		/// The licence granted to this control.
+		/// </summary>
+		protected License			m_License;
+
+		private PropertyDefaults	m_Defaults;
+		private bool				m_SettingDefaults;
+		private bool				m_Loading;
+		private bool				m_AutoSize;
+		private bool				m_AutoSizing;
+		private bool				m_Rotating;
+		private RotationQuad		m_Rotation;
+		private int					m_UpdateFrameRate;
+		private BorderControl		m_Border;
+		private Timer				m_AnimationTimer;
+
+		#endregion
+
+		#region PlugIn Information
+
+		protected virtual string GetPlugInTitle()
+		{
+			return "";
+		}
+
+		protected virtual string GetPlugInClassName()
+		{
+			return "";
+		}
+
+		internal string PlugInTitle		{ get { return GetPlugInTitle(); } }
+		internal string PlugInClassName	{ get { return GetPlugInClassName(); } }
+
+		#endregion
+
+		#region Construction, Destruction and Initialization
+
+		public ControlBase()
+		{
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+		}
+
+		/// <summary>
+		/// Builds the sub-objects, then sets the defaults and sizes the control.
+		/// </summary>
+		protected void DoCreate()
+		{
+			m_Defaults			= new PropertyDefaults(this);
+			m_Border			= new BorderControl();
+			AddSubClass(m_Border);
+
+			CreateObjects();
+
+			m_SettingDefaults	= true;
+			try
+			{
+				SetDefaults();
+			}
+			finally
+			{
+				m_SettingDefaults = false;
+			}
+			DoAutoSize();
+		}
+
+		protected virtual void CreateObjects()
+		{
+		}
+
+		protected virtual void SetDefaults()
+		{
+			AutoSize		= true;
+			Rotation		= RotationQuad.Deg0;
+			UpdateFrameRate	= 50;
+		}
+
+		/// <summary>
+		/// Makes the control the owner of a sub-object, so that its changes repaint the control.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			subClass.SetControl(this);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			AnimationTimerDestroy();
+			base.Dispose(disposing);
+		}
+
+		#endregion
+
+		#region Loading
+
+		/// <summary>
+		/// True between LoadingBegin and LoadingEnd, while the designer sets the properties.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool Loading
+		{
+			get { return m_Loading; }
+		}
+
+		public virtual void LoadingBegin()
+		{
+			m_Loading = true;
+		}
+
+		public virtual void LoadingEnd()
+		{
+			m_Loading = false;
+			DoAutoSize();
+			Invalidate();
+		}
+
+		#endregion
+
+		#region Defaults
+
+		/// <summary>
+		/// True while SetDefaults runs: the values set then are the defaults.
+		/// </summary>
+		internal bool SettingDefaults
+		{
+			get { return m_SettingDefaults; }
+		}
+
+		protected void PropertyUpdateDefault(string propertyName, object value)
+		{
+			if (m_SettingDefaults)
+				m_Defaults.Update(propertyName, value);
+		}
+
+		protected bool PropertyShouldSerialize(string propertyName)
+		{
+			return m_Defaults.ShouldSerialize(propertyName);
+		}
+
+		protected void PropertyReset(string propertyName)
+		{
+			m_Defaults.Reset(propertyName);
+		}
+
+		#endregion
+
+		#region Property Changes
+
+		/// <summary>
+		/// Called when a property of the control or of one of its sub-objects changed; repaints.
+		/// </summary>
+		protected internal void DoPropertyChange(object sender, string propertyName)
+		{
+			PropertyChangedHook(sender, propertyName);
+			Invalidate();
+		}
+
+		protected virtual void PropertyChangedHook(object sender, string propertyName)
+		{
+		}
+
+		#endregion
+
+		#region Designing
+
+		/// <summary>
+		/// True when the control is on a designer's surface.
+		/// </summary>
+		[Browsable(false)]
+		public bool Designing
+		{
+			get { return DesignMode; }
+		}
+
+		#endregion
+
+		#region Properties
+
+		private bool ShouldSerializeBorder()
+		{
+			return ((ISubClassBase)Border).ShouldSerialize();
+		}
+
+		private void ResetBorder()
+		{
+			((ISubClassBase)Border).ResetToDefault();
+		}
+
+		[Category("Solvonex")]
+		[Description("Contains the properties of the control's border.")]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public BorderControl Border
+		{
+			get { return m_Border; }
+		}
+
+		private bool ShouldSerializeAutoSize()
+		{
+			return PropertyShouldSerialize("AutoSize");
+		}
+
+		private void ResetAutoSize()
+		{
+			PropertyReset("AutoSize");
+		}
+
+		[Category("Solvonex")]
+		[Description("Specifies whether the control sizes itself to its contents.")]
+		[Browsable(true)]
+		[EditorBrowsable(EditorBrowsableState.Always)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		[RefreshProperties(RefreshProperties.All)]
+		public override bool AutoSize
+		{
+			get { return m_AutoSize; }
+			set
+			{
+				PropertyUpdateDefault("AutoSize", value);
+				if (AutoSize != value)
+				{
+					m_AutoSize = value;
+					DoPropertyChange(this, "AutoSize");
+					DoAutoSize();
+				}
+			}
+		}
+
+		private bool ShouldSerializeRotation()
+		{
+			return PropertyShouldSerialize("Rotation");
+		}
+
+		private void ResetRotation()
+		{
+			PropertyReset("Rotation");
+		}
+
+		/// <summary>
+		/// Turns the control's drawing in quarter turns; a quarter turn swaps width and height.
+		/// </summary>
+		[Category("Solvonex")]
+		[Description("Specifies the rotation of the control.")]
+		[RefreshProperties(RefreshProperties.All)]
+		public RotationQuad Rotation
+		{
+			get { return m_Rotation; }
+			set
+			{
+				PropertyUpdateDefault("Rotation", value);
+				if (Rotation != value)
+				{
+					bool swap = (((int)value - (int)m_Rotation) % 2 != 0);
+
+					m_Rotation = value;
+					if (swap)
+					{
+						m_Rotating = true;
+						try
+						{
+							Size = new Size(Height, Width);
+						}
+						finally
+						{
+							m_Rotating = false;
+						}
+					}
+					DoPropertyChange(this, "Rotation");
+				}
+			}
+		}
+
+		private bool ShouldSerializeUpdateFrameRate()
+		{
+			return PropertyShouldSerialize("UpdateFrameRate");
+		}
+
+		private void ResetUpdateFrameRate()
+		{
+			PropertyReset("UpdateFrameRate");
+		}
+
+		/// <summary>
+		/// The most repaints a second that property changes cause.
+		/// </summary>
+		[Category("Solvonex")]
+		[Description("Specifies the most repaints a second.")]
+		public int UpdateFrameRate
+		{
+			get { return m_UpdateFrameRate; }
+			set
+			{
+				PropertyUpdateDefault("UpdateFrameRate", value);
+				if (UpdateFrameRate != value)
+				{
+					m_UpdateFrameRate = value;
+					DoPropertyChange(this, "UpdateFrameRate");
+				}
+			}
+		}
+
+		#endregion
+
+		#region Sizing
+
+		[Browsable(false)]
+		public bool AutoSizing
+		{
+			get { return m_AutoSizing; }
+		}
+
+		[Browsable(false)]
+		public bool Rotating
+		{
+			get { return m_Rotating; }
+		}
+
+		/// <summary>
+		/// True when a quarter turn makes the drawing's width the control's height.
+		/// </summary>
+		private bool Turned
+		{
+			get { return (m_Rotation == RotationQuad.Deg90 || m_Rotation == RotationQuad.Deg270); }
+		}
+
+		private int BorderThickness
+		{
+			get { return (m_Border == null) ? 0 : m_Border.ActualThickness; }
+		}
+
+		/// <summary>
+		/// The rectangle inside the border, in the control's coordinates.
+		/// </summary>
+		[Browsable(false)]
+		public Rectangle InnerRectangle
+		{
+			get
+			{
+				Rectangle r = ClientRectangle;
+				r.Inflate(-BorderThickness, -BorderThickness);
+				return r;
+			}
+		}
+
+		protected override Size DefaultSize
+		{
+			get { return GetDefaultSize(); }
+		}
+
+		protected virtual Size GetDefaultSize()
+		{
+			return new Size(100, 100);
+		}
+
+		/// <summary>
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// </summary>
+		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
+		{
+			return Size.Empty;
+		}
+
+		/// <summary>
+		/// Sets the contents from a size the user gave an auto-sized control.
+		/// </summary>
+		protected virtual void ManualSizeFixup(int innerWidth, int innerHeight)
+		{
+		}
+
+		/// <summary>
+		/// With AutoSize, gives the control the size CalculateAutoSize asks for.
+		/// </summary>
+		protected virtual void DoAutoSize()
+		{
+			if (!AutoSize || Loading || m_Defaults == null)
+				return;
+
+			int		border	= BorderThickness * 2;
+			Size	inner	= Turned ? new Size(Height - border, Width - border) : new Size(Width - border, Height - border);
+			Size	size	= CalculateAutoSize(inner.Width, inner.Height);
+
+			if (size.IsEmpty)
+				return;
+
+			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
+
+			m_AutoSizing = true;
+			try
+			{
+				Size = size;
+			}
+			finally
+			{
+				m_AutoSizing = false;
+			}
+		}
+
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			InternalSetBoundsCore(x, y, width, height, specified);
+		}
+
+		/// <summary>
+		/// Sets the bounds. A resize of an auto-sized control by the user first goes to
+		/// ManualSizeFixup with the new inside size, unrotated.
+		/// </summary>
+		protected virtual void InternalSetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			if (AutoSize && !AutoSizing && !Rotating && m_Defaults != null && !m_SettingDefaults && (width != Width || height != Height))
+			{
+				int border = BorderThickness * 2;
+
+				if (Turned)
+					ManualSizeFixup(height - border, width - border);
+				else
+					ManualSizeFixup(width - border, height - border);
+			}
+			base.SetBoundsCore(x, y, width, height, specified);
+		}
+
+		#endregion
+
+		#region Animation Timer
+
+		/// <summary>
+		/// Starts a timer that calls AnimationTimerHandler every interval milliseconds.
+		/// </summary>
+		protected void AnimationTimerCreate(int interval)
+		{
+			AnimationTimerDestroy();
+			m_AnimationTimer			= new Timer();
+			m_AnimationTimer.Interval	= interval;
+			m_AnimationTimer.Tick		+= new EventHandler(AnimationTimer_Tick);
+			m_AnimationTimer.Start();
+		}
+
+		protected void AnimationTimerDestroy()
+		{
+			if (m_AnimationTimer != null)
+			{
+				m_AnimationTimer.Stop();
+				m_AnimationTimer.Dispose();
+				m_AnimationTimer = null;
+			}
+		}
+
+		private void AnimationTimer_Tick(object sender, EventArgs e)
+		{
+			AnimationTimerHandler(sender);
+		}
+
+		protected virtual void AnimationTimerHandler(object sender)
+		{
+		}
+
+		#endregion
+
+		#region Painting
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			Graphics	g		= e.Graphics;
+			Rectangle	inner	= InnerRectangle;
+
+			g.Clear(BackColor);
+			m_Border.Draw(g, ClientRectangle);
+
+			// The drawing is turned about the inside's centre, so DoPaint sees the unrotated
+			// rectangle at the same centre.
+			Rectangle draw = inner;
+			if (Turned)
+				draw = new Rectangle(inner.Left + (inner.Width - inner.Height) / 2, inner.Top + (inner.Height - inner.Width) / 2, inner.Height, inner.Width);
+
+			System.Drawing.Drawing2D.GraphicsState state = g.Save();
+			g.TranslateTransform(inner.Left + inner.Width / 2f, inner.Top + inner.Height / 2f);
+			g.RotateTransform(90 * (int)m_Rotation);
+			g.TranslateTransform(-(inner.Left + inner.Width / 2f), -(inner.Top + inner.Height / 2f));
+
+			DoPaint(new PaintArgs(new GraphicsAPI(g), draw, BackColor, m_Rotation));
+
+			g.Restore(state);
+			base.OnPaint(e);
+		}
+
+		/// <summary>
+		/// Draws the control's contents.
+		/// </summary>
+		protected virtual void DoPaint(PaintArgs p)
+		{
+		}
+
+		#endregion
+	}
+}

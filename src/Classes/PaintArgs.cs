@@ -1,0 +1,42 @@
+using System.Drawing;
+using Solvonex.Types;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// What a control's DoPaint draws with: the graphics, the rectangle to draw in (inside the
+	/// border, in unrotated coordinates) and the control's rotation.
+	/// </summary>
+	public class PaintArgs
+	{
+		#region Member Variables
+
+		private GraphicsAPI		m_Graphics;
+		private Rectangle		m_DrawRectangle;
+		private Color			m_BackColor;
+		private RotationQuad	m_Rotation;
+
+		#endregion
+
+		public PaintArgs(Graphics graphics, Rectangle drawRectangle, Color backColor) : this(new GraphicsAPI(graphics), drawRectangle, backColor, RotationQuad.Deg0)
+		{
+		}
+
+		public PaintArgs(GraphicsAPI graphics, Rectangle drawRectangle, Color backColor, RotationQuad rotation)
+		{
+			m_Graphics		= graphics;
+			m_DrawRectangle	= drawRectangle;
+			m_BackColor		= backColor;
+			m_Rotation		= rotation;
+		}
+
+		#region Properties
+
+		public GraphicsAPI Graphics			{ get { return m_Graphics; } }
+		public Rectangle DrawRectangle		{ get { return m_DrawRectangle; } }
+		public Color BackColor				{ get { return m_BackColor; } }
+		public RotationQuad Rotation		{ get { return m_Rotation; } }
+
+		#endregion
+	}
+}

@@ -1,0 +1,134 @@
+using System.ComponentModel;
+using Solvonex.Interfaces;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// Base of the sub-objects a control owns (value, indicator, border, ...). A change of one of
+	/// its properties is passed on to the owning control, which repaints.
+	/// </summary>
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public class SubClassBase : ISubClassBase
+	{
+		#region Member Variables
+
+		private ControlBase			m_Control;
+		private bool				m_Creating;
+		private PropertyDefaults	m_Defaults;
+
+		#endregion
+
+		#region PlugIn Information
+
+		protected virtual string GetPlugInTitle()
+		{
+			return "";
+		}
+
+		protected virtual string GetPlugInClassName()
+		{
+			return "";
+		}
+
+		internal string PlugInTitle		{ get { return GetPlugInTitle(); } }
+		internal string PlugInClassName	{ get { return GetPlugInClassName(); } }
+
+		#endregion
+
+		#region Construction
+
+		/// <summary>
+		/// Builds the sub-objects and sets the defaults; each derived constructor calls it.
+		/// </summary>
+		protected void DoCreate()
+		{
+			m_Defaults = new PropertyDefaults(this);
+			m_Creating = true;
+			try
+			{
+				CreateObjects();
+				SetDefaults();
+			}
+			finally
+			{
+				m_Creating = false;
+			}
+		}
+
+		protected virtual void CreateObjects()
+		{
+		}
+
+		protected virtual void SetDefaults()
+		{
+		}
+
+		#endregion
+
+		#region Owner
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public ControlBase Control
+		{
+			get { return m_Control; }
+		}
+
+		internal void SetControl(ControlBase control)
+		{
+			m_Control = control;
+		}
+
+		#endregion
+
+		#region Defaults
+
+		/// <summary>
+		/// Records the value as the property's default while this object or its control sets its
+		/// defaults; later assignments leave the default alone.
+		/// </summary>
+		protected void PropertyUpdateDefault(string propertyName, object value)
+		{
+			if (m_Creating || (m_Control != null && m_Control.SettingDefaults))
+				m_Defaults.Update(propertyName, value);
+		}
+
+		protected bool PropertyShouldSerialize(string propertyName)
+		{
+			return m_Defaults.ShouldSerialize(propertyName);
+		}
+
+		protected void PropertyReset(string propertyName)
+		{
+			m_Defaults.Reset(propertyName);
+		}
+
+		bool ISubClassBase.ShouldSerialize()
+		{
+			return m_Defaults.ShouldSerializeAny();
+		}
+
+		void ISubClassBase.ResetToDefault()
+		{
+			m_Defaults.ResetAll();
+		}
+
+		#endregion
+
+		#region Change Notice
+
+		/// <summary>
+		/// Tells the owning control that a property of sender changed.
+		/// </summary>
+		protected void DoPropertyChange(object sender, string propertyName)
+		{
+			if (m_Control != null)
+				m_Control.DoPropertyChange(sender, propertyName);
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using Solvonex.Types;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// Colour helpers shared by the painting code. The face colours light the control from the
+	/// top left: faces turned that way take FaceColorLight, faces turned away take FaceColorDark.
+	/// </summary>
+	public static class iColors
+	{
+		#region Face Colors
+
+		/// <summary>
+		/// Colour of faces lit from the top left.
+		/// </summary>
+		public static Color FaceColorLight = SystemColors.ControlLightLight;
+
+		/// <summary>
+		/// Colour of faces turned away from the light.
+		/// </summary>
+		public static Color FaceColorDark = SystemColors.ControlDarkDark;
+
+		/// <summary>
+		/// Colour of faces neither lit nor shaded.
+		/// </summary>
+		public static Color FaceColorFlat = SystemColors.Control;
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Returns the dim colour a lamp of the given colour shows when it is off.
+		/// </summary>
+		public static Color ToOffColor(Color color)
+		{
+			return Color.FromArgb(color.A, color.R / 3, color.G / 3, color.B / 3);
+		}
+
+		/// <summary>
+		/// Returns the colour of a face. A side face's direction is turned by the rotation before
+		/// it is lit; sunken swaps light and dark, as for a lowered bevel.
+		/// </summary>
+		public static Color ToFaceColor(FaceReference face, RotationQuad rotation, bool sunken)
+		{
+			int angle;
+
+			switch (face)
+			{
+				case FaceReference.Light:
+				case FaceReference.Highlight:			return sunken ? FaceColorDark : FaceColorLight;
+				case FaceReference.Dark:
+				case FaceReference.Shadow:				return sunken ? FaceColorLight : FaceColorDark;
+				case FaceReference.Right:
+				case FaceReference.Vertical:			angle = 0;		break;
+				case FaceReference.Outside_TopRight:	angle = 45;		break;
+				case FaceReference.Top:
+				case FaceReference.Horizontal:			angle = 90;		break;
+				case FaceReference.Outside_TopLeft:		angle = 135;	break;
+				case FaceReference.Left:				angle = 180;	break;
+				case FaceReference.Outside_BottomLeft:	angle = 225;	break;
+				case FaceReference.Bottom:				angle = 270;	break;
+				case FaceReference.Outside_BottomRight:	angle = 315;	break;
+				default:								return FaceColorFlat;
+			}
+
+			// Clockwise rotation turns the face's outward direction clockwise, which lowers its
+			// angle. The light comes from 135 degrees (top left).
+			double light = Math.Cos((angle - 90 * (int)rotation - 135) * Math.PI / 180);
+
+			if (Math.Abs(light) < 0.01)
+				return FaceColorFlat;
+
+			return ((light > 0) != sunken) ? FaceColorLight : FaceColorDark;
+		}
+
+		#endregion
+	}
+}

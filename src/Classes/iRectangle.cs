@@ -1,0 +1,63 @@
+using System.Drawing;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// A rectangle of integer edges used by the painting code.
+	/// </summary>
+	public class iRectangle
+	{
+		#region Member Variables
+
+		private int m_Left;
+		private int m_Top;
+		private int m_Width;
+		private int m_Height;
+
+		#endregion
+
+		#region Construction
+
+		public iRectangle()
+		{
+		}
+
+		public iRectangle(Rectangle r) : this(r.Left, r.Top, r.Width, r.Height)
+		{
+		}
+
+		public iRectangle(int left, int top, int width, int height)
+		{
+			m_Left		= left;
+			m_Top		= top;
+			m_Width		= width;
+			m_Height	= height;
+		}
+
+		#endregion
+
+		#region Properties
+
+		public int Left		{ get { return m_Left; }	set { m_Left = value; } }
+		public int Top		{ get { return m_Top; }		set { m_Top = value; } }
+		public int Width	{ get { return m_Width; }	set { m_Width = value; } }
+		public int Height	{ get { return m_Height; }	set { m_Height = value; } }
+
+		/// <summary>
+		/// The last pixel column inside the rectangle.
+		/// </summary>
+		public int Right	{ get { return m_Left + m_Width - 1; } }
+
+		/// <summary>
+		/// The last pixel row inside the rectangle.
+		/// </summary>
+		public int Bottom	{ get { return m_Top + m_Height - 1; } }
+
+		public int CenterX	{ get { return m_Left + m_Width / 2; } }
+		public int CenterY	{ get { return m_Top + m_Height / 2; } }
+
+		public Rectangle Rectangle { get { return new Rectangle(m_Left, m_Top, m_Width, m_Height); } }
+
+		#endregion
+	}
+}

@@ -1,0 +1,6 @@
+namespace Solvonex.Delegates {
+    /// <summary>
+    /// Raised by the value sub-objects, and passed on by their controls with the control as sender.
+    /// </summary>
+    public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
+}
