@@ -59,6 +59,14 @@ namespace Solvonex.Classes
 		public ControlBase()
 		{
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			ModifyStyle();
+		}
+
+		/// <summary>
+		/// Lets a control set further styles when it is made.
+		/// </summary>
+		protected virtual void ModifyStyle()
+		{
 		}
 
 		/// <summary>
@@ -131,8 +139,16 @@ namespace Solvonex.Classes
 		public virtual void LoadingEnd()
 		{
 			m_Loading = false;
+			Loaded();
 			DoAutoSize();
 			Invalidate();
+		}
+
+		/// <summary>
+		/// Called by LoadingEnd once the designer has set the properties.
+		/// </summary>
+		protected virtual void Loaded()
+		{
 		}
 
 		#endregion
@@ -343,9 +359,17 @@ namespace Solvonex.Classes
 			get { return (m_Rotation == RotationQuad.Deg90 || m_Rotation == RotationQuad.Deg270); }
 		}
 
+		/// <summary>
+		/// Pixels a control keeps free inside its border, beside the border's own.
+		/// </summary>
+		protected virtual int SpecialOffset
+		{
+			get { return 0; }
+		}
+
 		private int BorderThickness
 		{
-			get { return (m_Border == null) ? 0 : m_Border.ActualThickness; }
+			get { return ((m_Border == null) ? 0 : m_Border.ActualThickness) + SpecialOffset; }
 		}
 
 		/// <summary>
@@ -472,6 +496,77 @@ namespace Solvonex.Classes
 		protected virtual void AnimationTimerHandler(object sender)
 		{
 		}
+
+		#endregion
+
+		#region Input
+
+		// Mouse, key and focus input reach the controls through these.
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button == MouseButtons.Left)
+				InternalOnMouseLeft(e);
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			InternalOnMouseUp(e);
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			InternalOnMouseMove(e);
+		}
+
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			base.OnMouseWheel(e);
+			InternalOnMouseWheel(e);
+		}
+
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			base.OnMouseDoubleClick(e);
+			InternalOnDoubleClick(e);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			InternalOnKeyDown(e);
+		}
+
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			base.OnKeyUp(e);
+			InternalOnKeyUp(e);
+		}
+
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			InternalOnGotFocus(e);
+		}
+
+		protected override void OnLostFocus(EventArgs e)
+		{
+			base.OnLostFocus(e);
+			InternalOnLostFocus(e);
+		}
+
+		protected virtual void InternalOnMouseLeft(MouseEventArgs e)		{ }
+		protected virtual void InternalOnMouseUp(MouseEventArgs e)			{ }
+		protected virtual void InternalOnMouseMove(MouseEventArgs e)		{ }
+		protected virtual void InternalOnMouseWheel(MouseEventArgs e)		{ }
+		protected virtual void InternalOnDoubleClick(MouseEventArgs e)		{ }
+		protected virtual void InternalOnKeyDown(KeyEventArgs e)			{ }
+		protected virtual void InternalOnKeyUp(KeyEventArgs e)				{ }
+		protected virtual void InternalOnGotFocus(EventArgs e)				{ }
+		protected virtual void InternalOnLostFocus(EventArgs e)			{ }
 
 		#endregion
 
