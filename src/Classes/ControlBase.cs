@@ -15,7 +15,7 @@ namespace Solvonex.Classes
 	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ControlBase : Control
+	public class ControlBase : Control, IComponentBase
 	{
 		#region Member Variables
 
@@ -34,6 +34,7 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
+		private Color				m_Color;
 
 		#endregion
 
@@ -109,6 +110,18 @@ namespace Solvonex.Classes
 		protected void AddSubClass(SubClassBase subClass)
 		{
 			subClass.SetControl(this);
+		}
+
+		protected void AddSubClass(ISubClassBase subClass)
+		{
+			AddSubClass((SubClassBase)subClass);
+		}
+
+		/// <summary>
+		/// Lets a control set example values when it is first put on a designer's surface.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
+		{
 		}
 
 		protected override void Dispose(bool disposing)
@@ -194,6 +207,20 @@ namespace Solvonex.Classes
 
 		protected virtual void PropertyChangedHook(object sender, string propertyName)
 		{
+		}
+
+		/// <summary>
+		/// Repaints the control from any thread: from another thread the repaint is queued to the
+		/// control's own.
+		/// </summary>
+		protected void CodeInvalidate(object sender)
+		{
+			if (!IsHandleCreated || IsDisposed)
+				return;
+			if (InvokeRequired)
+				BeginInvoke(new MethodInvoker(Invalidate));
+			else
+				Invalidate();
 		}
 
 		#endregion
@@ -335,6 +362,23 @@ namespace Solvonex.Classes
 			}
 		}
 
+		/// <summary>
+		/// The store of the Color a control shows; the control redeclares it with its attributes.
+		/// </summary>
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
 		#endregion
 
 		#region Sizing
@@ -425,6 +469,11 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
+			// A side given as 0 keeps its present size.
+			if (size.Width == 0)
+				size.Width = inner.Width;
+			if (size.Height == 0)
+				size.Height = inner.Height;
 
 			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
 

@@ -37,6 +37,15 @@ namespace Solvonex.Classes
 		public Color BackColor				{ get { return m_BackColor; } }
 		public RotationQuad Rotation		{ get { return m_Rotation; } }
 
+		// The edges of DrawRectangle; Right and Bottom lie just outside it, as in Rectangle.
+		public int Left						{ get { return m_DrawRectangle.Left; } }
+		public int Top						{ get { return m_DrawRectangle.Top; } }
+		public int Right					{ get { return m_DrawRectangle.Right; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
+		public int Width					{ get { return m_DrawRectangle.Width; } }
+		public int Height					{ get { return m_DrawRectangle.Height; } }
+		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
+
 		#endregion
 	}
 }

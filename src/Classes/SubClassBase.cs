@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
@@ -15,6 +17,11 @@ namespace Solvonex.Classes
 		private ControlBase			m_Control;
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
+		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
+		private Color				m_Color;
+		private Color				m_ForeColor;
+		private Color				m_BackColor;
+		private bool				m_VisibleInternal;
 
 		#endregion
 
@@ -80,6 +87,25 @@ namespace Solvonex.Classes
 		internal void SetControl(ControlBase control)
 		{
 			m_Control = control;
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.SetControl(control);
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// Makes a sub-object of this object owned by the same control, now and when it changes.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
 		}
 
 		#endregion
@@ -114,6 +140,81 @@ namespace Solvonex.Classes
 		void ISubClassBase.ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+		}
+
+		/// <summary>
+		/// True while the defaults are set: a getter then returns its stored value, not one it
+		/// takes from the control.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_Creating || (m_Control != null && m_Control.SettingDefaults); }
+		}
+
+		#endregion
+
+		#region Shared Properties
+
+		// Stores of the properties several sub-objects show under these names; a sub-object
+		// redeclares the one it shows with its own attributes.
+
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		protected Color ForeColor
+		{
+			get { return m_ForeColor; }
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		protected Color BackColor
+		{
+			get { return m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of a sub-object's Visible property.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_VisibleInternal; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (VisibleInternal != value)
+				{
+					m_VisibleInternal = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
 		}
 
 		#endregion

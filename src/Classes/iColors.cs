@@ -40,6 +40,30 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
+		/// Returns the colour a little darker (three quarters of each part).
+		/// </summary>
+		public static Color Darken1(Color color)
+		{
+			return Color.FromArgb(color.A, color.R * 3 / 4, color.G * 3 / 4, color.B * 3 / 4);
+		}
+
+		/// <summary>
+		/// Returns the colour darker (half of each part).
+		/// </summary>
+		public static Color Darken2(Color color)
+		{
+			return Color.FromArgb(color.A, color.R / 2, color.G / 2, color.B / 2);
+		}
+
+		/// <summary>
+		/// Returns the colour brighter: half way to white.
+		/// </summary>
+		public static Color ToBright(Color color)
+		{
+			return Color.FromArgb(color.A, (color.R + 255) / 2, (color.G + 255) / 2, (color.B + 255) / 2);
+		}
+
+		/// <summary>
 		/// Returns the colour of a face. A side face's direction is turned by the rotation before
 		/// it is lit; sunken swaps light and dark, as for a lowered bevel.
 		/// </summary>

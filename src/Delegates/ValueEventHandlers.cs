@@ -3,4 +3,5 @@ namespace Solvonex.Delegates {
     /// Raised by the value sub-objects, and passed on by their controls with the control as sender.
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
+    public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
 }

@@ -138,7 +138,7 @@ namespace Solvonex.Instrumentation.Professional
         {
             base.SetDefaults();
 
-            Border.Style = BorderStyleControl.Lowered;
+            Border.Style = BevelStyle.Lowered;
             BackColor = System.Drawing.Color.Black;
 
             Bars.Count = 32;

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for GaugeTube.
+	/// </summary>
+	public class GaugeTubeDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace Solvonex.Types {
+    /// <summary>
+    /// How the precision of a formatted number is counted.
+    /// </summary>
+    public enum PrecisionStyle {
+        DecimalPlaces
+    }
+}

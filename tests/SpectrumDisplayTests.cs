@@ -1,0 +1,77 @@
+using System.Drawing;
+using Solvonex.Instrumentation.Professional;
+using Xunit;
+
+namespace Solvonex.Tests
+{
+	public class SpectrumDisplayTests
+	{
+		[Fact]
+		public void DrawsABarPerItemWithPeaksThatHoldFallAndReset()
+		{
+			var display = Make.Control<SpectrumDisplay>();
+			display.Peaks.DecayEnabled = false;
+			using (var form = Make.OnForm(display))
+			{
+				Assert.Equal(new Size(32 * 6 - 1 + 4, 96), display.Size);
+
+				// Inside the border the range runs from 94 (0) to 2 (100).
+				display[0].Value = 50;
+				display[1].Value = 20;
+				using (var bitmap = Make.Paint(display))
+				{
+					Assert.Equal(Color.DodgerBlue.ToArgb(), bitmap.GetPixel(4, 80).ToArgb());
+					Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(4, 40).ToArgb());
+					Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(4, 48).ToArgb());
+					Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(10, 60).ToArgb());
+					Assert.Equal(Color.DodgerBlue.ToArgb(), bitmap.GetPixel(10, 80).ToArgb());
+				}
+
+				// The peak holds when the value falls, then falls one percent of the span a tick.
+				display[0].Value = 10;
+				Assert.Equal(Color.White.ToArgb(), Make.Paint(display).GetPixel(4, 48).ToArgb());
+				Make.Call(display, "TimerElapsed", null, null);
+				Assert.Equal(50, display[0].Peak);
+				display.Peaks.DecayInitialDelay = 0;
+				Make.Call(display, "TimerElapsed", null, null);
+				Assert.Equal(49, display[0].Peak);
+
+				display.Reset();
+				Assert.Equal(10, display[0].Peak);
+				Assert.Equal(20, display[1].Peak);
+				Assert.NotEqual(Color.White.ToArgb(), Make.Paint(display).GetPixel(4, 48).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void BarSettingsRebuildRecolourAndResizeTheBars()
+		{
+			var display = Make.Control<SpectrumDisplay>();
+			display[0].Value = 40;
+			display.Bars.Count = 10;
+			Assert.Equal(0, display[0].Value);
+			Assert.Equal(10 * 6 - 1 + 4, display.Width);
+			Assert.Throws<System.ArgumentOutOfRangeException>(() => display[10]);
+
+			display.Bars.Color = Color.Red;
+			Assert.Equal(Color.Red, display[9].Color);
+
+			// A manual width sets the bar width to fit.
+			display.Width = 10 * 9 - 1 + 4;
+			Assert.Equal(8, display.Bars.Width);
+		}
+
+		[Fact]
+		public void DecayDisabledStopsTheTimer()
+		{
+			var display = Make.Control<SpectrumDisplay>();
+			var timer = (System.Timers.Timer)typeof(SpectrumDisplay).GetField("m_Timer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(display);
+			Assert.True(timer.Enabled);
+			display.Peaks.DecayInterval = 40;
+			Assert.Equal(40, timer.Interval);
+			display.Peaks.DecayEnabled = false;
+			Assert.False(timer.Enabled);
+			display.Dispose();
+		}
+	}
+}
