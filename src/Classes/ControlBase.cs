@@ -15,6 +15,7 @@ namespace Solvonex.Classes
 	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
 	/// </summary>
 	[ToolboxItem(false)]
+	[Editor(typeof(Solvonex.Design.PlugInComponentEditor), typeof(ComponentEditor))]
 	public class ControlBase : Control
 	{
 		#region Member Variables
