@@ -50,6 +50,9 @@ namespace Solvonex.Tests
 				Assert.Equal("Led Arrow", editor.Text);
 
 				var plugIn = editor.PlugIn;
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+				Assert.True(plugIn.SubPlugIns[1].Visible);
+				Assert.False(plugIn.Visible);
 				Editor<EditorControls.CheckBox>(plugIn, "Value").Checked = true;
 				Assert.True(arrow.Value.AsBoolean);
 
