@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Solvonex.Classes
 {
@@ -21,9 +23,16 @@ namespace Solvonex.Classes
 			m_Defaults[propertyName] = value;
 		}
 
-		private object GetValue(string propertyName)
+		/// <summary>
+		/// The most derived property of the name, so that one a class hides with new is found.
+		/// </summary>
+		private PropertyInfo GetProperty(string propertyName)
 		{
-			return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+			PropertyInfo property = null;
+
+			for (Type type = m_Owner.GetType(); property == null; type = type.BaseType)
+				property = type.GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+			return property;
 		}
 
 		/// <summary>
@@ -36,7 +45,7 @@ namespace Solvonex.Classes
 			if (!m_Defaults.TryGetValue(propertyName, out value))
 				return true;
 
-			return !object.Equals(value, GetValue(propertyName));
+			return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
 		}
 
 		/// <summary>
@@ -57,7 +66,7 @@ namespace Solvonex.Classes
 			object value;
 
 			if (m_Defaults.TryGetValue(propertyName, out value))
-				m_Owner.GetType().GetProperty(propertyName).SetValue(m_Owner, value, null);
+				GetProperty(propertyName).SetValue(m_Owner, value, null);
 		}
 
 		public void ResetAll()
