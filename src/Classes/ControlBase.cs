@@ -16,6 +16,8 @@ namespace Solvonex.Classes
 	/// </summary>
 	[ToolboxItem(false)]
 	public class ControlBase : Control, IComponentBase
+	[Editor(typeof(Solvonex.Design.PlugInComponentEditor), typeof(ComponentEditor))]
+	public class ControlBase : Control
 	{
 		#region Member Variables
 
