@@ -3,6 +3,9 @@ using System.Drawing;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Interfaces;
 using Solvonex.Types;
+using System.Linq;
+using System.Windows.Forms;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -97,6 +100,32 @@ namespace Solvonex.Tests
 					if (bitmap.GetPixel(56, y).ToArgb() == Color.Black.ToArgb())
 						ticks.Add(y);
 				Assert.Equal(new[] { 14, 95, 176 }, ticks);
+			}
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachTheGauge()
+		{
+			var gauge = Make.Control<GaugeTube>();
+			using (Make.OnForm(gauge))
+			using (var editor = EditorTests.Open(gauge))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal("Gauge Tube Editor", tree.Nodes[0].Text);
+				Assert.Equal(new[] { "Value", "Tube", "Scale Range", "Scale Display", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				var plugIn = editor.PlugIn;
+				int width = gauge.Width;
+				EditorTests.Editor<EditorControls.NumericUpDown>(plugIn.SubPlugIns[1], "Width").Value = 60;
+				Assert.Equal(60, gauge.Tube.Width);
+				Assert.Equal(width + 12, gauge.Width);
+
+				EditorTests.Editor<EditorControls.ComboBox>(plugIn.SubPlugIns[3], "Direction").SelectedItem = SideDirection.Reverse;
+				Assert.Equal(SideDirection.Reverse, gauge.ScaleDisplay.Direction);
+				var span = EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[2], "Span");
+				span.Text = "200";
+				Make.Call(span, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(200, gauge.ScaleRange.Span);
 			}
 		}
 	}

@@ -1,5 +1,8 @@
 using System.Drawing;
 using Solvonex.Instrumentation.Professional;
+using System.Linq;
+using System.Windows.Forms;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -72,6 +75,27 @@ namespace Solvonex.Tests
 			display.Peaks.DecayEnabled = false;
 			Assert.False(timer.Enabled);
 			display.Dispose();
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachTheDisplay()
+		{
+			var display = Make.Control<SpectrumDisplay>();
+			using (Make.OnForm(display))
+			using (var editor = EditorTests.Open(display))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal("Spectrum Display Editor", tree.Nodes[0].Text);
+				Assert.Equal(new[] { "Bars", "Peaks", "Scale Range", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				var plugIn = editor.PlugIn;
+				EditorTests.Editor<EditorControls.NumericUpDown>(plugIn.SubPlugIns[0], "Count").Value = 10;
+				Assert.Equal(10, display.Bars.Count);
+				Assert.Equal("59", EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[0], "RequiredWidth").Text);
+				var peaks = plugIn.SubPlugIns[1];
+				EditorTests.Editor<EditorControls.CheckBox>(peaks, "Show").Checked = false;
+				Assert.False(display.Peaks.Show);
+			}
 		}
 	}
 }

@@ -6,6 +6,9 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Types;
+using System.Linq;
+using System.Windows.Forms;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -76,6 +79,32 @@ namespace Solvonex.Tests
 				Assert.NotEqual(tank.BackColor.ToArgb(), Make.Paint(tank).GetPixel(4, 76).ToArgb());
 				tank.Body.Visible = false;
 				Assert.Equal(tank.BackColor.ToArgb(), Make.Paint(tank).GetPixel(4, 76).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachTheTank()
+		{
+			var tank = MakeTank();
+			using (Make.OnForm(tank))
+			using (var editor = EditorTests.Open(tank))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal("Tank Editor", tree.Nodes[0].Text);
+				Assert.Equal(new[] { "Value", "Pointer", "Body", "Scale Range", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				var plugIn = editor.PlugIn;
+				var value = EditorTests.Editor<EditorControls.EditBox>(plugIn, "Value");
+				value.Text = "30";
+				Make.Call(value, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(30, tank.Value.AsDouble);
+
+				EditorTests.Editor<EditorControls.ColorPicker>(plugIn.SubPlugIns[1], "ForeColor").Color = Color.Red;
+				Assert.Equal(Color.Red, tank.Pointer.ForeColor);
+				EditorTests.Editor<EditorControls.CheckBox>(plugIn.SubPlugIns[2], "Visible").Checked = false;
+				Assert.False(tank.Body.Visible);
+				EditorTests.Editor<EditorControls.CheckBox>(plugIn.SubPlugIns[3], "Reverse").Checked = true;
+				Assert.True(tank.ScaleRange.Reverse);
 			}
 		}
 	}
