@@ -93,5 +93,87 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Shapes and Shading
+
+		public void SetClip(Rectangle rectangle)
+		{
+			m_Graphics.SetClip(rectangle);
+		}
+
+		public void DrawLine(Pen pen, int x1, int y1, int x2, int y2)
+		{
+			m_Graphics.DrawLine(pen, x1, y1, x2, y2);
+		}
+
+		public void FillEllipse(Brush brush, Rectangle rectangle)
+		{
+			m_Graphics.FillEllipse(brush, rectangle);
+		}
+
+		public void FillPie(Brush brush, Rectangle rectangle, float startAngle, float sweepAngle)
+		{
+			m_Graphics.FillPie(brush, rectangle, startAngle, sweepAngle);
+		}
+
+		public void FillPath(Brush brush, GraphicsPath path)
+		{
+			m_Graphics.FillPath(brush, path);
+		}
+
+		/// <summary>
+		/// Fills the rectangle with a gradient from color1 to color2, running down the rectangle
+		/// when vertical and across it otherwise. Centered puts color1 on the middle line and
+		/// color2 on both edges; reversed swaps the two colours.
+		/// </summary>
+		public void DrawGradientRect(Color color1, Color color2, Rectangle r, bool vertical, bool centered, bool reversed)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			Color from	= reversed ? color2 : color1;
+			Color to	= reversed ? color1 : color2;
+
+			// The triangular blend puts the brush's end colour at the middle line.
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, centered ? to : from, centered ? from : to, vertical ? 90f : 0f))
+			{
+				if (centered)
+					brush.SetBlendTriangularShape(0.5f);
+				m_Graphics.FillRectangle(brush, r);
+			}
+		}
+
+		/// <summary>
+		/// Fills the rectangle as a raised surface lit from the top left: light at that corner,
+		/// dark at the bottom right; sunken swaps them.
+		/// </summary>
+		public void FillSurface3D(Rectangle r, Color light, Color dark, bool sunken)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, sunken ? dark : light, sunken ? light : dark, 45f))
+				m_Graphics.FillRectangle(brush, r);
+		}
+
+		/// <summary>
+		/// Fills the path as a tube lying along the orientation: color1 at its edges and color2
+		/// on the line at focus (0 to 1) across the rectangle r; reversed swaps the colours.
+		/// </summary>
+		public void FillTube3D(Rectangle r, GraphicsPath path, Color color1, Color color2, System.Windows.Forms.Orientation orientation, float focus, bool reversed)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			float angle = (orientation == System.Windows.Forms.Orientation.Vertical) ? 0f : 90f;
+
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, reversed ? color2 : color1, reversed ? color1 : color2, angle))
+			{
+				brush.SetBlendTriangularShape(focus);
+				m_Graphics.FillPath(brush, path);
+			}
+		}
+
+		#endregion
 	}
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
@@ -98,7 +99,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -108,12 +117,86 @@ namespace Solvonex.Classes
 
 		bool ISubClassBase.ShouldSerialize()
 		{
-			return m_Defaults.ShouldSerializeAny();
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerializeAny();
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		void ISubClassBase.ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+		}
+
+		#endregion
+
+		#region Shared Properties
+
+		private bool	m_GettingDefault;
+		private Color	m_Color;
+		private bool	m_Visible;
+
+		/// <summary>
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_GettingDefault; }
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// The colour of the object; an empty colour stands for the owning control's BackColor.
+		/// Derived objects publish it with their own attributes.
+		/// </summary>
+		[Browsable(false)]
+		public Color Color
+		{
+			get
+			{
+				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
+					return m_Control.BackColor;
+				return m_Color;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (m_Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Whether the object is drawn; derived objects publish it as Visible.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_Visible; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (m_Visible != value)
+				{
+					m_Visible = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
 		}
 
 		#endregion

@@ -77,5 +77,60 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Shades
+
+		/// <summary>
+		/// Returns the colour moved the fraction amount of the way to the target colour.
+		/// </summary>
+		private static Color Blend(Color color, Color target, double amount)
+		{
+			return Color.FromArgb(color.A,
+				(int)(color.R + (target.R - color.R) * amount),
+				(int)(color.G + (target.G - color.G) * amount),
+				(int)(color.B + (target.B - color.B) * amount));
+		}
+
+		/// <summary>
+		/// Returns the colour a quarter of the way to black.
+		/// </summary>
+		public static Color Darken1(Color color)
+		{
+			return Blend(color, Color.Black, 0.25);
+		}
+
+		/// <summary>
+		/// Returns the colour half way to black.
+		/// </summary>
+		public static Color Darken2(Color color)
+		{
+			return Blend(color, Color.Black, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour three quarters of the way to white.
+		/// </summary>
+		public static Color Lighten3(Color color)
+		{
+			return Blend(color, Color.White, 0.75);
+		}
+
+		/// <summary>
+		/// Returns the bright highlight of a colour, half way to white.
+		/// </summary>
+		public static Color ToBright(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour of the shaded corner of a surface of the colour.
+		/// </summary>
+		public static Color ToCornerShadow(Color color)
+		{
+			return Blend(color, Color.Black, 0.35);
+		}
+
+		#endregion
 	}
 }

@@ -1,0 +1,10 @@
+namespace Solvonex.Types {
+    /// <summary>
+    /// The outline of a basic shape.
+    /// </summary>
+    public enum ShapeBasic {
+        Rectangle,
+        RoundRectangle,
+        Ellipse
+    }
+}
