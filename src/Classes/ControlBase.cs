@@ -397,7 +397,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none, and
+		/// a zero width or height to keep that one as it is.
 		/// </summary>
 		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -425,6 +426,12 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
+
+			// A zero width or height keeps the control's own in that direction.
+			if (size.Width == 0)
+				size.Width = inner.Width;
+			if (size.Height == 0)
+				size.Height = inner.Height;
 
 			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
 

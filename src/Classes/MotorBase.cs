@@ -237,7 +237,7 @@ namespace Solvonex.Classes
 				p.Graphics.DrawLine(Pens.White, rcRight.Left, rcRight.Bottom, rcRight.Left, rcRight.Top);
 				p.Graphics.DrawLine(Pens.White, rcRight.Right, rcRight.Top, rcRight.Left, rcRight.Top);
 			}
-			else if (Style == MotorBaseStyle.SlideBase)
+			else if (Style == MotorBaseStyle.Trapezoid)
 			{
 				// Slide base: a trapezoid filling the bottom 30 percent of the bounds, 60 percent
 				// wide at the bottom and 40 percent at the top.

@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms;
 
-using Solvonex.Classes.Common;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Interfaces;
 using Solvonex.Types;
@@ -277,7 +276,7 @@ namespace Solvonex.Classes
                 // style is a flat fill.
                 if (this.Style == MotorPortStyle.Gradient)
                 {
-                    p.Graphics.FillSurface3D(bT, this.iColors.Lighten3(this.Color), this.iColors.Darken2(this.Color), false);
+                    p.Graphics.FillSurface3D(bT, iColors.Lighten3(this.Color), iColors.Darken2(this.Color), false);
                 }
                 else
                 {
@@ -293,7 +292,7 @@ namespace Solvonex.Classes
             {
                 if (this.Style == MotorPortStyle.Gradient)
                 {
-                    p.Graphics.FillSurface3D(bR, this.iColors.Lighten3(this.Color), this.iColors.Darken2(this.Color), false);
+                    p.Graphics.FillSurface3D(bR, iColors.Lighten3(this.Color), iColors.Darken2(this.Color), false);
                 }
                 else
                 {
@@ -309,7 +308,7 @@ namespace Solvonex.Classes
             {
                 if (this.Style == MotorPortStyle.Gradient)
                 {
-                    p.Graphics.FillSurface3D(bL, this.iColors.Lighten3(this.Color), this.iColors.Darken2(this.Color), false);
+                    p.Graphics.FillSurface3D(bL, iColors.Lighten3(this.Color), iColors.Darken2(this.Color), false);
                 }
                 else
                 {
@@ -323,7 +322,7 @@ namespace Solvonex.Classes
             {
                 if (this.Style == MotorPortStyle.Gradient)
                 {
-                    p.Graphics.FillSurface3D(bB, this.iColors.Lighten3(this.Color), this.iColors.Darken2(this.Color), false);
+                    p.Graphics.FillSurface3D(bB, iColors.Lighten3(this.Color), iColors.Darken2(this.Color), false);
                 }
                 else
                 {

@@ -235,7 +235,7 @@ namespace Solvonex.Classes {
                 return;
             }
             Brush b = new SolidBrush(this.GetActualColor(tubeColor));
-            if ((this.Style == IndicatorPipeStyle.Round)) {
+            if ((this.Style == IndicatorPipeStyle.Circle)) {
                 // Only curved or slanted shapes turn on anti-aliasing. The mode is set back to
                 // None afterwards, so later drawing on the same Graphics is not smoothed. Squares
                 // have axis-aligned edges and skip it.

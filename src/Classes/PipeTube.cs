@@ -103,11 +103,11 @@ namespace Solvonex.Classes {
         }
         
         /// <summary>
-        /// Rounded shades the draw rectangle from a brightened Color down to Color. Flat fills it
+        /// Cylinder shades the draw rectangle from a brightened Color down to Color. Flat fills it
         /// with solid Color. Any other style draws nothing.
         /// </summary>
         private void Draw(PaintArgs p, Direction direction) {
-            if ((this.Style == PipeTubeStyle.Rounded)) {
+            if ((this.Style == PipeTubeStyle.Cylinder)) {
                 p.Graphics.DrawGradientRect(iColors.ToBright(this.Color), this.Color, p.DrawRectangle, true, true, false);
             }
             else if ((this.Style == PipeTubeStyle.Flat)) {

@@ -133,6 +133,22 @@ namespace Solvonex.Classes
 			m_Defaults.ResetAll();
 		}
 
+		/// <summary>
+		/// True when any property differs from its default; a control's ShouldSerializeX asks it.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return ((ISubClassBase)this).ShouldSerialize();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default; a control's ResetX calls it.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			((ISubClassBase)this).ResetToDefault();
+		}
+
 		#endregion
 
 		#region Shared Properties

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for Motor.
+	/// </summary>
+	public class MotorDesigner : ControlBaseDesigner
+	{
+	}
+}

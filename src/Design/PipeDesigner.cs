@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for Pipe.
+	/// </summary>
+	public class PipeDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for PipeJoint.
+	/// </summary>
+	public class PipeJointDesigner : ControlBaseDesigner
+	{
+	}
+}
