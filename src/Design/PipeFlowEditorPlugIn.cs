@@ -2,7 +2,6 @@ namespace Solvonex.Design {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Solvonex.Design.Plugin.UITypeEditors;
     using Solvonex.Design.Plugin.EditorControls;
 
     [ToolboxItem(false)]
