@@ -179,6 +179,7 @@ namespace Solvonex.Classes
 		/// Derived objects publish it with their own attributes.
 		/// </summary>
 		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Color Color
 		{
 			get
