@@ -442,7 +442,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none, and
+		/// a zero width or height to keep that one as it is.
 		/// </summary>
 		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -470,7 +471,8 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
-			// A side given as 0 keeps its present size.
+
+			// A zero width or height keeps the control's own in that direction.
 			if (size.Width == 0)
 				size.Width = inner.Width;
 			if (size.Height == 0)

@@ -18,10 +18,6 @@ namespace Solvonex.Classes
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
 		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
-		private Color				m_Color;
-		private Color				m_ForeColor;
-		private Color				m_BackColor;
-		private bool				m_VisibleInternal;
 
 		#endregion
 
@@ -92,14 +88,6 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The control that owns this object, or null.
-		/// </summary>
-		protected ControlBase ControlBase
-		{
-			get { return m_Control; }
-		}
-
-		/// <summary>
 		/// Makes a sub-object of this object owned by the same control, now and when it changes.
 		/// </summary>
 		protected void AddSubClass(SubClassBase subClass)
@@ -124,7 +112,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -134,7 +130,15 @@ namespace Solvonex.Classes
 
 		bool ISubClassBase.ShouldSerialize()
 		{
-			return m_Defaults.ShouldSerializeAny();
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerializeAny();
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		void ISubClassBase.ResetToDefault()
@@ -143,28 +147,64 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// True while the defaults are set: a getter then returns its stored value, not one it
-		/// takes from the control.
+		/// True when any property differs from its default; a control's ShouldSerializeX asks it.
 		/// </summary>
-		protected bool GettingDefault
+		public bool ShouldSerialize()
 		{
-			get { return m_Creating || (m_Control != null && m_Control.SettingDefaults); }
+			return ((ISubClassBase)this).ShouldSerialize();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default; a control's ResetX calls it.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			((ISubClassBase)this).ResetToDefault();
 		}
 
 		#endregion
 
 		#region Shared Properties
 
-		// Stores of the properties several sub-objects show under these names; a sub-object
-		// redeclares the one it shows with its own attributes.
+		private bool	m_GettingDefault;
+		private Color	m_Color;
+		private bool	m_Visible;
 
-		protected Color Color
+		/// <summary>
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
+		/// </summary>
+		protected bool GettingDefault
 		{
-			get { return m_Color; }
+			get { return m_GettingDefault; }
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// The colour of the object; an empty colour stands for the owning control's BackColor.
+		/// Derived objects publish it with their own attributes.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Color Color
+		{
+			get
+			{
+				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
+					return m_Control.BackColor;
+				return m_Color;
+			}
 			set
 			{
 				PropertyUpdateDefault("Color", value);
-				if (Color != value)
+				if (m_Color != value)
 				{
 					m_Color = value;
 					DoPropertyChange(this, "Color");
@@ -172,6 +212,12 @@ namespace Solvonex.Classes
 			}
 		}
 
+		private Color	m_ForeColor;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// The store of the ForeColor a derived object publishes.
+		/// </summary>
 		protected Color ForeColor
 		{
 			get { return m_ForeColor; }
@@ -186,6 +232,9 @@ namespace Solvonex.Classes
 			}
 		}
 
+		/// <summary>
+		/// The store of the BackColor a derived object publishes.
+		/// </summary>
 		protected Color BackColor
 		{
 			get { return m_BackColor; }
@@ -201,17 +250,17 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The store of a sub-object's Visible property.
+		/// Whether the object is drawn; derived objects publish it as Visible.
 		/// </summary>
 		protected bool VisibleInternal
 		{
-			get { return m_VisibleInternal; }
+			get { return m_Visible; }
 			set
 			{
 				PropertyUpdateDefault("Visible", value);
-				if (VisibleInternal != value)
+				if (m_Visible != value)
 				{
-					m_VisibleInternal = value;
+					m_Visible = value;
 					DoPropertyChange(this, "Visible");
 				}
 			}

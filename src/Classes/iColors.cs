@@ -40,30 +40,6 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Returns the colour a little darker (three quarters of each part).
-		/// </summary>
-		public static Color Darken1(Color color)
-		{
-			return Color.FromArgb(color.A, color.R * 3 / 4, color.G * 3 / 4, color.B * 3 / 4);
-		}
-
-		/// <summary>
-		/// Returns the colour darker (half of each part).
-		/// </summary>
-		public static Color Darken2(Color color)
-		{
-			return Color.FromArgb(color.A, color.R / 2, color.G / 2, color.B / 2);
-		}
-
-		/// <summary>
-		/// Returns the colour brighter: half way to white.
-		/// </summary>
-		public static Color ToBright(Color color)
-		{
-			return Color.FromArgb(color.A, (color.R + 255) / 2, (color.G + 255) / 2, (color.B + 255) / 2);
-		}
-
-		/// <summary>
 		/// Returns the colour of a face. A side face's direction is turned by the rotation before
 		/// it is lit; sunken swaps light and dark, as for a lowered bevel.
 		/// </summary>
@@ -98,6 +74,61 @@ namespace Solvonex.Classes
 				return FaceColorFlat;
 
 			return ((light > 0) != sunken) ? FaceColorLight : FaceColorDark;
+		}
+
+		#endregion
+
+		#region Shades
+
+		/// <summary>
+		/// Returns the colour moved the fraction amount of the way to the target colour.
+		/// </summary>
+		private static Color Blend(Color color, Color target, double amount)
+		{
+			return Color.FromArgb(color.A,
+				(int)(color.R + (target.R - color.R) * amount),
+				(int)(color.G + (target.G - color.G) * amount),
+				(int)(color.B + (target.B - color.B) * amount));
+		}
+
+		/// <summary>
+		/// Returns the colour a quarter of the way to black.
+		/// </summary>
+		public static Color Darken1(Color color)
+		{
+			return Blend(color, Color.Black, 0.25);
+		}
+
+		/// <summary>
+		/// Returns the colour half way to black.
+		/// </summary>
+		public static Color Darken2(Color color)
+		{
+			return Blend(color, Color.Black, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour three quarters of the way to white.
+		/// </summary>
+		public static Color Lighten3(Color color)
+		{
+			return Blend(color, Color.White, 0.75);
+		}
+
+		/// <summary>
+		/// Returns the bright highlight of a colour, half way to white.
+		/// </summary>
+		public static Color ToBright(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour of the shaded corner of a surface of the colour.
+		/// </summary>
+		public static Color ToCornerShadow(Color color)
+		{
+			return Blend(color, Color.Black, 0.35);
 		}
 
 		#endregion
