@@ -62,6 +62,7 @@ namespace Solvonex.Tests
 			// A manual width sets the bar width to fit.
 			display.Width = 10 * 9 - 1 + 4;
 			Assert.Equal(8, display.Bars.Width);
+			display.Dispose();
 		}
 
 		[Fact]
