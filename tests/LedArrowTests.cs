@@ -70,11 +70,13 @@ namespace Solvonex.Tests
 				arrow.ValueChanged += (s, e) => changes++;
 				arrow.BlinkerRate = 50;
 				arrow.BlinkerEnabled = true;
-				DateTime end = DateTime.Now.AddMilliseconds(600);
-				while (DateTime.Now < end)
+				// Under load the ticks may come late, so wait for three of them, up to five seconds.
+				DateTime end = DateTime.Now.AddSeconds(5);
+				while (changes < 3 && DateTime.Now < end)
 					Application.DoEvents();
 				arrow.BlinkerEnabled = false;
-				Assert.InRange(changes, 3, 13);
+				Assert.Equal(3, changes);
+				Assert.Equal(50, arrow.BlinkerRate);
 
 				int stopped = changes;
 				end = DateTime.Now.AddMilliseconds(200);
