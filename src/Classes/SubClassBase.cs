@@ -118,6 +118,26 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Serialization
+
+		/// <summary>
+		/// True when any property differs from its default; the controls' ShouldSerializeX call it.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return ((ISubClassBase)this).ShouldSerialize();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default; the controls' ResetX call it.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			((ISubClassBase)this).ResetToDefault();
+		}
+
+		#endregion
+
 		#region Change Notice
 
 		/// <summary>

@@ -4,3 +4,6 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
 }
+namespace Solvonex.Delegates {
+    public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
+}
