@@ -493,8 +493,14 @@ namespace Solvonex.Classes
 			AnimationTimerHandler(sender);
 		}
 
+		/// <summary>
+		/// The base ends the animation and repaints: a control whose timer shows one short state
+		/// calls it after clearing that state. A control that animates on does not call it.
+		/// </summary>
 		protected virtual void AnimationTimerHandler(object sender)
 		{
+			AnimationTimerDestroy();
+			Invalidate();
 		}
 
 		#endregion
@@ -567,6 +573,53 @@ namespace Solvonex.Classes
 		protected virtual void InternalOnKeyUp(KeyEventArgs e)				{ }
 		protected virtual void InternalOnGotFocus(EventArgs e)				{ }
 		protected virtual void InternalOnLostFocus(EventArgs e)			{ }
+
+		#endregion
+
+		#region Pressed State
+
+		private bool m_IsMouseDown;
+		private bool m_IsKeyDown;
+
+		/// <summary>
+		/// True while a mouse press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsMouseDown
+		{
+			get { return m_IsMouseDown; }
+			set
+			{
+				if (m_IsMouseDown != value)
+				{
+					m_IsMouseDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while a key press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsKeyDown
+		{
+			get { return m_IsKeyDown; }
+			set
+			{
+				if (m_IsKeyDown != value)
+				{
+					m_IsKeyDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while the mouse or a key holds the control down.
+		/// </summary>
+		protected bool IsDown
+		{
+			get { return m_IsMouseDown || m_IsKeyDown; }
+		}
 
 		#endregion
 

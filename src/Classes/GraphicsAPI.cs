@@ -92,6 +92,14 @@ namespace Solvonex.Classes
 			m_Graphics.FillRectangle(brush, rectangle);
 		}
 
+		/// <summary>
+		/// Draws a dotted focus rectangle that stands out from the colour given.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle rectangle, Color color)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, color, color);
+		}
+
 		#endregion
 	}
 }

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 
-using Solvonex.Classes.Common;
 using Solvonex.Types;
 using Solvonex.Instrumentation.Professional;
 

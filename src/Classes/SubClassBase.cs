@@ -138,6 +138,52 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Shared Members
+
+		private System.Drawing.Color m_Color;
+
+		/// <summary>
+		/// The owning control, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// True while the defaults are being set, so a getter returns its own field then.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_Creating || (m_Control != null && m_Control.SettingDefaults); }
+		}
+
+		/// <summary>
+		/// Storage and change notice of the Color that a derived class publishes. An unset
+		/// (Empty) colour follows the owning control's BackColor, except while the defaults are
+		/// being set.
+		/// </summary>
+		protected System.Drawing.Color Color
+		{
+			get
+			{
+				if (m_Color == System.Drawing.Color.Empty && m_Control != null && !GettingDefault)
+					return m_Control.BackColor;
+				return m_Color;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (m_Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		#endregion
+
 		#region Change Notice
 
 		/// <summary>

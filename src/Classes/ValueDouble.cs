@@ -41,6 +41,11 @@ namespace Solvonex.Classes
 			DoCreate();
 		}
 
+		protected override void SetDefaults()
+		{
+			AsDouble = 0;
+		}
+
 		#region AsDouble
 
 		private bool ShouldSerializeAsDouble()

@@ -59,5 +59,18 @@ namespace Solvonex.Classes
 		public Rectangle Rectangle { get { return new Rectangle(m_Left, m_Top, m_Width, m_Height); } }
 
 		#endregion
+
+		#region Pen Rectangles
+
+		/// <summary>
+		/// Returns the rectangle a pen draws along the last pixels inside r: one pixel narrower and
+		/// lower.
+		/// </summary>
+		public static Rectangle ToPenRectangle(Rectangle r)
+		{
+			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
+		}
+
+		#endregion
 	}
 }

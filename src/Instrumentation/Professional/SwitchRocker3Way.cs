@@ -1,584 +1,689 @@
 using System;
-using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
 using System.Drawing.Drawing2D;
 
-using System.Windows.Forms;
-using System.ComponentModel.Design;
-
-using Solvonex.Types;
+using Solvonex;
 using Solvonex.Classes;
 using Solvonex.Interfaces;
-
 using Solvonex.Delegates;
-
-using CategoryAttribute = System.ComponentModel.CategoryAttribute;
-using DRAWING_RECT = System.Drawing.Rectangle;
+using Solvonex.Types;
+using Solvonex.Design;
 
 namespace Solvonex.Instrumentation.Professional
 {
-    [Description("Solvonex Switch Rocker 3 Way")]
-    [Designer(typeof(Design.SwitchRocker3WayDesigner))]
-    [DesignerCategory("code")]
-    [ToolboxBitmapAttribute(typeof(ToolboxBitmaps.Access), "SwitchRocker3Way.bmp")]
-    [LicenseProviderAttribute(typeof(SolvonexLicenseProviderPro))]
-    [DefaultEvent("ValueChanged")]
-    public class SwitchRocker3Way : Classes.ControlBase
+	/// <summary>
+	/// SwitchRocker3Way Class.
+	/// </summary>
+	[
+	DesignerAttribute(typeof(SwitchRocker3WayDesigner)),
+	DesignerCategoryAttribute("code"),
+	DescriptionAttribute("Solvonex Switch Rocker 3 Way"),
+	DefaultEventAttribute("ValueChanged"),
+	LicenseProviderAttribute(typeof(SolvonexLicenseProviderPro)),	
+	ToolboxBitmapAttribute( typeof( ToolboxBitmaps.Access ), "SwitchRocker3Way.bmp" )
+	]
+	public class SwitchRocker3Way : ControlBase
     {
-        private DirectionState M_State;
-
+		#region Private Members ===========================================================================================
+        private DirectionState m_State;
         private Stepper m_Stepper;
-        private IStepper I_Stepper;
-
+		private IStepper I_Stepper;
         private PointerSwitchRocker3Way m_Switch;
-        private Outline m_Outline;
-
-        private DirectionState M_KeepState;
-
-
+		private Outline m_Outline;
+        private DirectionState m_KeepState;
         private UIControlSwitchRocker3Way m_UIControl;
 
-        protected override String GetPlugInTitle()
+        private Rectangle m_IncShadowRect;
+        private Rectangle m_DecShadowRect;
+        private Rectangle m_DecRect;
+        private Rectangle m_IncRect;
+		#endregion
+
+		#region Public Events --------------------------------
+		/// <summary>
+		/// Occurs after switch value has changed.
+		/// </summary>
+		/// <remarks>Event OnValueChanged is raised after switch value has been changed or updated.
+		/// <br><b>ControlBase.OnChange()</b> event is raised after switch is created or any virtual properties changed</br></remarks>	
+		[ 
+		CategoryAttribute("Solvonex"),
+		]
+		public event ValueDoubleEventHandler ValueChanged;
+		/// <summary>
+		/// Occurs before switch value is changed.
+		/// </summary>
+		/// <remarks>Event OnValueBeforeChange is raised before switch value has been changed.</remarks>	
+		[ 
+		CategoryAttribute("Solvonex"),
+		]
+		public event ValueDoubleEventHandler ValueBeforeChange;
+
+		#endregion
+
+		#region Constructor/Destructor -----------------------
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public SwitchRocker3Way() : base()
         {
-            return "Switch Rocker 3-Way";
+			// The license is validated before DoCreate, so the sub-objects are created only for a
+			// licensed instance.
+			m_License = LicenseManager.Validate(typeof(SwitchRocker3Way), this);
+			DoCreate();
+        }
+		/// <summary>
+		/// Destructor
+		/// </summary>
+		~SwitchRocker3Way()
+        {
+            base.Dispose();
         }
 
-        protected override String GetPlugInClassName()
-        {
-            return "Solvonex.Design.SwitchRocker3WayEditorPlugIn";
-        }
-
-        [Category("Solvonex")]
-        public event ValueDoubleEventHandler ValueChanged;
-
-        [Category("Solvonex")]
-        public event ValueDoubleEventHandler ValueBeforeChange;
-
-        public SwitchRocker3Way()
-        {
-            m_License = LicenseManager.Validate(typeof(SwitchRocker3Way), this);
-            this.DoCreate();
-        }
-
-        ~SwitchRocker3Way()
-        {
-            Dispose();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            // The Stepper is disposed before the base, and the field is nulled so a second Dispose
-            // skips it.
-            if (m_Stepper != null)
-            {
-                m_Stepper.Dispose();
+		/// <summary>
+		/// Dispose(bool disposing) executes in two distinct scenarios.
+		/// If disposing equals true, the method has been called directly
+		/// or indirectly by a user's code. Managed and unmanaged resources
+		/// can be disposed.
+		/// If disposing equals false, the method has been called by the 
+		/// runtime from inside the finalizer and you should not reference 
+		/// other objects. Only unmanaged resources can be disposed.
+		/// </summary>
+		/// <param name="disposing">true = Free all resources</param>
+		protected override void Dispose( bool disposing )
+		{
+			// Release the managed resources you added in
+			// this derived class here.
+			if (m_Stepper != null)
+			{
+				// The field is set to null after disposal so that a second Dispose call skips the
+				// stepper.
+				m_Stepper.Dispose();
                 m_Stepper = null;
-            }
-            base.Dispose(disposing);
-        }
+			}
 
-        protected override void
-        CreateObjects()
-        {
-            m_Switch = new PointerSwitchRocker3Way();
-            AddSubClass(Switch);
+			// Call Dispose on your base class.
+			base.Dispose(disposing);
+		}
+		#endregion
 
-            m_Stepper = new Stepper();
-            AddSubClass(Stepper);
-            // StartStep and StopStep are reached through this interface field.
-            I_Stepper = m_Stepper;
+		#region Protected Overriden Methods --------------------
+		/// <summary>
+		/// Returns the title of the editor plug-in for this object
+		/// </summary>
+		protected override string GetPlugInTitle() {return "Switch Rocker 3-Way";}
+		/// <summary>
+		/// Returns the class name of the editor plug-in for this object
+		/// </summary>
+		protected override string GetPlugInClassName() {return "Solvonex.Design.SwitchRocker3WayEditorPlugIn";}
 
-            m_Outline = new Outline();
-            AddSubClass(Outline);
+		/// <summary>
+		/// Creates all subclasses
+		/// </summary>
+		protected override void CreateObjects()
+		{
+			m_Switch = new PointerSwitchRocker3Way();
+			AddSubClass(Switch);
 
-            m_UIControl = new UIControlSwitchRocker3Way();
-            AddSubClass(UIControl);
+			m_Stepper = new Stepper();
+			AddSubClass(Stepper);
+			// Stepping is started and stopped through the IStepper interface reference to the same
+			// stepper instance.
+			I_Stepper = m_Stepper;
 
-            // The Stepper's value events are re-raised with this control as the sender.
-            Stepper.Value.Changing += OnValueBeforeChange;
-            Stepper.Value.Changed += OnValueChanged;			
-        }
+			m_Outline = new Outline();
+			AddSubClass(Outline);
 
-        protected override void
-        SetDefaults()
-        {
+			m_UIControl = new UIControlSwitchRocker3Way();
+			AddSubClass(UIControl);
+
+            // Additional events needed
+            Stepper.Value.Changing += new ValueDoubleEventHandler(OnValueBeforeChange);
+            Stepper.Value.Changed += new ValueDoubleEventHandler(OnValueChanged);
+		}
+		/// <summary>
+		/// Sets all internal variables to defaults
+		/// </summary>
+		protected override void SetDefaults()
+		{
             base.SetDefaults();
+            // Both states start as Released, so the first paint uses the neutral layout and builds
+            // valid hit rectangles.
+            m_State = DirectionState.Released;
+            m_KeepState = DirectionState.Released;
 
-            M_State = DirectionState.NONE;
-            M_KeepState = DirectionState.NONE;
-
+            // With these defaults, holding the switch waits 500 before repeating, then repeats
+            // every 50, moving by 1 per step in the normal direction.
             m_Stepper.RepeaterInterval = 50;
             m_Stepper.RepeaterInitialDelay = 500;
-
             m_Stepper.Reversed = false;
-            m_Stepper.StepSize = 1.0;
-
+            m_Stepper.StepSize = 1;
             m_Stepper.RepeaterEnabled = true;
 
-            Outline.Thickness = 2;
+		    // Outline thickness also sets SpecialOffset, so changing it changes the space reserved
+		    // around the drawing.
+		    Outline.Thickness = 2;
             Outline.Color = Color.Black;
 
-            Switch.Color = Color.Empty;
+		    // Color.Empty is the default face color. The light, dark and flat shades are all
+		    // derived from it at paint time.
+		    Switch.Color = Color.Empty;
+
 
             UIControl.MouseWheelEnabled = true;
             UIControl.KeyboardEnabled = true;
-            UIControl.FocusRectangleShow = true;
-        }
+            UIControl.FocusRectangleShow = true;	
+		}
+		/// <summary>
+		/// Special offset for outline thickness
+		/// </summary>
+		protected override int SpecialOffset
+		{
+			get
+			{
+				// The drawing area is offset by the outline thickness so the outline is not
+				// clipped at the control edge.
+				return Outline.Thickness;
+			}
+		}
+		#endregion
 
-        protected override int 
-        SpecialOffset
-        {
-            get
-            {
-                return Outline.Thickness;
-            }
-        }
-
-        protected override Size
-        GetDefaultSize()
-        {
-            return new Size(28, 52);
-        }
-
+		#region Serializable Class Methods  --------------------
+		/// <summary>
+		/// Retrieves the default size of this inherited control.
+		/// This function is called when control is created to
+		/// set a default control size.
+		/// </summary>
+		protected override Size GetDefaultSize() {return new Size(28, 52);}
+		#endregion
+			
+		#region Serializable Properties ------------------------
         /// <summary>
-        /// The designer finds ShouldSerializeX and ResetX methods by name for property X, so these
-        /// must keep the property names.
+        /// Determines if the value should be serialized for the designer.
         /// </summary>
-        private Boolean ShouldSerializeValue()
-        {
-            return ((ISubClassBase)Value).ShouldSerialize();
-        }
-
-        private void ResetValue()
-        {
-            ((ISubClassBase)Value).ResetToDefault();
-        }
-
-        [Description("Indicates the value of the switch position")]
-        [Category("Solvonex")]
-        [RefreshPropertiesAttribute ( RefreshProperties.All )]
-        [DesignerSerializationVisibility ( DesignerSerializationVisibility.Content )]
-        public Solvonex.Classes.ValueDouble Value
-        {
-            get
-            {
-                return Stepper.Value;
-            }
+        /// <returns>true if the value should be serialized</returns>
+		private bool ShouldSerializeValue()
+		{
+			return Value.ShouldSerialize();
+		}
+        /// <summary>
+        /// Resets value property to it's default for the designer.
+        /// </summary>
+		private void ResetValue()
+		{
+			Value.ResetToDefault();
+		}
+		/// <summary>
+		/// Contains the properties relating to the indicator controls reading. 
+        /// This value reading is instrument range mapped.
+		/// </summary>
+		[
+		CategoryAttribute("Solvonex"),
+		RefreshPropertiesAttribute(RefreshProperties.All),
+		DescriptionAttribute("Indicates the value of the switch position"),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		]
+		public ValueDouble Value
+		{
+			get
+			{
+				return Stepper.Value;
+			}
             set
             {
-                // Only the number is copied. The Stepper keeps its own ValueDouble instance, so
-                // the Changing and Changed handlers from CreateObjects stay attached. A null value
-                // throws.
+                // Only the number is copied into the stepper's existing Value, so the Changing and
+                // Changed subscriptions made in CreateObjects stay attached.
                 Stepper.Value.AsDouble = value.AsDouble;
             }
-        }
-
+		}
         /// <summary>
-        /// Hidden from serialization because Value already serializes the same number through its
-        /// content.
+        /// Used for databinding
         /// </summary>
-        [Description("")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]	
-        [Category("Solvonex")]
+        [
+        CategoryAttribute("Solvonex"),
+        Description(""),
+        DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
+        ]
         public double ValueDataBind
         {
-            get
-            {
-                return this.Value.AsDouble;
-            }
-            set
-            {
-                this.Value.AsDouble = value;
-            }
+            // This plain double lets data binding reach the same stepper value through
+            // Value.AsDouble.
+            get { return Value.AsDouble; }
+            set { Value.AsDouble = value; }
         }
-
-        private Boolean ShouldSerializeSwitch()
-        {
-            return ((ISubClassBase)Switch).ShouldSerialize();
-        }
-
-        private void ResetSwitch()
-        {
-            ((ISubClassBase)Switch).ResetToDefault();
-        }
-
-        [Description("Switch properties")]
-        [Category("Solvonex")]
-        [DesignerSerializationVisibility ( DesignerSerializationVisibility.Content )]
-        public PointerSwitchRocker3Way Switch
-        {
-            get
-            {
-                return m_Switch;
-            }
-        }
-
-        private Boolean ShouldSerializeUIControl()
-        {
-            return ((ISubClassBase)UIControl).ShouldSerialize();
-        }
-
-        private void ResetUIControl()
-        {
-            ((ISubClassBase)UIControl).ResetToDefault();
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [Description("UIControl properties")]
-        [Category("Solvonex")]
-        public UIControlSwitchRocker3Way UIControl
-        {
-            get
-            {
-                return m_UIControl;
-            }
-        }
-
-
-        private Boolean ShouldSerializeOutline()
-        {
-            return ((ISubClassBase)Outline).ShouldSerialize();
-        }
-
-        private void ResetOutline()
-        {
-            ((ISubClassBase)Outline).ResetToDefault();
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [Description("Outline properties")]
-        [Category("Solvonex")]
-        public Outline Outline
-        {
-            get
-            {
-                return m_Outline;
-            }
-        }
-
-
-        private Boolean ShouldSerializeStepper()
-        {
-            return ((ISubClassBase)Stepper).ShouldSerialize();
-        }
-
-        private void ResetStepper()
-        {
-            ((ISubClassBase)Stepper).ResetToDefault();
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [Description("Contains the properties for controlling the stepping rate of the switch when held down.")]
-        [Category("Solvonex")]
-        public Stepper Stepper
+        /// <summary>
+        /// Determines if the value should be serialized for the designer.
+        /// </summary>
+        /// <returns>true if the value should be serialized</returns>
+		private bool ShouldSerializeSwitch()
+		{
+			return Switch.ShouldSerialize();
+		}
+        /// <summary>
+        /// Resets Switch property to it's default for the designer.
+        /// </summary>
+		private void ResetSwitch()
+		{
+			Switch.ResetToDefault();
+		}
+		/// <summary>
+		/// Contains the properties relating to the switch's appearance.
+		/// </summary>
+		[
+		CategoryAttribute("Solvonex"),
+		DescriptionAttribute("Switch properties"),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		]
+		public PointerSwitchRocker3Way Switch
+		{
+			get
+			{
+				return m_Switch;
+			}
+		}
+        /// <summary>
+        /// Determines if the value should be serialized for the designer.
+        /// </summary>
+        /// <returns>true if the value should be serialized</returns>
+		private bool ShouldSerializeUIControl()
+		{
+			return UIControl.ShouldSerialize();
+		}
+        /// <summary>
+        /// Resets UIControl property to it's default for the designer.
+        /// </summary>
+		private void ResetUIControl()
+		{
+			UIControl.ResetToDefault();
+		}
+		/// <summary>
+		/// Contains the properties relating to the control's user interface   
+		/// </summary>
+		[
+		CategoryAttribute("Solvonex"),
+		DescriptionAttribute("UIControl properties"),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		]
+		public UIControlSwitchRocker3Way UIControl
+		{
+			get
+			{
+				return m_UIControl;
+			}
+		}
+        /// <summary>
+        /// Determines if the value should be serialized for the designer.
+        /// </summary>
+        /// <returns>true if the value should be serialized</returns>
+		private bool ShouldSerializeOutline()
+		{
+			return Outline.ShouldSerialize();
+		}
+        /// <summary>
+        /// Resets Outline property to it's default for the designer.
+        /// </summary>
+		private void ResetOutline()
+		{
+			Outline.ResetToDefault();
+		}
+		/// <summary>
+		/// Contains the properties relating to the outline of the switch.
+		/// </summary>
+		[
+		CategoryAttribute("Solvonex"),
+		DescriptionAttribute("Outline properties"),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		]
+		public Outline Outline
+		{
+			get
+			{
+				return m_Outline;
+			}
+		}
+        /// <summary>
+        /// Determines if the value should be serialized for the designer.
+        /// </summary>
+        /// <returns>true if the value should be serialized</returns>
+		private bool ShouldSerializeStepper()
+		{
+			return Stepper.ShouldSerialize();
+		}
+        /// <summary>
+        /// Resets Stepper property to it's default for the designer.
+        /// </summary>
+		private void ResetStepper()
+		{
+			Stepper.ResetToDefault();
+		}
+		/// <summary>
+		/// Contains the stepping properties for incrementing the switch when the switch is held down
+		/// </summary>
+		[
+		CategoryAttribute("Solvonex"),
+        Description("Contains the properties for controlling the stepping rate of the switch when held down."),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		]
+		public Stepper Stepper
         {
             get
             {
                 return m_Stepper;
             }
         }
-
         /// <summary>
-        /// This is only readable at run time and is not shown in the designer.
+        /// Specifies the state of the switch.
         /// </summary>
-        [Browsable(false)]
-        [Category("Solvonex")]
-        [Description("Specifies the state of the switch.")]
+		[
+		CategoryAttribute("Solvonex"),
+		BrowsableAttribute(false),
+		DescriptionAttribute("Specifies the state of the switch.")
+		]
         public DirectionState State
         {
-            get
+            get 
             {
-                return M_State;
+                return m_State;
             }
         }
+		/// <summary>
+		/// Raises the ValueChanged event
+		/// </summary>
+		/// <param name="sender">Sender</param>
+		/// <param name="e">Parameters</param>
+		private void OnValueChanged(object sender, ValueDoubleEventArgs e)
+		{
+			if (ValueChanged != null) ValueChanged(this, e);
+		}
+		/// <summary>
+		/// Raises the ValueBeforeChange event
+		/// </summary>
+		/// <param name="sender">Sender</param>
+		/// <param name="e">Parameters</param>
+		private void OnValueBeforeChange(object sender, ValueDoubleEventArgs e)
+		{
+			if (ValueBeforeChange != null) ValueBeforeChange(this, e);
+		}
+		#endregion
 
-        private void OnValueChanged(Object sender, ValueDoubleEventArgs e)
-        {
-            if (ValueChanged != null)
-            {
-                ValueChanged(this, e);
-            }
-        }
-
-        private void OnValueBeforeChange(Object sender, ValueDoubleEventArgs e)
-        {
-            if (ValueBeforeChange != null)
-            {
-                ValueBeforeChange(this, e);
-            }
-        }
-
+        #region Interaction of control --------------------------
+        /// <summary>
+        /// Processes mouse down for start stepping the switch.
+        /// </summary>
+        /// <param name="e">MouseEventArgs</param>
         protected override void InternalOnMouseLeft(MouseEventArgs e)
         {
-            M_State = GetCursorState(e.X, e.Y);
-
-            if (M_State != DirectionState.NONE)
+            // The state comes from the rectangles of the previous paint. A click outside both
+            // halves gives Released, starts no stepping, and still takes focus.
+            m_State = GetCursorState(e.X, e.Y);
+            if (m_State != DirectionState.Released)
             {
                 IsMouseDown = true;
-                I_Stepper.StartStep(M_State);
+				I_Stepper.StartStep(m_State);
             }
-            // Focus is taken even when the click misses both halves, so the arrow keys work after
-            // any click.
+            // Focus is needed so the arrow keys and the focus rectangle apply after a click.
             Focus();
         }
-
+        /// <summary>
+        /// Processes mouse up for stopping stepping the switch.
+        /// </summary>
+        /// <param name="e">MouseEventArgs</param>
         protected override void InternalOnMouseUp(MouseEventArgs e)
         {
+            // A mouse up is ignored unless a press on one of the halves started stepping.
             if (!IsMouseDown)
-            {
                 return;
-            }
-            // This local hides the State property and holds the half under the cursor at release,
-            // which may differ from the half that was pressed.
-            DirectionState State = GetCursorState(e.X, e.Y);
+
+            // The half under the cursor at release is passed to StopStep, which may differ from
+            // the half that was pressed.
+            DirectionState final = GetCursorState(e.X, e.Y);
 
             IsMouseDown = false;
-            I_Stepper.StopStep(State);
-
-            M_State = DirectionState.NONE;
+			I_Stepper.StopStep(final);
+			m_State = DirectionState.Released;
         }
-
+        /// <summary>
+        /// Releases the switch and stops stepping when focus is lost.
+        /// </summary>
+        /// <param name="e">EventArgs</param>
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
-
-            // Stops a running repeat when focus leaves, since the matching KeyUp or MouseUp may
-            // never arrive here.
-            M_State = DirectionState.NONE;
-            I_Stepper.StopStep(M_State);
+			// Losing focus ends any press in progress, so a held step does not keep repeating
+			// after focus moves elsewhere.
+			m_State = DirectionState.Released;
+			I_Stepper.StopStep(m_State);
         }
-
+        /// <summary>
+        /// Processes the mouse wheel for stepping the switch once.
+        /// </summary>
+        /// <param name="e">MouseEventArgs</param>
         protected override void InternalOnMouseWheel(MouseEventArgs e)
         {
             if (!UIControl.MouseWheelEnabled)
-            {
                 return;
-            }
-            // A delta of zero goes to the DOWN branch. Start and stop are called back to back, so
-            // the wheel never leaves the repeater running.
+
+            // A delta of zero counts as a downward step, because only a positive delta increases.
             if (e.Delta > 0)
             {
-                I_Stepper.StartStep(DirectionState.UP);
-                I_Stepper.StopStep(DirectionState.UP);
-
-                // Holds the pressed look for one 50-step animation tick. AnimationTimerHandler
-                // clears it.
-                M_KeepState = DirectionState.UP;
-                AnimationTimerCreate(50);
+                // StartStep followed at once by StopStep gives a single step with no hold to
+                // repeat. The 50 ms timer then keeps the tilted drawing visible briefly.
+                I_Stepper.StartStep(DirectionState.Increasing);
+                I_Stepper.StopStep(DirectionState.Increasing);
+                m_KeepState = DirectionState.Increasing;
+                AnimationTimerCreate((int)(50));
             }
             else
             {
-                I_Stepper.StartStep(DirectionState.DOWN);
-                I_Stepper.StopStep(DirectionState.DOWN);
-
-                M_KeepState = DirectionState.DOWN;
-                AnimationTimerCreate(50);
+                I_Stepper.StartStep(DirectionState.Decreasing);
+                I_Stepper.StopStep(DirectionState.Decreasing);
+                m_KeepState = DirectionState.Decreasing;
+                AnimationTimerCreate((int)(50));
             }
         }
-
-        protected override bool IsInputKey(Keys keyData)
+        /// <summary>
+        /// Processes wether input key is valid.
+        /// </summary>
+        /// <param name="keyData">KeyData of key pressed</param>
+        protected override bool IsInputKey(Keys keyData) // Specifies a key that the CONTROL should process	WndProc > IsInputChar
         {
-            // With the keyboard disabled, the arrow keys keep their normal focus-moving meaning.
+            // With the keyboard disabled, no key is claimed, so the arrows keep their normal
+            // navigation behavior.
             if (!UIControl.KeyboardEnabled)
-            {
                 return false;
-            }
 
-            // Without this, the form would use the arrow keys to move focus, and they would never
-            // reach InternalOnKeyDown.
+            // Arrow keys are claimed as input keys so they reach this control instead of moving
+            // focus to another control.
             switch (keyData)
             {
                 case Keys.Left:
                     return true;
-
-                case Keys.Up:
-                    return true;
-
                 case Keys.Right:
                     return true;
-
                 case Keys.Down:
                     return true;
+                case Keys.Up:
+                    return true;
             }
-
             return base.IsInputKey(keyData);
         }
-
-        protected override void InternalOnKeyDown(KeyEventArgs e)
+        /// <summary>
+        /// Processes input key for start of stepping the switch
+        /// </summary>
+        /// <param name="e">KeyEventArgs</param>
+        protected override void InternalOnKeyDown(KeyEventArgs e) // Occurs when a key is pressed while the control has focus.
         {
             if (!UIControl.KeyboardEnabled)
-            {
                 return;
-            }
-            // Windows resends KeyDown while a key is held. This flag makes StartStep run once per
-            // press, and the Stepper's own repeater does the repeating.
+
+            // Key-repeat messages from a held key are ignored here. While the key stays down,
+            // repetition comes only from the stepper.
             if (IsKeyDown)
+                return;
+
+            // Left and Down both decrease, while Right and Up both increase, matching a rocker
+            // that can be mounted either way.
+            if ((e.KeyCode == Keys.Left) ||
+                (e.KeyCode == Keys.Down))
             {
+                IsKeyDown = true;
+                m_State = DirectionState.Decreasing;
+                I_Stepper.StartStep(DirectionState.Decreasing);
                 return;
             }
-
-            // Left acts the same as Down, and Right acts the same as Up.
-            if ((e.KeyCode == Keys.Left) || (e.KeyCode == Keys.Down))
+            if ((e.KeyCode == Keys.Right) ||
+                (e.KeyCode == Keys.Up))
             {
                 IsKeyDown = true;
-                M_State = DirectionState.DOWN;
-
-                I_Stepper.StartStep(DirectionState.DOWN);
-            }
-            else if ((e.KeyCode == Keys.Right) || (e.KeyCode == Keys.Up))
-            {
-                IsKeyDown = true;
-                M_State = DirectionState.UP;
-
-                I_Stepper.StartStep(DirectionState.UP);
+                m_State = DirectionState.Increasing;
+                I_Stepper.StartStep(DirectionState.Increasing);
+                return;
             }
         }
-
-        protected override void InternalOnKeyUp(KeyEventArgs e)
+        /// <summary>
+        /// Processes input key for end of stepping switch.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void InternalOnKeyUp(KeyEventArgs e) // Occurs when a key is released while the control has focus.
         {
             if (!UIControl.KeyboardEnabled)
-            {
                 return;
-            }
-            if (!IsKeyDown)
-            {
-                return;
-            }
 
+            if (!IsKeyDown)
+                return;
+
+            // The key-down flag is cleared on any key release. StopStep is called only for the
+            // arrow keys.
             IsKeyDown = false;
 
-            if ((e.KeyCode == Keys.Left) || (e.KeyCode == Keys.Down))
+            if ((e.KeyCode == Keys.Left) ||
+                (e.KeyCode == Keys.Down))
             {
-                I_Stepper.StopStep(DirectionState.DOWN);
-
-                M_State = DirectionState.NONE;
+                I_Stepper.StopStep(DirectionState.Decreasing);
+                m_State = DirectionState.Released;
+                return;
             }
-            else if ((e.KeyCode == Keys.Right) || (e.KeyCode == Keys.Up))
+            if ((e.KeyCode == Keys.Right) ||
+                (e.KeyCode == Keys.Up))
             {
-                I_Stepper.StopStep(DirectionState.UP);
-
-                M_State = DirectionState.NONE;
+                I_Stepper.StopStep(DirectionState.Increasing);
+                m_State = DirectionState.Released;
+                return;
             }
         }
-
-        protected DirectionState GetCursorState(Int32 x, Int32 y)
+        /// <summary>
+        /// Processes the state of the switch.
+        /// </summary>
+        /// <param name="x">X-Axis</param>
+        /// <param name="y">Y-Axis</param>
+        /// <returns>DirectionState</returns>
+        protected DirectionState GetCursorState(int x, int y)
         {
-            // The lower half is tested first, and its shadow strip counts as part of it.
-            if (NO_DEC_SHADOW.Contains(x, y) || NO_DEC_SHAPE.Contains(x, y))
-            {
-                return DirectionState.DOWN;
-            }
-            else if (NO_INC_SHADOW.Contains(x, y) || NO_INC_SHAPE.Contains(x, y))
-            {
-                return DirectionState.UP;
-            }
-            return DirectionState.NONE;
+            if (m_DecShadowRect.Contains(x, y) || m_DecRect.Contains(x, y))
+                return DirectionState.Decreasing;
+            if (m_IncShadowRect.Contains(x, y) || m_IncRect.Contains(x, y))
+                return DirectionState.Increasing;
+
+            return DirectionState.Released;
         }
 
         /// <summary>
-        /// Clears the wheel's pressed look before the base handler runs.
+        /// Animation timer callback.
         /// </summary>
-        protected override void AnimationTimerHandler(Object sender)
+        /// <param name="sender">Timer</param>
+		protected override void AnimationTimerHandler( System.Object sender )
         {
-            M_KeepState = DirectionState.NONE;
-            base.AnimationTimerHandler(sender);
-        }
+            // The kept wheel state must be cleared before the base handler runs, so that any
+            // repaint it triggers draws the released position.
+            m_KeepState = DirectionState.Released;
+			base.AnimationTimerHandler(sender);
+		}
+        #endregion
 
-        /// <summary>
-        /// These hit areas are set only in DoPaint and are read by GetCursorState, so clicks are
-        /// tested against the layout last painted. Before the first paint they are empty rectangles
-        /// and every click gives NONE.
-        /// </summary>
-        private DRAWING_RECT NO_INC_SHADOW;
-        private DRAWING_RECT NO_DEC_SHADOW;
+        #region Control Paint ---------------------------------
+		/// <summary>
+		/// Paints the control.
+		/// </summary>
+		/// <param name="p">PaintArgs</param>
+		protected override void DoPaint( PaintArgs p )
+		{
+			// ShadowSize is the shadow depth in pixels at rest. A pressed half doubles the
+			// opposite shadow.
+			int ShadowSize = 3;
+			
+			Outline.Draw(p, p.DrawRectangle);
+			
+			// The face shades are recomputed from Switch.Color on every paint, so a color change
+			// needs no other update.
+			iColors.FaceColorLight = iColors.Lighten3(Switch.Color);
+			iColors.FaceColorDark = iColors.Darken2(Switch.Color);
+			iColors.FaceColorFlat = Switch.Color;
 
-        private DRAWING_RECT NO_INC_SHAPE;
-        private DRAWING_RECT NO_DEC_SHAPE;
-
-        protected override void DoPaint(PaintArgs p) 
-        {
-            Int32 BUTTON_SHADOW = 3;
-
-            ((Solvonex.Interfaces.IOutline)Outline).Draw(p, p.DrawRectangle);
-
-            // These face colours are stored on the class, not on this control, so they are set
-            // again here right before the fills that read them.
-            Solvonex.Classes.iColors.FaceColorLight = Solvonex.Classes.iColors.Lighten3(Switch.Color);
-            Solvonex.Classes.iColors.FaceColorDark = Solvonex.Classes.iColors.Darken2(Switch.Color);
-            Solvonex.Classes.iColors.FaceColorFlat = Switch.Color;
-
-            DirectionState state;
-
-            // A wheel step's pressed look takes precedence over the mouse or key state until the
-            // animation timer clears it.
-            if (M_KeepState != DirectionState.NONE)
-            {
-                state = M_KeepState;
-            }
+            DirectionState ckState;
+            // A wheel step has no button held, so m_KeepState holds the pressed look until the
+            // animation timer fires. Once it is cleared, painting falls back to the live m_State.
+            if (m_KeepState != DirectionState.Released)
+                ckState = m_KeepState;
             else
-            {
-                state = M_State;
-            }
+                ckState = m_State;
 
-            // Resting layout, with a 3-pixel shadow strip at each end. For example, with Top 0,
-            // CenterY 25 and Bottom 51: upper shadow 0..3, upper face 3..25, lower face 25..49,
-            // lower shadow 49..52. The +1 is there because FromLTRB treats Right and Bottom as
-            // exclusive.
-            if (state == DirectionState.NONE)
-            {
-                NO_INC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Top, p.Right + 1, p.Top + BUTTON_SHADOW);
-                NO_INC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.Top + BUTTON_SHADOW, p.Right + 1, p.CenterY);
-
-                NO_DEC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1 - BUTTON_SHADOW);
-                NO_DEC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Bottom + 1 - BUTTON_SHADOW, p.Right + 1, p.Bottom + 1);
-
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), NO_INC_SHADOW);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), NO_INC_SHAPE);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), NO_DEC_SHAPE);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), NO_DEC_SHADOW);
-            }
-
-            // Upper half pressed. The upper face starts at Top with no shadow strip above it, and
-            // the lower shadow doubles to 6 pixels (2 * 3).
-            if (state == DirectionState.UP)
-            {
-                NO_INC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Top, p.Right + 1, 0);
-                NO_INC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.Top, p.Right + 1, p.CenterY);
-
-                NO_DEC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1 - 2 * BUTTON_SHADOW);
-                NO_DEC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Bottom + 1 - 2 * BUTTON_SHADOW, p.Right + 1, p.Bottom + 1);
-
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Flat, p.Rotation, false)), NO_INC_SHAPE);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), NO_DEC_SHAPE);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), NO_DEC_SHADOW);
-            }
-
-            // Lower half pressed. The upper shadow doubles to 6 pixels and the lower face runs to
-            // Bottom.
-            if (state == DirectionState.DOWN)
-            {
-                NO_INC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Top, p.Right + 1, p.Top + BUTTON_SHADOW * 2);
-                NO_INC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.Top + BUTTON_SHADOW * 2, p.Right + 1, p.CenterY);
-
-                NO_DEC_SHAPE = DRAWING_RECT.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1);
-                NO_DEC_SHADOW = DRAWING_RECT.FromLTRB(p.Left, p.Top, p.Right + 1, 0);
-
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), NO_INC_SHADOW);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), NO_INC_SHAPE);
-                p.Graphics.FillRectangle(p.Graphics.Brush(Solvonex.Classes.iColors.ToFaceColor(FaceReference.Flat, p.Rotation, false)), NO_DEC_SHAPE);
-            }
-
-			if ( UIControl.FocusRectangleShow && Focused )
+			if (ckState == DirectionState.Released)
 			{
-                DRAWING_RECT focusRect = p.DrawRectangle;
+				// Hit-test rectangles are rebuilt on every paint, so GetCursorState always works
+				// from the layout of the last paint. With ShadowSize 3, Top 0, CenterY 25 and
+				// Bottom 49, the upper shadow covers rows 0-2, the upper half 3-24, the lower half
+				// 25-46 and the lower shadow 47-49. The +1 makes each rectangle include the Right
+				// and Bottom edge pixels.
+				m_IncShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, p.Top + ShadowSize);
+				m_IncRect = Rectangle.FromLTRB(p.Left, p.Top + ShadowSize, p.Right + 1, p.CenterY);
+				m_DecRect = Rectangle.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1 - ShadowSize);
+				m_DecShadowRect = Rectangle.FromLTRB(p.Left, p.Bottom + 1 - ShadowSize, p.Right + 1, p.Bottom + 1);
 
-                // With integer division, thickness 2 or 3 both inflate by 2 pixels on each side,
-                // which draws the focus rectangle outside the outline.
-                focusRect.Inflate(Outline.Thickness / 2 + 1, Outline.Thickness / 2 + 1);
+				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), m_IncShadowRect);
+				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), m_IncRect);
+				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), m_DecRect);
+				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), m_DecShadowRect);
+			}
+            // When the upper half is pressed it fills down to the center with the flat face, and
+            // the lower shadow doubles to 6 pixels. With Bottom 49 that shadow covers rows 44-49,
+            // so the rocker looks tilted toward the top.
+            if (ckState == DirectionState.Increasing)
+            {
+                m_IncShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, 0);
+                m_IncRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, p.CenterY);
+                m_DecRect = Rectangle.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1 - (ShadowSize * 2));
+                m_DecShadowRect = Rectangle.FromLTRB(p.Left, p.Bottom + 1 - (ShadowSize * 2), p.Right + 1, p.Bottom + 1);
 
-				p.Graphics.DrawFocusRectangle ( Solvonex.Classes.iRectangle.ToPenRectangle(focusRect), Outline.Color );
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Flat, p.Rotation, false)), m_IncRect);
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), m_DecRect);
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), m_DecShadowRect);
+            }
+            // This is the mirror of the increasing layout: the upper shadow grows to 6 pixels
+            // (rows 0-5 with Top 0) and the lower half is drawn flat down to the bottom edge.
+            if (ckState == DirectionState.Decreasing)
+            {
+                m_IncShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, p.Top + ShadowSize * 2);
+                m_IncRect = Rectangle.FromLTRB(p.Left, p.Top + ShadowSize * 2, p.Right + 1, p.CenterY);
+                m_DecRect = Rectangle.FromLTRB(p.Left, p.CenterY, p.Right + 1, p.Bottom + 1);
+                m_DecShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, 0);
+
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), m_IncShadowRect);
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Light, p.Rotation, false)), m_IncRect);
+                p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Flat, p.Rotation, false)), m_DecRect);
+            }
+
+
+			if (UIControl.FocusRectangleShow && this.Focused)
+			{
+				Rectangle r = p.DrawRectangle;
+				// The focus rectangle sits outside the outline. With a thickness of 2, it is
+				// inflated by 2 pixels on each side.
+				r.Inflate(Outline.Thickness/2 + 1, Outline.Thickness/2 + 1);
+				p.Graphics.DrawFocusRectangle(iRectangle.ToPenRectangle(r), Outline.Color);
 			}
 		}
+		#endregion
 	}
 }
