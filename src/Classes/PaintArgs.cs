@@ -46,6 +46,10 @@ namespace Solvonex.Classes
 		public int Top						{ get { return m_DrawRectangle.Top; } }
 		public int Right					{ get { return m_DrawRectangle.Right - 1; } }
 		public int Bottom					{ get { return m_DrawRectangle.Bottom - 1; } }
+		#region Draw Rectangle Edges
+
+		public int Left						{ get { return m_DrawRectangle.Left; } }
+		public int Top						{ get { return m_DrawRectangle.Top; } }
 		public int Width					{ get { return m_DrawRectangle.Width; } }
 		public int Height					{ get { return m_DrawRectangle.Height; } }
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }

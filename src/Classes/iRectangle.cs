@@ -69,6 +69,22 @@ namespace Solvonex.Classes
 		public static Rectangle ToPenRectangle(Rectangle r)
 		{
 			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
+		#region Methods
+
+		/// <summary>
+		/// Moves the rectangle across by dx pixels.
+		/// </summary>
+		public void OffsetX(int dx)
+		{
+			m_Left += dx;
+		}
+
+		/// <summary>
+		/// Moves the rectangle down by dy pixels.
+		/// </summary>
+		public void OffsetY(int dy)
+		{
+			m_Top += dy;
 		}
 
 		#endregion
