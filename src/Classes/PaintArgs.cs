@@ -39,13 +39,6 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Edges
-
-		// Right and Bottom are the last pixel inside the rectangle, as in iRectangle.
-		public int Left						{ get { return m_DrawRectangle.Left; } }
-		public int Top						{ get { return m_DrawRectangle.Top; } }
-		public int Right					{ get { return m_DrawRectangle.Right - 1; } }
-		public int Bottom					{ get { return m_DrawRectangle.Bottom - 1; } }
 		#region Draw Rectangle Edges
 
 		public int Left						{ get { return m_DrawRectangle.Left; } }
@@ -54,6 +47,10 @@ namespace Solvonex.Classes
 		public int Height					{ get { return m_DrawRectangle.Height; } }
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
+
+		// Right and Bottom are the last pixel inside the rectangle, as in iRectangle.
+		public int Right					{ get { return m_DrawRectangle.Right - 1; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom - 1; } }
 
 		/// <summary>
 		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.

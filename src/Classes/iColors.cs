@@ -76,27 +76,6 @@ namespace Solvonex.Classes
 			return ((light > 0) != sunken) ? FaceColorLight : FaceColorDark;
 		}
 
-		/// <summary>
-		/// Returns the colour three steps lighter, each step a fifth of the way to white.
-		/// </summary>
-		public static Color Lighten3(Color color)
-		{
-			return Blend(color, Color.White, 3);
-		}
-
-		/// <summary>
-		/// Returns the colour two steps darker, each step a fifth of the way to black.
-		/// </summary>
-		public static Color Darken2(Color color)
-		{
-			return Blend(color, Color.Black, 2);
-		}
-
-		private static Color Blend(Color color, Color to, int fifths)
-		{
-			return Color.FromArgb(color.A, color.R + (to.R - color.R) * fifths / 5, color.G + (to.G - color.G) * fifths / 5, color.B + (to.B - color.B) * fifths / 5);
-		}
-
 		#endregion
 
 		#region Shades

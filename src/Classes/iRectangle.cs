@@ -60,15 +60,6 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Pen Rectangles
-
-		/// <summary>
-		/// Returns the rectangle a pen draws along the last pixels inside r: one pixel narrower and
-		/// lower.
-		/// </summary>
-		public static Rectangle ToPenRectangle(Rectangle r)
-		{
-			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
 		#region Methods
 
 		/// <summary>
@@ -85,6 +76,15 @@ namespace Solvonex.Classes
 		public void OffsetY(int dy)
 		{
 			m_Top += dy;
+		}
+
+		/// <summary>
+		/// Returns the rectangle a pen draws along the last pixels inside r: one pixel narrower and
+		/// lower.
+		/// </summary>
+		public static Rectangle ToPenRectangle(Rectangle r)
+		{
+			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
 		}
 
 		#endregion
