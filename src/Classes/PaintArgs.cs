@@ -48,9 +48,9 @@ namespace Solvonex.Classes
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 
-		// Right and Bottom are the last pixel inside the rectangle, as in iRectangle.
-		public int Right					{ get { return m_DrawRectangle.Right - 1; } }
-		public int Bottom					{ get { return m_DrawRectangle.Bottom - 1; } }
+		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
+		public int Right					{ get { return m_DrawRectangle.Right; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
 
 		/// <summary>
 		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.

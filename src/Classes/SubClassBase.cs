@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using Solvonex.Interfaces;
@@ -16,6 +17,7 @@ namespace Solvonex.Classes
 		private ControlBase			m_Control;
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
+		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
 
 		#endregion
 
@@ -81,6 +83,17 @@ namespace Solvonex.Classes
 		internal void SetControl(ControlBase control)
 		{
 			m_Control = control;
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.SetControl(control);
+		}
+
+		/// <summary>
+		/// Makes a sub-object of this object owned by the same control, now and when it changes.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
 		}
 
 		#endregion
@@ -195,6 +208,43 @@ namespace Solvonex.Classes
 				{
 					m_Color = value;
 					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		private Color	m_ForeColor;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// The store of the ForeColor a derived object publishes.
+		/// </summary>
+		protected Color ForeColor
+		{
+			get { return m_ForeColor; }
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the BackColor a derived object publishes.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
 				}
 			}
 		}

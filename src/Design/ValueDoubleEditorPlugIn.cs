@@ -8,8 +8,8 @@ namespace Solvonex.Design
 	[ToolboxItem(false), DesignerCategory("Form")]
 	public class ValueDoubleEditorPlugIn : PlugInStandard
 	{
-		private Solvonex.Design.Plugin.EditorControls.EditBox AsDoubleEditBox;
 		private Solvonex.Design.Plugin.EditorControls.FocusLabel AsDoubleLabel;
+		private Solvonex.Design.Plugin.EditorControls.EditBox AsDoubleEditBox;
 
 		public ValueDoubleEditorPlugIn()
 		{
@@ -18,8 +18,8 @@ namespace Solvonex.Design
 
 		private void InitializeComponent()
 		{
-			this.AsDoubleEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.AsDoubleLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
+			this.AsDoubleEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.SuspendLayout();
 			// 
 			// AsDoubleEditBox
