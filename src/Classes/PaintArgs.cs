@@ -52,6 +52,11 @@ namespace Solvonex.Classes
 		public int Right					{ get { return m_DrawRectangle.Right; } }
 		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
 
+		/// <summary>
+		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.
+		/// </summary>
+		public Rectangle PenRectangle		{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
+
 		#endregion
 	}
 }
