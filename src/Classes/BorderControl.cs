@@ -103,6 +103,41 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Margin
+
+		private int m_Margin;
+
+		private bool ShouldSerializeMargin()
+		{
+			return PropertyShouldSerialize("Margin");
+		}
+
+		private void ResetMargin()
+		{
+			PropertyReset("Margin");
+		}
+
+		/// <summary>
+		/// Pixels kept free inside the border, on each side, shown or not.
+		/// </summary>
+		[Description("Specifies the space kept free inside the border.")]
+		[RefreshProperties(RefreshProperties.All)]
+		public int Margin
+		{
+			get { return m_Margin; }
+			set
+			{
+				PropertyUpdateDefault("Margin", value);
+				if (Margin != value)
+				{
+					m_Margin = value;
+					DoPropertyChange(this, "Margin");
+				}
+			}
+		}
+
+		#endregion
+
 		/// <summary>
 		/// The pixels the border takes on each side.
 		/// </summary>

@@ -85,6 +85,7 @@ namespace Solvonex.Classes
 			m_SettingDefaults	= true;
 			try
 			{
+				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -119,7 +120,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Lets a control set example values when it is first put on a designer's surface.
+		/// Sets the default items (or example values) of the control's collections; DoCreate calls
+		/// it before SetDefaults.
 		/// </summary>
 		protected virtual void SetComponentDefaults()
 		{
@@ -414,7 +416,7 @@ namespace Solvonex.Classes
 
 		private int BorderThickness
 		{
-			get { return ((m_Border == null) ? 0 : m_Border.ActualThickness) + SpecialOffset; }
+			get { return ((m_Border == null) ? 0 : m_Border.ActualThickness + m_Border.Margin) + SpecialOffset; }
 		}
 
 		/// <summary>

@@ -211,5 +211,36 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Dashed Pens and Rectangles
+
+		private Dictionary<string, Pen> m_DashedPens = new Dictionary<string, Pen>();
+
+		/// <summary>
+		/// Returns a one pixel dashed pen of the colour; a Custom style draws dashes of dashLength
+		/// pixels with gaps of spaceLength pixels.
+		/// </summary>
+		public Pen Pen(Color color, DashStyle style, int dashLength, int spaceLength)
+		{
+			Pen		pen;
+			string	key = color.ToArgb() + "/" + style + "/" + dashLength + "/" + spaceLength;
+
+			if (!m_DashedPens.TryGetValue(key, out pen))
+			{
+				pen = new Pen(color);
+				pen.DashStyle = style;
+				if (style == DashStyle.Custom)
+					pen.DashPattern = new float[] { dashLength, spaceLength };
+				m_DashedPens.Add(key, pen);
+			}
+			return pen;
+		}
+
+		public void DrawRectangle(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawRectangle(pen, rectangle);
+		}
+
+		#endregion
 	}
 }

@@ -14,5 +14,13 @@ namespace Solvonex.Classes
 			a			= b;
 			b			= swap;
 		}
+
+		/// <summary>
+		/// Returns the angle in radians: 180 degrees gives pi.
+		/// </summary>
+		public static double Radians(double degrees)
+		{
+			return degrees * System.Math.PI / 180;
+		}
 	}
 }

@@ -131,6 +131,14 @@ namespace Solvonex.Classes
 			return Blend(color, Color.Black, 0.35);
 		}
 
+		/// <summary>
+		/// Returns the colour of the lit corner of a surface of the colour.
+		/// </summary>
+		public static Color ToCornerHighlight(Color color)
+		{
+			return Blend(color, Color.White, 0.35);
+		}
+
 		#endregion
 	}
 }

@@ -5,3 +5,9 @@ namespace Solvonex.Delegates {
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
     public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
 }
+namespace Solvonex.Delegates {
+    /// <summary>
+    /// Raised by a collection when an object is added to it or removed from it.
+    /// </summary>
+    public delegate void AddRemoveObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
+}

@@ -3,6 +3,8 @@ namespace Solvonex.Types {
     /// How the precision of a formatted number is counted.
     /// </summary>
     public enum PrecisionStyle {
-        DecimalPlaces
+        DecimalPlaces,
+        Standard,
+        Decimals
     }
 }

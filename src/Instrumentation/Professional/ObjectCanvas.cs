@@ -4,7 +4,6 @@ namespace Solvonex.Instrumentation.Professional{
 	using System.Windows.Forms;
 	using Solvonex.Classes;
 	using Solvonex.Interfaces;
-	using Solvonex.Utilities;
 	using Solvonex.Types;
 	using Solvonex.Delegates;
 	
@@ -155,7 +154,7 @@ namespace Solvonex.Instrumentation.Professional{
 				PropertyUpdateDefault("GrabHandleDisabledColor", value);
 				if(GrabHandleDisabledColor != value){
 					m_GrabHandleDisabledColor = value;
-					DoPropertyChange(this, "GrabHandleDisabledColorv");
+					DoPropertyChange(this, "GrabHandleDisabledColor");
 				}
 			}
 		}

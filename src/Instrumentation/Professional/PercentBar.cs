@@ -75,7 +75,7 @@ namespace Solvonex.Instrumentation.Professional
 			base.SetDefaults();
 			BarWidth = 40;
 			DrawStyle = PercentDisplayDrawStyle.Gradient;
-			Border.Style = BorderStyleControl.Outdent;
+			Border.Style = BevelStyle.Raised;
 			Border.ThicknessDesired = 15;
 			Border.Margin = 10;
 			Legend.ColumnValue.Format.PrecisionStyle = PrecisionStyle.Decimals;
@@ -278,7 +278,7 @@ namespace Solvonex.Instrumentation.Professional
 					{
 						if (DrawStyle == Types.PercentDisplayDrawStyle.Gradient)
 						{
-                            c = new LinearGradientBrush(ps.Rectangle, iColors.Darken1(item.Color), item.Color, 0);
+                            c = new LinearGradientBrush(ps.Rectangle, iColors.Darken1(item.Color), item.Color, 0f);
                             (c as LinearGradientBrush).SetBlendTriangularShape(0.5f, 1.0f);
 						}
 						else

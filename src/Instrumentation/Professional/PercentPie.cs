@@ -3,15 +3,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using ToolboxBitmaps;
+using Solvonex.ToolboxBitmaps;
 using System.Drawing.Drawing2D;
 
 using Solvonex.Classes;
 using Solvonex.Interfaces;
 using Solvonex.Types;
 using Solvonex.Delegates;
-using Solvonex.Exceptions;
-using Solvonex.Drawing;
 using Solvonex.Design;
 
 namespace Solvonex.Instrumentation.Professional
@@ -78,7 +76,7 @@ namespace Solvonex.Instrumentation.Professional
 
             this.DrawStyle = PercentDisplayDrawStyle.Gradient;
 
-            this.Border.Style = BorderStyleControl.Square3D;
+            this.Border.Style = BevelStyle.Out;
             this.Border.ThicknessDesired = 15;
             this.Border.Margin = 10;
 
