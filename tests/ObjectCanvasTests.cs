@@ -107,6 +107,29 @@ namespace Solvonex.Tests
 			}
 		}
 
+		class DesignSite : System.ComponentModel.ISite
+		{
+			public System.ComponentModel.IComponent Component { get; set; }
+			public System.ComponentModel.IContainer Container { get { return null; } }
+			public bool DesignMode { get { return true; } }
+			public string Name { get; set; }
+			public object GetService(System.Type serviceType) { return null; }
+		}
+
+		[Fact]
+		public void AnEmptyCanvasShowsADashedFrameOnlyWhileDesigned()
+		{
+			var canvas = Canvas();
+			using (Make.OnForm(canvas))
+			{
+				Assert.Equal(Color.White.ToArgb(), At(canvas, 5, 2));
+				canvas.Site = new DesignSite { Component = canvas };
+				Assert.Equal(Color.Black.ToArgb(), At(canvas, 5, 2));
+				canvas.Items.Add(new AnnotationImage { X = 50, Y = 50 });
+				Assert.Equal(Color.White.ToArgb(), At(canvas, 5, 2));
+			}
+		}
+
 		[Fact]
 		public void EditorOpensWithItsSubPanelsAndEditsReachTheCanvas()
 		{

@@ -56,6 +56,8 @@ namespace Solvonex.Instrumentation.Professional{
 			m_UICollection = new Solvonex.Classes.UIInputCollection(this);
 			
 			m_Display = new Solvonex.Classes.ScaleAnnotation();
+			// Display is registered as a sub-object of the control before SetDefaults assigns its
+			// origin and spans.
 			AddSubClass(Display);
 			m_TextLayout = new Solvonex.Classes.TextLayoutFull();
 			
@@ -166,6 +168,9 @@ namespace Solvonex.Instrumentation.Professional{
 			this.PropertyReset("ImageListSmall");
 		}
 		
+		/// <summary>
+		/// This property represents the components image list of small images..
+		/// </summary>
 		[Category("Solvonex")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("")]
@@ -197,6 +202,9 @@ namespace Solvonex.Instrumentation.Professional{
 			this.PropertyReset("ImageListLarge");
 		}
 		
+		/// <summary>
+		/// This property represents the components image list of large images..
+		/// </summary>
 		[Category("Solvonex")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[RefreshProperties(RefreshProperties.All)]
