@@ -605,5 +605,52 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Press State
+
+		private bool m_IsMouseDown;
+		private bool m_IsKeyDown;
+
+		/// <summary>
+		/// True while a mouse press caught by the control is held; a change repaints.
+		/// </summary>
+		protected bool IsMouseDown
+		{
+			get { return m_IsMouseDown; }
+			set
+			{
+				if (m_IsMouseDown != value)
+				{
+					m_IsMouseDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while a key press caught by the control is held; a change repaints.
+		/// </summary>
+		protected bool IsKeyDown
+		{
+			get { return m_IsKeyDown; }
+			set
+			{
+				if (m_IsKeyDown != value)
+				{
+					m_IsKeyDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while the control is pressed by the mouse or a key.
+		/// </summary>
+		protected bool IsDown
+		{
+			get { return m_IsMouseDown || m_IsKeyDown; }
+		}
+
+		#endregion
 	}
 }

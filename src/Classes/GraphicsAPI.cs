@@ -93,5 +93,53 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Drawing for the controls
+
+		public void FillRectangle(Brush brush, int x, int y, int width, int height)
+		{
+			m_Graphics.FillRectangle(brush, x, y, width, height);
+		}
+
+		public void FillPath(Brush brush, GraphicsPath path)
+		{
+			m_Graphics.FillPath(brush, path);
+		}
+
+		/// <summary>
+		/// Draws the dotted focus rectangle along r, seen against backColor.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle r, Color backColor)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, r, System.Drawing.SystemColors.ControlText, backColor);
+		}
+
+		/// <summary>
+		/// Fills a circle with a gradient from the light face colour to the dark one, lit from the
+		/// top left as turned by angle (degrees); reversed swaps the two, flat fills the flat face
+		/// colour. The edge is drawn in backColor's dark shade.
+		/// </summary>
+		public void DrawGradientCircle(Color backColor, Point center, int radius, bool reversed, int angle, bool flat)
+		{
+			if (radius <= 0)
+				return;
+
+			Rectangle	r		= new Rectangle(center.X - radius, center.Y - radius, radius * 2, radius * 2);
+			Color		light	= reversed ? iColors.FaceColorDark : iColors.FaceColorLight;
+			Color		dark	= reversed ? iColors.FaceColorLight : iColors.FaceColorDark;
+
+			if (flat)
+			{
+				m_Graphics.FillEllipse(Brush(iColors.FaceColorFlat), r);
+			}
+			else
+			{
+				using (LinearGradientBrush brush = new LinearGradientBrush(r, light, dark, 45 - angle))
+					m_Graphics.FillEllipse(brush, r);
+			}
+			m_Graphics.DrawEllipse(Pen(iColors.Darken2(backColor)), r);
+		}
+
+		#endregion
 	}
 }

@@ -112,7 +112,7 @@ namespace Solvonex.Classes
 		/// <summary>
 		/// Returns ColorActive for true, ColorInactive for false.
 		/// </summary>
-		protected Color GetStateColor(bool state)
+		protected internal Color GetStateColor(bool state)
 		{
 			return state ? ColorActive : ColorInactive;
 		}

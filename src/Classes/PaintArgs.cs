@@ -38,5 +38,33 @@ namespace Solvonex.Classes
 		public RotationQuad Rotation		{ get { return m_Rotation; } }
 
 		#endregion
+
+		#region Draw Rectangle Edges
+
+		// Right and Bottom are the last pixel inside, as in iRectangle.
+
+		public int Left				{ get { return m_DrawRectangle.Left; } }
+		public int Top				{ get { return m_DrawRectangle.Top; } }
+		public int Right			{ get { return m_DrawRectangle.Right - 1; } }
+		public int Bottom			{ get { return m_DrawRectangle.Bottom - 1; } }
+		public int Width			{ get { return m_DrawRectangle.Width; } }
+		public int Height			{ get { return m_DrawRectangle.Height; } }
+		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
+		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
+		public int CenterX			{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
+		public int CenterY			{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
+		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }
+
+		/// <summary>
+		/// The draw rectangle for a pen: a pen draws one pixel right and below its rectangle.
+		/// </summary>
+		public Rectangle PenRectangle	{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
+
+		/// <summary>
+		/// The rotation in degrees, clockwise.
+		/// </summary>
+		public int RotationAngle		{ get { return 90 * (int)m_Rotation; } }
+
+		#endregion
 	}
 }

@@ -23,7 +23,19 @@ namespace Solvonex.Classes
 
 		private object GetValue(string propertyName)
 		{
-			return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+			SubClassBase subClass = m_Owner as SubClassBase;
+
+			if (subClass != null)
+				subClass.GettingDefault = true;
+			try
+			{
+				return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+			}
+			finally
+			{
+				if (subClass != null)
+					subClass.GettingDefault = false;
+			}
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Drawing;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
@@ -127,6 +128,69 @@ namespace Solvonex.Classes
 		{
 			if (m_Control != null)
 				m_Control.DoPropertyChange(sender, propertyName);
+		}
+
+		#endregion
+
+		#region Color
+
+		private Color m_Color;
+
+		/// <summary>
+		/// The colour of the object. Empty follows the owning control's BackColor, except while
+		/// the base reads a default. Objects with a colour redeclare it public.
+		/// </summary>
+		protected Color Color
+		{
+			get
+			{
+				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
+					return m_Control.BackColor;
+				return m_Color;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		#endregion
+
+		#region Owner and Defaults, for the derived objects
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// True while the base reads a property's value to compare it with its default: a getter
+		/// then returns its stored value rather than a fallback.
+		/// </summary>
+		protected internal bool GettingDefault { get; internal set; }
+
+		/// <summary>
+		/// True when any property differs from its default.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return m_Defaults.ShouldSerializeAny();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			m_Defaults.ResetAll();
 		}
 
 		#endregion

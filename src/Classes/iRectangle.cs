@@ -59,5 +59,30 @@ namespace Solvonex.Classes
 		public Rectangle Rectangle { get { return new Rectangle(m_Left, m_Top, m_Width, m_Height); } }
 
 		#endregion
+
+		#region Corners and Helpers
+
+		public Point TopLeft		{ get { return new Point(Left, Top); } }
+		public Point TopRight		{ get { return new Point(Right, Top); } }
+		public Point BottomLeft		{ get { return new Point(Left, Bottom); } }
+		public Point BottomRight	{ get { return new Point(Right, Bottom); } }
+
+		/// <summary>
+		/// Returns the rectangle from its edges; right and bottom are the last pixel inside.
+		/// </summary>
+		public static Rectangle FromLTRB(int left, int top, int right, int bottom)
+		{
+			return new Rectangle(left, top, right - left + 1, bottom - top + 1);
+		}
+
+		/// <summary>
+		/// Returns the rectangle a pen draws along to stay inside r.
+		/// </summary>
+		public static Rectangle ToPenRectangle(Rectangle r)
+		{
+			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
+		}
+
+		#endregion
 	}
 }
