@@ -81,6 +81,20 @@ namespace Solvonex.Classes
 		internal void SetControl(ControlBase control)
 		{
 			m_Control = control;
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.SetControl(control);
+		}
+
+		private System.Collections.Generic.List<SubClassBase> m_SubClasses = new System.Collections.Generic.List<SubClassBase>();
+
+		/// <summary>
+		/// Makes a sub-object of this object: it gets this object's control, now and when this
+		/// object is given one, so that its changes repaint the control.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
 		}
 
 		#endregion

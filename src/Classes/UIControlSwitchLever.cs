@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using Solvonex.Classes.Common;
 using Solvonex.Types;
 
 namespace Solvonex.Classes

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 
-using Solvonex.Classes.Common;
 using Solvonex.Interfaces;
 using Solvonex.Types;
 
@@ -301,8 +300,8 @@ namespace Solvonex.Classes
 
             // Face colours are set on the shared colour helper before each draw, so the
             // ToFaceColor calls below shade edges from these system colours.
-            this.iColors.FaceColorLight = SystemColors.ControlLightLight;
-            this.iColors.FaceColorDark = SystemColors.ControlDarkDark;
+            iColors.FaceColorLight = SystemColors.ControlLightLight;
+            iColors.FaceColorDark = SystemColors.ControlDarkDark;
 
             Color c;
             // Each port takes half the width; for r.Width 41, width is 20 and one column is left
@@ -331,7 +330,7 @@ namespace Solvonex.Classes
             // follow the head.
             if (mouseDown == true)
             {
-                c = this.iColors.Lighten2(c);
+                c = iColors.Lighten2(c);
             }
 
             Rectangle rQuad;
@@ -343,9 +342,9 @@ namespace Solvonex.Classes
             p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
             // Edge shades come from the face reference and the paint rotation, so highlights stay
             // on the lit side when the gauge is rotated.
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Top, p.Rotation, false)), pointsPoly[0], pointsPoly[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Right, p.Rotation, false)), pointsPoly[1], pointsPoly[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Left, p.Rotation, false)), pointsPoly[2], pointsPoly[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Top, p.Rotation, false)), pointsPoly[0], pointsPoly[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Right, p.Rotation, false)), pointsPoly[1], pointsPoly[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Left, p.Rotation, false)), pointsPoly[2], pointsPoly[0]);
 
             if (this.ColorFollowHead == true)
             {
@@ -365,7 +364,7 @@ namespace Solvonex.Classes
 
             if (mouseDown == true)
             {
-                c = this.iColors.Lighten2(c);
+                c = iColors.Lighten2(c);
             }
 
             // Right half starts at r.Left + width, so the two triangles meet at the centre.
@@ -374,9 +373,9 @@ namespace Solvonex.Classes
 
             p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Bottom, p.Rotation, false)), pointsPoly[0], pointsPoly[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Right, p.Rotation, false)), pointsPoly[1], pointsPoly[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.ToFaceColor(FaceReference.Left, p.Rotation, false)), pointsPoly[2], pointsPoly[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Bottom, p.Rotation, false)), pointsPoly[0], pointsPoly[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Right, p.Rotation, false)), pointsPoly[1], pointsPoly[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Left, p.Rotation, false)), pointsPoly[2], pointsPoly[0]);
 
         }
 
@@ -391,8 +390,8 @@ namespace Solvonex.Classes
             // Get the orientation of the valve
             RotationQuad quad = valve.Rotation;
 
-            this.iColors.FaceColorLight = SystemColors.ControlLightLight;
-            this.iColors.FaceColorDark = SystemColors.ControlDarkDark;
+            iColors.FaceColorLight = SystemColors.ControlLightLight;
+            iColors.FaceColorDark = SystemColors.ControlDarkDark;
 
             Int32 width = r.Width / 2;
 
@@ -421,7 +420,7 @@ namespace Solvonex.Classes
 
             if (mouseDown == true)
             {
-                c = this.iColors.Lighten2(c);
+                c = iColors.Lighten2(c);
             }
 
             p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
@@ -430,33 +429,33 @@ namespace Solvonex.Classes
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg90)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
                 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg180)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg270)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
 
             // Right port begins one pixel right of centre, mirroring the left port.
@@ -481,7 +480,7 @@ namespace Solvonex.Classes
 
             if (mouseDown == true)
             {
-                c = this.iColors.Lighten2(c);
+                c = iColors.Lighten2(c);
             }
 
             p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
@@ -491,33 +490,33 @@ namespace Solvonex.Classes
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg90)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg180)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg270)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
 
 
@@ -544,7 +543,7 @@ namespace Solvonex.Classes
 
             if (mouseDown == true)
             {
-                c = this.iColors.Lighten2(c);
+                c = iColors.Lighten2(c);
             }
 
 
@@ -554,33 +553,33 @@ namespace Solvonex.Classes
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg90)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg180)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[2], pointsPoly[0]);
             }
             else if (quad == RotationQuad.Deg270)
             {
                 p.Graphics.FillPolygon(p.Graphics.Brush(c), pointsPoly);
 
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[0], pointsPoly[1]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorLight), pointsPoly[1], pointsPoly[2]);
+                p.Graphics.DrawLine(p.Graphics.Pen(iColors.FaceColorDark), pointsPoly[2], pointsPoly[0]);
             }
         }
     }

@@ -11,6 +11,7 @@ namespace Solvonex.Types {
         Flat,
         FlatColor,
         Mid,
+        Mid0,
         Top,
         Bottom,
         Left,

@@ -10,9 +10,7 @@ using Solvonex;
 using Solvonex.Design;
 using Solvonex.Classes;
 using Solvonex.Delegates;
-using Solvonex.Drawing;
 using Solvonex.Interfaces;
-using Solvonex.Properties;
 using Solvonex.Types;
 
 
@@ -534,7 +532,7 @@ namespace Solvonex.Instrumentation.Professional
                 // Grows the focus rectangle past half the outline thickness so the dotted line is
                 // drawn outside the outline rather than over it.
                 R2.Inflate((Outline.Thickness / 2) + 1, (Outline.Thickness / 2) + 1);
-                p.Graphics.DrawFocusRectangle(R2.ToPenRectangle(), Outline.Color);
+                p.Graphics.DrawFocusRectangle(iRectangle.ToPenRectangle(R2), Outline.Color);
             }
         }
 
