@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Solvonex.Classes
 {
@@ -21,21 +23,16 @@ namespace Solvonex.Classes
 			m_Defaults[propertyName] = value;
 		}
 
-		private object GetValue(string propertyName)
+		/// <summary>
+		/// The most derived property of the name, so that one a class hides with new is found.
+		/// </summary>
+		private PropertyInfo GetProperty(string propertyName)
 		{
-			SubClassBase subClass = m_Owner as SubClassBase;
+			PropertyInfo property = null;
 
-			if (subClass != null)
-				subClass.GettingDefault = true;
-			try
-			{
-				return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
-			}
-			finally
-			{
-				if (subClass != null)
-					subClass.GettingDefault = false;
-			}
+			for (Type type = m_Owner.GetType(); property == null; type = type.BaseType)
+				property = type.GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+			return property;
 		}
 
 		/// <summary>
@@ -49,6 +46,26 @@ namespace Solvonex.Classes
 				return true;
 
 			return !object.Equals(value, GetValue(propertyName));
+		}
+
+		/// <summary>
+		/// Reads the property's value; a sub-object's getter sees GettingDefault meanwhile.
+		/// </summary>
+		private object GetValue(string propertyName)
+		{
+			SubClassBase subClass = m_Owner as SubClassBase;
+
+			if (subClass != null)
+				subClass.GettingDefault = true;
+			try
+			{
+				return GetProperty(propertyName).GetValue(m_Owner, null);
+			}
+			finally
+			{
+				if (subClass != null)
+					subClass.GettingDefault = false;
+			}
 		}
 
 		/// <summary>
@@ -69,7 +86,7 @@ namespace Solvonex.Classes
 			object value;
 
 			if (m_Defaults.TryGetValue(propertyName, out value))
-				m_Owner.GetType().GetProperty(propertyName).SetValue(m_Owner, value, null);
+				GetProperty(propertyName).SetValue(m_Owner, value, null);
 		}
 
 		public void ResetAll()
