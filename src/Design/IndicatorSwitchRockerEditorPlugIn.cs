@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using Solvonex.Classes;
 using Solvonex.Types;
 using Solvonex.Instrumentation;
-using Solvonex.Instrumentation.Basic;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Design.Plugin;
 using Solvonex.Design.Plugin.EditorControls;
