@@ -25,8 +25,12 @@ namespace Solvonex.Tests
 				Assert.Equal(cap, ValveTests.Pixel(lever, 3, 2));
 				Assert.Equal(lever.BackColor.ToArgb(), ValveTests.Pixel(lever, 3, 48));
 
+				// Turned a quarter, the lever still rises from the centre to the cap.
+				lever.Rotation = RotationQuad.Deg90;
+				Assert.Equal(cap, ValveTests.Pixel(lever, 40, 14));
+
 				lever.Switch.ColorLever = Color.Blue;
-				Assert.Equal(iColors.Darken2(Color.Blue).ToArgb(), ValveTests.Pixel(lever, 3, 2));
+				Assert.Equal(iColors.Darken2(Color.Blue).ToArgb(), ValveTests.Pixel(lever, 40, 14));
 			}
 		}
 

@@ -434,7 +434,7 @@ namespace Solvonex.Instrumentation.Professional
 			{
 				// Draw a lever on top by default
 				Point[] v3 = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
-					new Point(p.CenterX+p.Width/2, p.Left+p.Width/4), new Point(p.CenterX-p.Width/2, p.Left+p.Width/4)};
+					new Point(p.CenterX+p.Width/2, p.Top+p.Width/4), new Point(p.CenterX-p.Width/2, p.Top+p.Width/4)};
 
 				// In the up position the slanted lever uses the mid face and the cap strip the
 				// dark face. The down position swaps these two shades.
