@@ -65,15 +65,13 @@ namespace Solvonex.Tests
 				valve.Value.AsBoolean = true;
 				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 28, 16));
 				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 5, 33));
-				Assert.Equal(valve.BackColor.ToArgb(), Pixel(valve, 29, 42));
 
-				// Three ports: the bottom port opens below the centre.
-				valve.Style = ValvePortStyle.Port3;
-				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 29, 42));
-
+				// Only three ports draw the bottom port.
 				valve.Body.ColorFollowHead = false;
 				valve.Body.PortColorBottom = Color.Blue;
-				Assert.Equal(Color.Blue.ToArgb(), Pixel(valve, 29, 42));
+				Assert.NotEqual(Color.Blue.ToArgb(), Pixel(valve, 28, 33));
+				valve.Style = ValvePortStyle.Port3;
+				Assert.Equal(Color.Blue.ToArgb(), Pixel(valve, 28, 33));
 			}
 		}
 

@@ -41,18 +41,23 @@ namespace Solvonex.Classes
 
 		#region Draw Rectangle Edges
 
+		public int Left						{ get { return m_DrawRectangle.Left; } }
+		public int Top						{ get { return m_DrawRectangle.Top; } }
+		public int Width					{ get { return m_DrawRectangle.Width; } }
+		public int Height					{ get { return m_DrawRectangle.Height; } }
+		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
+		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
+
+		#endregion
+
+		#region More Draw Rectangle Edges
+
 		// Right and Bottom are the last pixel inside, as in iRectangle.
 
-		public int Left				{ get { return m_DrawRectangle.Left; } }
-		public int Top				{ get { return m_DrawRectangle.Top; } }
 		public int Right			{ get { return m_DrawRectangle.Right - 1; } }
 		public int Bottom			{ get { return m_DrawRectangle.Bottom - 1; } }
-		public int Width			{ get { return m_DrawRectangle.Width; } }
-		public int Height			{ get { return m_DrawRectangle.Height; } }
 		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
 		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
-		public int CenterX			{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
-		public int CenterY			{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }
 
 		/// <summary>

@@ -45,27 +45,7 @@ namespace Solvonex.Classes
 			if (!m_Defaults.TryGetValue(propertyName, out value))
 				return true;
 
-			return !object.Equals(value, GetValue(propertyName));
-		}
-
-		/// <summary>
-		/// Reads the property's value; a sub-object's getter sees GettingDefault meanwhile.
-		/// </summary>
-		private object GetValue(string propertyName)
-		{
-			SubClassBase subClass = m_Owner as SubClassBase;
-
-			if (subClass != null)
-				subClass.GettingDefault = true;
-			try
-			{
-				return GetProperty(propertyName).GetValue(m_Owner, null);
-			}
-			finally
-			{
-				if (subClass != null)
-					subClass.GettingDefault = false;
-			}
+			return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
 		}
 
 		/// <summary>

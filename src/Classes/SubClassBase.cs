@@ -113,7 +113,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -123,12 +131,103 @@ namespace Solvonex.Classes
 
 		bool ISubClassBase.ShouldSerialize()
 		{
-			return m_Defaults.ShouldSerializeAny();
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerializeAny();
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		void ISubClassBase.ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+		}
+
+		/// <summary>
+		/// True when any property differs from its default; a control's ShouldSerializeX asks it.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return ((ISubClassBase)this).ShouldSerialize();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default; a control's ResetX calls it.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			((ISubClassBase)this).ResetToDefault();
+		}
+
+		#endregion
+
+		#region Shared Properties
+
+		private bool	m_GettingDefault;
+		private Color	m_Color;
+		private bool	m_Visible;
+
+		/// <summary>
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_GettingDefault; }
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// The colour of the object; an empty colour stands for the owning control's BackColor.
+		/// Derived objects publish it with their own attributes.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Color Color
+		{
+			get
+			{
+				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
+					return m_Control.BackColor;
+				return m_Color;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (m_Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Whether the object is drawn; derived objects publish it as Visible.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_Visible; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (m_Visible != value)
+				{
+					m_Visible = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
 		}
 
 		#endregion
@@ -142,69 +241,6 @@ namespace Solvonex.Classes
 		{
 			if (m_Control != null)
 				m_Control.DoPropertyChange(sender, propertyName);
-		}
-
-		#endregion
-
-		#region Color
-
-		private Color m_Color;
-
-		/// <summary>
-		/// The colour of the object. Empty follows the owning control's BackColor, except while
-		/// the base reads a default. Objects with a colour redeclare it public.
-		/// </summary>
-		protected Color Color
-		{
-			get
-			{
-				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
-					return m_Control.BackColor;
-				return m_Color;
-			}
-			set
-			{
-				PropertyUpdateDefault("Color", value);
-				if (Color != value)
-				{
-					m_Color = value;
-					DoPropertyChange(this, "Color");
-				}
-			}
-		}
-
-		#endregion
-
-		#region Owner and Defaults, for the derived objects
-
-		/// <summary>
-		/// The control that owns this object, or null.
-		/// </summary>
-		protected ControlBase ControlBase
-		{
-			get { return m_Control; }
-		}
-
-		/// <summary>
-		/// True while the base reads a property's value to compare it with its default: a getter
-		/// then returns its stored value rather than a fallback.
-		/// </summary>
-		protected internal bool GettingDefault { get; internal set; }
-
-		/// <summary>
-		/// True when any property differs from its default.
-		/// </summary>
-		public bool ShouldSerialize()
-		{
-			return m_Defaults.ShouldSerializeAny();
-		}
-
-		/// <summary>
-		/// Sets every property back to its default.
-		/// </summary>
-		public void ResetToDefault()
-		{
-			m_Defaults.ResetAll();
 		}
 
 		#endregion

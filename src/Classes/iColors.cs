@@ -81,30 +81,66 @@ namespace Solvonex.Classes
 		#region Shades
 
 		/// <summary>
-		/// Moves the colour the fraction of the way to the target, keeping its alpha.
+		/// Returns the colour moved the fraction amount of the way to the target colour.
 		/// </summary>
-		private static Color Blend(Color color, Color target, double fraction)
+		private static Color Blend(Color color, Color target, double amount)
 		{
 			return Color.FromArgb(color.A,
-				(int)(color.R + (target.R - color.R) * fraction),
-				(int)(color.G + (target.G - color.G) * fraction),
-				(int)(color.B + (target.B - color.B) * fraction));
+				(int)(color.R + (target.R - color.R) * amount),
+				(int)(color.G + (target.G - color.G) * amount),
+				(int)(color.B + (target.B - color.B) * amount));
 		}
 
-		public static Color Lighten2(Color color)	{ return Blend(color, Color.White, 0.4); }
-		public static Color Lighten3(Color color)	{ return Blend(color, Color.White, 0.6); }
-		public static Color Darken2(Color color)	{ return Blend(color, Color.Black, 0.4); }
+		/// <summary>
+		/// Returns the colour a quarter of the way to black.
+		/// </summary>
+		public static Color Darken1(Color color)
+		{
+			return Blend(color, Color.Black, 0.25);
+		}
 
 		/// <summary>
-		/// Returns the colour at full brightness: its largest channel raised to 255.
+		/// Returns the colour half way to black.
+		/// </summary>
+		public static Color Darken2(Color color)
+		{
+			return Blend(color, Color.Black, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour three quarters of the way to white.
+		/// </summary>
+		public static Color Lighten3(Color color)
+		{
+			return Blend(color, Color.White, 0.75);
+		}
+
+		/// <summary>
+		/// Returns the bright highlight of a colour, half way to white.
 		/// </summary>
 		public static Color ToBright(Color color)
 		{
-			int max = Math.Max(color.R, Math.Max(color.G, color.B));
+			return Blend(color, Color.White, 0.5);
+		}
 
-			if (max == 0)
-				return Color.FromArgb(color.A, 255, 255, 255);
-			return Color.FromArgb(color.A, color.R * 255 / max, color.G * 255 / max, color.B * 255 / max);
+		/// <summary>
+		/// Returns the colour of the shaded corner of a surface of the colour.
+		/// </summary>
+		public static Color ToCornerShadow(Color color)
+		{
+			return Blend(color, Color.Black, 0.35);
+		}
+
+		#endregion
+
+		#region More Shades
+
+		/// <summary>
+		/// Returns the colour half way to white.
+		/// </summary>
+		public static Color Lighten2(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
 		}
 
 		/// <summary>

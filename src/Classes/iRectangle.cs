@@ -60,6 +60,26 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Methods
+
+		/// <summary>
+		/// Moves the rectangle across by dx pixels.
+		/// </summary>
+		public void OffsetX(int dx)
+		{
+			m_Left += dx;
+		}
+
+		/// <summary>
+		/// Moves the rectangle down by dy pixels.
+		/// </summary>
+		public void OffsetY(int dy)
+		{
+			m_Top += dy;
+		}
+
+		#endregion
+
 		#region Corners and Helpers
 
 		public Point TopLeft		{ get { return new Point(Left, Top); } }

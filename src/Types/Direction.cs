@@ -1,6 +1,6 @@
 namespace Solvonex.Types {
     /// <summary>
-    /// A direction on the screen.
+    /// The way a shape points or a flow runs, in the control's unrotated drawing.
     /// </summary>
     public enum Direction {
         Left,
