@@ -121,6 +121,34 @@ namespace Solvonex.Classes
 			m_Graphics.FillPath(brush, path);
 		}
 
+		public void DrawEllipse(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawEllipse(pen, rectangle);
+		}
+
+		/// <summary>
+		/// Draws an upright tank in the rectangle: a shaded cylinder with a rounded top and bottom
+		/// and the rim of its top. An empty colour draws it in the face colour.
+		/// </summary>
+		public void DrawTankBody(Color color, Rectangle rectangle)
+		{
+			if (rectangle.Width <= 1 || rectangle.Height <= 1)
+				return;
+
+			Color	face	= color.IsEmpty ? iColors.FaceColorFlat : color;
+			int		cap		= System.Math.Max(1, System.Math.Min(rectangle.Width / 4, rectangle.Height / 4));
+			Rectangle top	= new Rectangle(rectangle.Left, rectangle.Top, rectangle.Width - 1, cap * 2);
+
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddArc(top, 180f, 180f);
+				path.AddArc(rectangle.Left, rectangle.Bottom - 1 - cap * 2, rectangle.Width - 1, cap * 2, 0f, 180f);
+				path.CloseFigure();
+				FillTube3D(rectangle, path, iColors.Darken2(face), iColors.ToBright(face), System.Windows.Forms.Orientation.Vertical, .25f, false);
+			}
+			DrawEllipse(Pen(iColors.Darken1(face)), top);
+		}
+
 		/// <summary>
 		/// Fills the rectangle with a gradient from color1 to color2, running down the rectangle
 		/// when vertical and across it otherwise. Centered puts color1 on the middle line and

@@ -48,14 +48,14 @@ namespace Solvonex.Classes
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 
+		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
+		public int Right					{ get { return m_DrawRectangle.Right; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
+
 		#endregion
 
 		#region More Draw Rectangle Edges
 
-		// Right and Bottom are the last pixel inside, as in iRectangle.
-
-		public int Right			{ get { return m_DrawRectangle.Right - 1; } }
-		public int Bottom			{ get { return m_DrawRectangle.Bottom - 1; } }
 		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
 		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
 		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }

@@ -88,11 +88,12 @@ namespace Solvonex.Classes
 		public Point BottomRight	{ get { return new Point(Right, Bottom); } }
 
 		/// <summary>
-		/// Returns the rectangle from its edges; right and bottom are the last pixel inside.
+		/// Returns the rectangle from its edges; right and bottom lie just outside, as in
+		/// Rectangle.FromLTRB and PaintArgs.
 		/// </summary>
 		public static Rectangle FromLTRB(int left, int top, int right, int bottom)
 		{
-			return new Rectangle(left, top, right - left + 1, bottom - top + 1);
+			return Rectangle.FromLTRB(left, top, right, bottom);
 		}
 
 		/// <summary>
