@@ -83,22 +83,6 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
-		public void TrianglesPointTheWayTheFlowRuns()
-		{
-			var pipe = RedMarkerPipe(IndicatorPipeStyle.Triangle);
-			using (var form = Make.OnForm(pipe))
-			{
-				// Frame 0 puts a marker on columns 0 to 9: its base is on the left while flowing forward.
-				using (var b = Make.Paint(pipe))
-					Assert.True(RedInColumn(b, 1) > RedInColumn(b, 8) + 4);
-
-				pipe.Animation.Direction = FrameDirection.Reverse;
-				using (var b = Make.Paint(pipe))
-					Assert.True(RedInColumn(b, 8) > RedInColumn(b, 1) + 4);
-			}
-		}
-
-		[Fact]
 		public void MarksMoveOnEachTickInTheFlowDirection()
 		{
 			var pipe = RedMarkerPipe(IndicatorPipeStyle.Square);

@@ -710,5 +710,6 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
 	}
 }

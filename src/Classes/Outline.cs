@@ -1,13 +1,15 @@
 using System.ComponentModel;
 using System.Drawing;
+using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// A solid frame of Thickness pixels drawn in Color just outside a rectangle.
+	/// A solid frame of Thickness pixels drawn around a control's drawing. The control keeps the
+	/// room for it free through its SpecialOffset.
 	/// </summary>
-	[Description("Contains the properties of the outline.")]
-	public class Outline : SubClassBase
+	[Description("Contains the properties that control the appearance of the outline.")]
+	public sealed class Outline : SubClassBase, IOutline
 	{
 		#region PlugIn Information
 
@@ -23,7 +25,19 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Member Variables
+
 		private int m_Thickness;
+
+		#endregion
+
+		/// <summary>
+		/// The explicit interface member only forwards to Draw.
+		/// </summary>
+		void IOutline.Draw(PaintArgs p, Rectangle r)
+		{
+			Draw(p, r);
+		}
 
 		public Outline()
 		{
@@ -44,7 +58,7 @@ namespace Solvonex.Classes
 
 		[Description("Specifies the color of the outline.")]
 		[RefreshProperties(RefreshProperties.All)]
-		public Color Color
+		public new Color Color
 		{
 			get { return base.Color; }
 			set { base.Color = value; }
@@ -64,9 +78,6 @@ namespace Solvonex.Classes
 			PropertyReset("Thickness");
 		}
 
-		/// <summary>
-		/// The control keeps this many pixels free around its drawing for the outline.
-		/// </summary>
 		[Description("Specifies the thickness of the outline in pixels.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public int Thickness
@@ -86,20 +97,20 @@ namespace Solvonex.Classes
 		#endregion
 
 		/// <summary>
-		/// Draws the frame around the rectangle.
+		/// Fills the Thickness pixels around r in Color.
 		/// </summary>
-		public void Draw(PaintArgs p, Rectangle r)
+		internal void Draw(PaintArgs p, Rectangle r)
 		{
-			if (Thickness <= 0)
+			int		t		= Thickness;
+			Brush	brush	= p.Graphics.Brush(Color);
+
+			if (t <= 0)
 				return;
 
-			Brush brush = p.Graphics.Brush(Color);
-			int t = Thickness;
-
-			p.Graphics.FillRectangle(brush, new Rectangle(r.Left - t, r.Top - t, r.Width + 2 * t, t));
-			p.Graphics.FillRectangle(brush, new Rectangle(r.Left - t, r.Bottom, r.Width + 2 * t, t));
-			p.Graphics.FillRectangle(brush, new Rectangle(r.Left - t, r.Top, t, r.Height));
-			p.Graphics.FillRectangle(brush, new Rectangle(r.Right, r.Top, t, r.Height));
+			p.Graphics.FillRectangle(brush, r.Left - t, r.Top - t, r.Width + 2 * t, t);
+			p.Graphics.FillRectangle(brush, r.Left - t, r.Bottom, r.Width + 2 * t, t);
+			p.Graphics.FillRectangle(brush, r.Left - t, r.Top, t, r.Height);
+			p.Graphics.FillRectangle(brush, r.Right, r.Top, t, r.Height);
 		}
 	}
 }

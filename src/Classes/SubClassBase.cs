@@ -21,6 +21,15 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		/// <summary>
+		/// The defaults are kept from the start, so an object made without DoCreate records
+		/// those its control sets.
+		/// </summary>
+		public SubClassBase()
+		{
+			m_Defaults = new PropertyDefaults(this);
+		}
+
 		#region PlugIn Information
 
 		protected virtual string GetPlugInTitle()
@@ -45,7 +54,6 @@ namespace Solvonex.Classes
 		/// </summary>
 		protected void DoCreate()
 		{
-			m_Defaults = new PropertyDefaults(this);
 			m_Creating = true;
 			try
 			{

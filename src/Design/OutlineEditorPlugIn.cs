@@ -8,40 +8,41 @@ namespace Solvonex.Design
 	[ToolboxItem(false), DesignerCategory("Form")]
 	public class OutlineEditorPlugIn : PlugInStandard
 	{
-		private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorColorPicker;
-		private Solvonex.Design.Plugin.EditorControls.FocusLabel ColorLabel;
+		private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
+		private Solvonex.Design.Plugin.EditorControls.FocusLabel ColorPickerLabel;
 		private Solvonex.Design.Plugin.EditorControls.EditBox ThicknessEditBox;
-		private Solvonex.Design.Plugin.EditorControls.FocusLabel ThicknessLabel;
+		private Solvonex.Design.Plugin.EditorControls.FocusLabel ThicknessEditBoxLabel;
 
 		public OutlineEditorPlugIn()
 		{
 			InitializeComponent();
 		}
 
+		#region Component Designer generated code
+
 		private void InitializeComponent()
 		{
-			this.ColorColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
-			this.ColorLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
+			this.ColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+			this.ColorPickerLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.ThicknessEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
-			this.ThicknessLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
+			this.ThicknessEditBoxLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.SuspendLayout();
 			// 
-			// ColorColorPicker
+			// ColorPicker
 			// 
-			this.ColorColorPicker.Location = new System.Drawing.Point(96, 16);
-			this.ColorColorPicker.Name = "ColorColorPicker";
-			this.ColorColorPicker.PropertyName = "Color";
-			this.ColorColorPicker.Size = new System.Drawing.Size(136, 21);
-			this.ColorColorPicker.TabIndex = 0;
+			this.ColorPicker.Location = new System.Drawing.Point(96, 16);
+			this.ColorPicker.Name = "ColorPicker";
+			this.ColorPicker.PropertyName = "Color";
+			this.ColorPicker.Size = new System.Drawing.Size(136, 21);
+			this.ColorPicker.TabIndex = 0;
 			// 
-			// ColorLabel
+			// ColorPickerLabel
 			// 
-			this.ColorLabel.LoadingBegin();
-			this.ColorLabel.FocusControl = this.ColorColorPicker;
-			this.ColorLabel.Name = "ColorLabel";
-			this.ColorLabel.Size = new System.Drawing.Size(38, 18);
-			this.ColorLabel.Text = "Color";
-			this.ColorLabel.LoadingEnd();
+			this.ColorPickerLabel.LoadingBegin();
+			this.ColorPickerLabel.FocusControl = this.ColorPicker;
+			this.ColorPickerLabel.Name = "ColorPickerLabel";
+			this.ColorPickerLabel.Text = "Color";
+			this.ColorPickerLabel.LoadingEnd();
 			// 
 			// ThicknessEditBox
 			// 
@@ -49,29 +50,30 @@ namespace Solvonex.Design
 			this.ThicknessEditBox.Location = new System.Drawing.Point(96, 48);
 			this.ThicknessEditBox.Name = "ThicknessEditBox";
 			this.ThicknessEditBox.PropertyName = "Thickness";
-			this.ThicknessEditBox.Size = new System.Drawing.Size(64, 20);
-			this.ThicknessEditBox.TabIndex = 2;
+			this.ThicknessEditBox.Size = new System.Drawing.Size(40, 20);
+			this.ThicknessEditBox.TabIndex = 1;
 			this.ThicknessEditBox.LoadingEnd();
 			// 
-			// ThicknessLabel
+			// ThicknessEditBoxLabel
 			// 
-			this.ThicknessLabel.LoadingBegin();
-			this.ThicknessLabel.FocusControl = this.ThicknessEditBox;
-			this.ThicknessLabel.Name = "ThicknessLabel";
-			this.ThicknessLabel.Size = new System.Drawing.Size(62, 18);
-			this.ThicknessLabel.Text = "Thickness";
-			this.ThicknessLabel.LoadingEnd();
+			this.ThicknessEditBoxLabel.LoadingBegin();
+			this.ThicknessEditBoxLabel.FocusControl = this.ThicknessEditBox;
+			this.ThicknessEditBoxLabel.Name = "ThicknessEditBoxLabel";
+			this.ThicknessEditBoxLabel.Text = "Thickness";
+			this.ThicknessEditBoxLabel.LoadingEnd();
 			// 
 			// OutlineEditorPlugIn
 			// 
-			this.Controls.Add(this.ColorLabel);
-			this.Controls.Add(this.ColorColorPicker);
-			this.Controls.Add(this.ThicknessLabel);
+			this.Controls.Add(this.ColorPicker);
+			this.Controls.Add(this.ColorPickerLabel);
 			this.Controls.Add(this.ThicknessEditBox);
+			this.Controls.Add(this.ThicknessEditBoxLabel);
 			this.Name = "OutlineEditorPlugIn";
 			this.Size = new System.Drawing.Size(328, 88);
 			this.Title = "Outline Editor";
 			this.ResumeLayout(false);
 		}
+
+		#endregion
 	}
 }
