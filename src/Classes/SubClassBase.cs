@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
@@ -8,7 +10,7 @@ namespace Solvonex.Classes
 	/// its properties is passed on to the owning control, which repaints.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class SubClassBase : ISubClassBase
+	public class SubClassBase : ISubClassBase, IUIInput
 	{
 		#region Member Variables
 
@@ -127,6 +129,249 @@ namespace Solvonex.Classes
 		{
 			if (m_Control != null)
 				m_Control.DoPropertyChange(sender, propertyName);
+		}
+
+		#endregion
+
+		#region UI Input
+
+		// An item of a control (a matrix button, a led, ...) is drawn in Bounds and takes the
+		// input a UIInputCollection routes to it; its look comes from the owning control unless
+		// it has its own colours and font.
+
+		private bool				m_VisibleInternal	= true;
+		private bool				m_EnabledInternal	= true;
+		private Color				m_Color;
+		private Color				m_BackColor;
+		private Color				m_ForeColor;
+		private Font				m_Font;
+		private Rectangle			m_Bounds;
+		private bool				m_IsMouseActive;
+		private bool				m_IsKeyActive;
+		private UIInputCollection	m_UICollection;
+
+		/// <summary>
+		/// Whether the item is drawn and takes input; persisted as Visible.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_VisibleInternal; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (VisibleInternal != value)
+				{
+					m_VisibleInternal = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Whether the item takes input; persisted as Enabled.
+		/// </summary>
+		protected bool EnabledInternal
+		{
+			get { return m_EnabledInternal; }
+			set
+			{
+				PropertyUpdateDefault("Enabled", value);
+				if (EnabledInternal != value)
+				{
+					m_EnabledInternal = value;
+					DoPropertyChange(this, "Enabled");
+				}
+			}
+		}
+
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The item's back colour; Color.Empty takes the control's.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return (m_BackColor.IsEmpty && m_Control != null) ? m_Control.BackColor : m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (m_BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The item's fore colour; Color.Empty takes the control's.
+		/// </summary>
+		protected Color ForeColor
+		{
+			get { return (m_ForeColor.IsEmpty && m_Control != null) ? m_Control.ForeColor : m_ForeColor; }
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (m_ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The item's font; null takes the control's.
+		/// </summary>
+		protected Font Font
+		{
+			get
+			{
+				if (m_Font != null)
+					return m_Font;
+				return (m_Control != null) ? m_Control.Font : System.Windows.Forms.Control.DefaultFont;
+			}
+			set
+			{
+				PropertyUpdateDefault("Font", value);
+				if (m_Font != value)
+				{
+					m_Font = value;
+					DoPropertyChange(this, "Font");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The area the item was last drawn in, in the control's coordinates.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Rectangle Bounds
+		{
+			get { return m_Bounds; }
+			set { m_Bounds = value; }
+		}
+
+		/// <summary>
+		/// True from a mouse press on the item until its release.
+		/// </summary>
+		protected bool IsMouseActive
+		{
+			get { return m_IsMouseActive; }
+			set { m_IsMouseActive = value; }
+		}
+
+		/// <summary>
+		/// True from a key press on the focused item until its release.
+		/// </summary>
+		protected bool IsKeyActive
+		{
+			get { return m_IsKeyActive; }
+			set { m_IsKeyActive = value; }
+		}
+
+		protected bool IsMouseOrKeyActive
+		{
+			get { return m_IsMouseActive || m_IsKeyActive; }
+		}
+
+		/// <summary>
+		/// True when the item takes the keys of the focused control.
+		/// </summary>
+		protected bool Focused
+		{
+			get { return (m_UICollection != null) && (m_UICollection.Focused == this) && (m_Control != null) && m_Control.Focused; }
+		}
+
+		/// <summary>
+		/// Makes the item the one that takes the control's keys, and focuses the control.
+		/// </summary>
+		public void Focus()
+		{
+			if (m_UICollection != null)
+				m_UICollection.Focused = this;
+			if (m_Control != null)
+				m_Control.Focus();
+		}
+
+		protected virtual void InternalOnMouseLeft(MouseEventArgs e, bool shouldFocus)	{ }
+		protected virtual void InternalOnMouseUp(MouseEventArgs e)						{ }
+		protected virtual bool InternalOnMouseMove(MouseEventArgs e)					{ return false; }
+		protected virtual void InternalOnMouseWheel(MouseEventArgs e)					{ }
+		protected virtual void InternalOnDoubleClick(MouseEventArgs e)					{ }
+		protected virtual void InternalOnKeyDown(KeyEventArgs e)						{ }
+		protected virtual void InternalOnKeyUp(KeyEventArgs e)							{ }
+
+		private void Repaint()
+		{
+			if (m_Control != null)
+				m_Control.Invalidate();
+		}
+
+		Rectangle IUIInput.Bounds						{ get { return m_Bounds; } }
+		bool IUIInput.Visible							{ get { return m_VisibleInternal; } }
+		bool IUIInput.Enabled							{ get { return m_EnabledInternal; } }
+		UIInputCollection IUIInput.UICollection			{ get { return m_UICollection; } set { m_UICollection = value; } }
+
+		void IUIInput.MouseLeft(MouseEventArgs e, bool shouldFocus)
+		{
+			InternalOnMouseLeft(e, shouldFocus);
+			Repaint();
+		}
+
+		void IUIInput.MouseUp(MouseEventArgs e)
+		{
+			InternalOnMouseUp(e);
+			m_IsMouseActive = false;
+			Repaint();
+		}
+
+		bool IUIInput.MouseMove(MouseEventArgs e)
+		{
+			return InternalOnMouseMove(e);
+		}
+
+		void IUIInput.MouseWheel(MouseEventArgs e)
+		{
+			InternalOnMouseWheel(e);
+		}
+
+		void IUIInput.DoubleClick(MouseEventArgs e)
+		{
+			InternalOnDoubleClick(e);
+		}
+
+		void IUIInput.KeyDown(KeyEventArgs e)
+		{
+			InternalOnKeyDown(e);
+			Repaint();
+		}
+
+		void IUIInput.KeyUp(KeyEventArgs e)
+		{
+			InternalOnKeyUp(e);
+			m_IsKeyActive = false;
+			Repaint();
+		}
+
+		void IUIInput.LostFocus()
+		{
+			m_IsMouseActive	= false;
+			m_IsKeyActive	= false;
+			Repaint();
 		}
 
 		#endregion
