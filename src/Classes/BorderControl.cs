@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
+using Solvonex.Interfaces;
 using Solvonex.Types;
 
 namespace Solvonex.Classes
@@ -9,7 +10,7 @@ namespace Solvonex.Classes
 	/// each side, or none with the None style.
 	/// </summary>
 	[Description("Contains the properties of the control's border.")]
-	public class BorderControl : SubClassBase
+	public class BorderControl : SubClassBase, IBorderControl
 	{
 		#region PlugIn Information
 
@@ -134,6 +135,31 @@ namespace Solvonex.Classes
 					g.DrawLine(dark, r.Left + i, r.Bottom - 1 - i, r.Right - 1 - i, r.Bottom - 1 - i);
 					g.DrawLine(dark, r.Right - 1 - i, r.Top + i, r.Right - 1 - i, r.Bottom - 1 - i);
 				}
+			}
+		}
+
+		/// <summary>
+		/// Draws a border of the thickness inside r around an item: lit top and left edges and
+		/// shaded bottom and right edges from the back colour, swapped for Down.
+		/// </summary>
+		void IBorderControl.Draw(PaintArgs p, Rectangle r, BorderStyleControl style, int thickness, Color backColor)
+		{
+			Color light	= System.Windows.Forms.ControlPaint.LightLight(backColor);
+			Color dark	= System.Windows.Forms.ControlPaint.DarkDark(backColor);
+
+			if (style == BorderStyleControl.Down)
+			{
+				Color swap = light;
+				light	= dark;
+				dark	= swap;
+			}
+
+			for (int i = 0; i < thickness; i++)
+			{
+				p.Graphics.DrawLine(p.Graphics.Pen(light), new Point(r.Left + i, r.Top + i), new Point(r.Right - 1 - i, r.Top + i));
+				p.Graphics.DrawLine(p.Graphics.Pen(light), new Point(r.Left + i, r.Top + i), new Point(r.Left + i, r.Bottom - 1 - i));
+				p.Graphics.DrawLine(p.Graphics.Pen(dark), new Point(r.Left + i, r.Bottom - 1 - i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
+				p.Graphics.DrawLine(p.Graphics.Pen(dark), new Point(r.Right - 1 - i, r.Top + i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
 			}
 		}
 	}

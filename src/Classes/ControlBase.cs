@@ -15,7 +15,7 @@ namespace Solvonex.Classes
 	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ControlBase : Control
+	public class ControlBase : Control, IComponentBase
 	{
 		#region Member Variables
 
@@ -26,6 +26,7 @@ namespace Solvonex.Classes
 
 		private PropertyDefaults	m_Defaults;
 		private bool				m_SettingDefaults;
+		private bool				m_Creating;
 		private bool				m_Loading;
 		private bool				m_AutoSize;
 		private bool				m_AutoSizing;
@@ -78,11 +79,20 @@ namespace Solvonex.Classes
 			m_Border			= new BorderControl();
 			AddSubClass(m_Border);
 
-			CreateObjects();
+			m_Creating			= true;
+			try
+			{
+				CreateObjects();
+			}
+			finally
+			{
+				m_Creating = false;
+			}
 
 			m_SettingDefaults	= true;
 			try
 			{
+				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -93,6 +103,13 @@ namespace Solvonex.Classes
 		}
 
 		protected virtual void CreateObjects()
+		{
+		}
+
+		/// <summary>
+		/// Sets the default items of the control's collections; runs before SetDefaults.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
 		{
 		}
 
@@ -161,6 +178,16 @@ namespace Solvonex.Classes
 		internal bool SettingDefaults
 		{
 			get { return m_SettingDefaults; }
+		}
+
+		/// <summary>
+		/// True while CreateObjects builds the sub-objects.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool Creating
+		{
+			get { return m_Creating; }
 		}
 
 		protected void PropertyUpdateDefault(string propertyName, object value)

@@ -92,6 +92,22 @@ namespace Solvonex.Classes
 			m_Graphics.FillRectangle(brush, rectangle);
 		}
 
+		/// <summary>
+		/// Draws the string in the rectangle, laid out by the format.
+		/// </summary>
+		public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, DrawStringFormat format)
+		{
+			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
+		}
+
+		/// <summary>
+		/// Draws a dotted focus rectangle that shows on the back colour.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle rectangle, Color backColor)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, SystemColors.ControlText, backColor);
+		}
+
 		#endregion
 	}
 }

@@ -46,6 +46,7 @@ namespace Solvonex.Classes
         }
 
         /// <summary>
+        /// This property represents the cell size percentage.
         /// No range check. Together with a negative spacing, this can give a pitch smaller than
         /// Size.
         /// </summary>
@@ -82,6 +83,9 @@ namespace Solvonex.Classes
             PropertyReset("SpacingHorizontal");
         }
 
+        /// <summary>
+        /// This property represents the horizontal spacing between each of the lcd cells.
+        /// </summary>
         [Category("Solvonex")]
         [Description("")]
         [RefreshProperties(RefreshProperties.All)]
@@ -115,6 +119,9 @@ namespace Solvonex.Classes
             PropertyReset("SpacingVertical");
         }
 
+        /// <summary>
+        /// This property represents the vertical spacing between each of the lcd cells.
+        /// </summary>
         [Description("")]
         [RefreshProperties(RefreshProperties.All)]
         [Category("Solvonex")]
@@ -149,6 +156,9 @@ namespace Solvonex.Classes
         }
 
 
+        /// <summary>
+        /// This property represents the lcd cell on color.
+        /// </summary>
         [RefreshProperties(RefreshProperties.All)]
         [Description("")]
         [Category("Solvonex")]
@@ -185,6 +195,9 @@ namespace Solvonex.Classes
         }
 
 
+        /// <summary>
+        /// This property represents the lcd cell off color.
+        /// </summary>
         [RefreshProperties(RefreshProperties.All)]
         [Category("Solvonex")]
         [Description("")]
@@ -219,6 +232,9 @@ namespace Solvonex.Classes
         }
 
 
+        /// <summary>
+        /// This property represents whether to show the off cells or not.
+        /// </summary>
         [Description("")]
         [RefreshProperties(RefreshProperties.All)]
         [Category("Solvonex")]
@@ -259,6 +275,10 @@ namespace Solvonex.Classes
         public int Height { get { return Size + SpacingVertical; } }
         #endregion
 
+        /// <summary>
+        /// This method will calculate based on the cell with and height how big the display will be.
+        /// </summary>
+        /// <param name="characterSetSize">Character set size in X,Y(Width,Height) in cells.</param>
         [Description("")]
         public Size GetCharacterPixelSize(Size characterSetSize)
         {
@@ -267,6 +287,9 @@ namespace Solvonex.Classes
             return new Size(characterSetSize.Width* (Size+SpacingHorizontal), characterSetSize.Height*(Size+SpacingVertical));
         }
 
+        /// <summary>
+        /// This property represents the size of the lcd cell with its spacing.
+        /// </summary>
         [Description("")]
         public Size PixelSize
         {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using System.Drawing.Design;
 
-using Solvonex.Rendering;
 
 using System.Collections;
 

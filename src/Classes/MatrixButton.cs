@@ -6,7 +6,6 @@ using Solvonex.Design;
 using Solvonex.Types;
 using Solvonex.Interfaces;
 using Solvonex.Classes;
-using Solvonex.Classes.Functions;
 using Solvonex.Delegates;
 
 namespace Solvonex.Classes {

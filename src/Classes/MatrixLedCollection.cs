@@ -11,7 +11,6 @@ using Solvonex.Design;
 using System.ComponentModel.Design.Serialization;
 using Solvonex.Instrumentation.Professional;
 
-using Solvonex.Drawing;
 
 namespace Solvonex.Classes
 {

@@ -37,6 +37,12 @@ namespace Solvonex.Classes
 		public Color BackColor				{ get { return m_BackColor; } }
 		public RotationQuad Rotation		{ get { return m_Rotation; } }
 
+		// The edges of DrawRectangle.
+		public int Left						{ get { return m_DrawRectangle.Left; } }
+		public int Top						{ get { return m_DrawRectangle.Top; } }
+		public int Width					{ get { return m_DrawRectangle.Width; } }
+		public int Height					{ get { return m_DrawRectangle.Height; } }
+
 		#endregion
 	}
 }

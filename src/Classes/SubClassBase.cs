@@ -17,6 +17,8 @@ namespace Solvonex.Classes
 		private ControlBase			m_Control;
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
+		private CollectionBase		m_Collection;
+		private System.Collections.Generic.List<SubClassBase>	m_SubClasses	= new System.Collections.Generic.List<SubClassBase>();
 
 		#endregion
 
@@ -82,6 +84,33 @@ namespace Solvonex.Classes
 		internal void SetControl(ControlBase control)
 		{
 			m_Control = control;
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.SetControl(control);
+		}
+
+		/// <summary>
+		/// Makes a sub-object of this one follow its owner, so that its changes repaint the
+		/// control too.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
+		}
+
+		/// <summary>
+		/// The collection the object is in, or null.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public CollectionBase Collection
+		{
+			get { return m_Collection; }
+		}
+
+		internal void SetCollection(CollectionBase collection)
+		{
+			m_Collection = collection;
 		}
 
 		#endregion
@@ -116,6 +145,22 @@ namespace Solvonex.Classes
 		void ISubClassBase.ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+		}
+
+		/// <summary>
+		/// True when any property differs from its default.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return ((ISubClassBase)this).ShouldSerialize();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			((ISubClassBase)this).ResetToDefault();
 		}
 
 		#endregion

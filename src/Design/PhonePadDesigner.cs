@@ -15,7 +15,6 @@ namespace Solvonex.Design
     using System.Security.Cryptography;
     //
     using Solvonex.Classes;
-    using Solvonex.Design.Plugin;
     //
     using Solvonex.Instrumentation.Professional;
     //

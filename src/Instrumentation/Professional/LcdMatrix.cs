@@ -7,9 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using Solvonex.Classes;
 using Solvonex.Design;
-using Solvonex.Enums;
 using Solvonex.Interfaces;
-using Solvonex.Tools;
 using Solvonex.Types;
 
 namespace Solvonex.Instrumentation.Professional

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using ToolboxBitmaps;
+using Solvonex.ToolboxBitmaps;
 using System.Collections;
 using System.Threading;
 
@@ -11,8 +11,6 @@ using Solvonex.Classes;
 using Solvonex.Interfaces;
 using Solvonex.Types;
 using Solvonex.Delegates;
-using Solvonex.Exceptions;
-using Solvonex.Drawing;
 using Solvonex.Design;
 
 namespace Solvonex.Instrumentation.Professional

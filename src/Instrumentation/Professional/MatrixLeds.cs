@@ -8,7 +8,6 @@ using Solvonex.Delegates;
 using Solvonex.Classes;
 using Solvonex.Interfaces;
 using Solvonex.Design;
-using Solvonex.Utilities;
 using System.Collections;
 
 #region Files

@@ -1,0 +1,24 @@
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// Integer helpers of the painting and layout code.
+	/// </summary>
+	public static class Math2
+	{
+		/// <summary>
+		/// The row of a row-major index in a grid of colCount columns.
+		/// </summary>
+		public static int Row(int index, int colCount)
+		{
+			return index / colCount;
+		}
+
+		/// <summary>
+		/// The column of a row-major index in a grid of colCount columns.
+		/// </summary>
+		public static int Col(int index, int colCount)
+		{
+			return index % colCount;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for LcdMatrix.
+	/// </summary>
+	public class LcdMatrixDesigner : ControlBaseDesigner
+	{
+	}
+}

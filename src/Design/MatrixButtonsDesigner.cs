@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for MatrixButtons.
+	/// </summary>
+	public class MatrixButtonsDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for MatrixLeds.
+	/// </summary>
+	public class MatrixLedsDesigner : ControlBaseDesigner
+	{
+	}
+}
