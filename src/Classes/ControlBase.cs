@@ -15,9 +15,8 @@ namespace Solvonex.Classes
 	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ControlBase : Control, IComponentBase
 	[Editor(typeof(Solvonex.Design.PlugInComponentEditor), typeof(ComponentEditor))]
-	public class ControlBase : Control
+	public class ControlBase : Control, IComponentBase
 	{
 		#region Member Variables
 
