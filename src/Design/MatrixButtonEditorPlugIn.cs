@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Solvonex.Design;
 using Solvonex.Design.Plugin;
 using Solvonex.Design.Plugin.EditorControls;
-using Solvonex.Design.Plugin.FormControl;
 using Solvonex.Instrumentation;
 
 namespace Solvonex.Design

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Solvonex.Design.Plugin;
-using Solvonex.Drawing.Native;
 
 namespace Solvonex.Design {
 	[DesignerCategory("Form")]

@@ -65,7 +65,7 @@ namespace Solvonex.Design
             {
                 System.Type[] Temp = new System.Type[1];
 
-                Temp[0] = typeof(ColorSection);
+                Temp[0] = typeof(MatrixLed);
 
                 return Temp;
             }
