@@ -66,6 +66,7 @@ namespace Solvonex.Tests
 			}
 
 			var pad = Make.Control<PhonePad>();
+			Make.Call(pad, "SetComponentDefaults");
 			using (Make.OnForm(pad))
 			using (var editor = EditorTests.Open(pad))
 			{

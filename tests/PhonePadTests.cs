@@ -15,6 +15,9 @@ namespace Solvonex.Tests
 		public void ShowsTheKeypadAndPressingAKeyRaisesItsEvents()
 		{
 			var pad = Make.Control<PhonePad>();
+			Assert.Empty(pad.Buttons);
+			// What its designer does when the pad is first put on a form.
+			Make.Call(pad, "SetComponentDefaults");
 			using (var form = Make.OnForm(pad))
 			{
 				Assert.Equal(new Size(96, 109), pad.Size);
@@ -45,6 +48,7 @@ namespace Solvonex.Tests
 			var designer = new PhonePadDesigner();
 			System.GC.SuppressFinalize(designer);
 			designer.Initialize(pad);
+			designer.OnSetComponentDefaults();
 			ICollection items = designer.AssociatedComponents;
 			Assert.Equal(12, items.Count);
 			Assert.Contains(pad.Buttons[10], items.Cast());

@@ -11,7 +11,7 @@ namespace Solvonex.Classes
 	/// ObjectRemoved are raised for each object that comes in or goes, by Add, Insert, Remove,
 	/// Clear or by setting an index.
 	/// </summary>
-	public abstract class CollectionBase : System.Collections.CollectionBase
+	public class CollectionBase : System.Collections.CollectionBase
 	{
 		#region Member Variables
 
@@ -47,7 +47,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		public event AddRemoveObjectEventHandler ObjectRemoved;
 
-		protected CollectionBase(IComponentBase componentBase)
+		public CollectionBase(IComponentBase componentBase)
 		{
 			m_ComponentBase = componentBase;
 		}

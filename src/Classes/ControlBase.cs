@@ -36,6 +36,7 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
+		private Color				m_Color;
 
 		#endregion
 
@@ -93,7 +94,6 @@ namespace Solvonex.Classes
 			m_SettingDefaults	= true;
 			try
 			{
-				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -104,13 +104,6 @@ namespace Solvonex.Classes
 		}
 
 		protected virtual void CreateObjects()
-		{
-		}
-
-		/// <summary>
-		/// Sets the default items of the control's collections; runs before SetDefaults.
-		/// </summary>
-		protected virtual void SetComponentDefaults()
 		{
 		}
 
@@ -127,6 +120,26 @@ namespace Solvonex.Classes
 		protected void AddSubClass(SubClassBase subClass)
 		{
 			subClass.SetControl(this);
+		}
+
+		protected void AddSubClass(ISubClassBase subClass)
+		{
+			AddSubClass((SubClassBase)subClass);
+		}
+
+		/// <summary>
+		/// Lets a control set example values when it is first put on a designer's surface.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
+		{
+		}
+
+		/// <summary>
+		/// Runs SetComponentDefaults for the control's designer.
+		/// </summary>
+		internal void DoSetComponentDefaults()
+		{
+			SetComponentDefaults();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -222,6 +235,20 @@ namespace Solvonex.Classes
 
 		protected virtual void PropertyChangedHook(object sender, string propertyName)
 		{
+		}
+
+		/// <summary>
+		/// Repaints the control from any thread: from another thread the repaint is queued to the
+		/// control's own.
+		/// </summary>
+		protected void CodeInvalidate(object sender)
+		{
+			if (!IsHandleCreated || IsDisposed)
+				return;
+			if (InvokeRequired)
+				BeginInvoke(new MethodInvoker(Invalidate));
+			else
+				Invalidate();
 		}
 
 		#endregion
@@ -363,6 +390,23 @@ namespace Solvonex.Classes
 			}
 		}
 
+		/// <summary>
+		/// The store of the Color a control shows; the control redeclares it with its attributes.
+		/// </summary>
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
 		#endregion
 
 		#region Sizing
@@ -425,7 +469,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none, and
+		/// a zero width or height to keep that one as it is.
 		/// </summary>
 		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -453,6 +498,12 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
+
+			// A zero width or height keeps the control's own in that direction.
+			if (size.Width == 0)
+				size.Width = inner.Width;
+			if (size.Height == 0)
+				size.Height = inner.Height;
 
 			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
 

@@ -109,5 +109,115 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Shapes and Shading
+
+		public void SetClip(Rectangle rectangle)
+		{
+			m_Graphics.SetClip(rectangle);
+		}
+
+		public void DrawLine(Pen pen, int x1, int y1, int x2, int y2)
+		{
+			m_Graphics.DrawLine(pen, x1, y1, x2, y2);
+		}
+
+		public void FillEllipse(Brush brush, Rectangle rectangle)
+		{
+			m_Graphics.FillEllipse(brush, rectangle);
+		}
+
+		public void FillPie(Brush brush, Rectangle rectangle, float startAngle, float sweepAngle)
+		{
+			m_Graphics.FillPie(brush, rectangle, startAngle, sweepAngle);
+		}
+
+		public void FillPath(Brush brush, GraphicsPath path)
+		{
+			m_Graphics.FillPath(brush, path);
+		}
+
+		public void DrawEllipse(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawEllipse(pen, rectangle);
+		}
+
+		/// <summary>
+		/// Draws an upright tank in the rectangle: a shaded cylinder with a rounded top and bottom
+		/// and the rim of its top. An empty colour draws it in the face colour.
+		/// </summary>
+		public void DrawTankBody(Color color, Rectangle rectangle)
+		{
+			if (rectangle.Width <= 1 || rectangle.Height <= 1)
+				return;
+
+			Color	face	= color.IsEmpty ? iColors.FaceColorFlat : color;
+			int		cap		= System.Math.Max(1, System.Math.Min(rectangle.Width / 4, rectangle.Height / 4));
+			Rectangle top	= new Rectangle(rectangle.Left, rectangle.Top, rectangle.Width - 1, cap * 2);
+
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddArc(top, 180f, 180f);
+				path.AddArc(rectangle.Left, rectangle.Bottom - 1 - cap * 2, rectangle.Width - 1, cap * 2, 0f, 180f);
+				path.CloseFigure();
+				FillTube3D(rectangle, path, iColors.Darken2(face), iColors.ToBright(face), System.Windows.Forms.Orientation.Vertical, .25f, false);
+			}
+			DrawEllipse(Pen(iColors.Darken1(face)), top);
+		}
+
+		/// <summary>
+		/// Fills the rectangle with a gradient from color1 to color2, running down the rectangle
+		/// when vertical and across it otherwise. Centered puts color1 on the middle line and
+		/// color2 on both edges; reversed swaps the two colours.
+		/// </summary>
+		public void DrawGradientRect(Color color1, Color color2, Rectangle r, bool vertical, bool centered, bool reversed)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			Color from	= reversed ? color2 : color1;
+			Color to	= reversed ? color1 : color2;
+
+			// The triangular blend puts the brush's end colour at the middle line.
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, centered ? to : from, centered ? from : to, vertical ? 90f : 0f))
+			{
+				if (centered)
+					brush.SetBlendTriangularShape(0.5f);
+				m_Graphics.FillRectangle(brush, r);
+			}
+		}
+
+		/// <summary>
+		/// Fills the rectangle as a raised surface lit from the top left: light at that corner,
+		/// dark at the bottom right; sunken swaps them.
+		/// </summary>
+		public void FillSurface3D(Rectangle r, Color light, Color dark, bool sunken)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, sunken ? dark : light, sunken ? light : dark, 45f))
+				m_Graphics.FillRectangle(brush, r);
+		}
+
+		/// <summary>
+		/// Fills the path as a tube lying along the orientation: color1 at its edges and color2
+		/// on the line at focus (0 to 1) across the rectangle r; reversed swaps the colours.
+		/// </summary>
+		public void FillTube3D(Rectangle r, GraphicsPath path, Color color1, Color color2, System.Windows.Forms.Orientation orientation, float focus, bool reversed)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			float angle = (orientation == System.Windows.Forms.Orientation.Vertical) ? 0f : 90f;
+
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, reversed ? color2 : color1, reversed ? color1 : color2, angle))
+			{
+				brush.SetBlendTriangularShape(focus);
+				m_Graphics.FillPath(brush, path);
+			}
+		}
+
+		#endregion
 	}
 }

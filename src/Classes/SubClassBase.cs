@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace Solvonex.Classes
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
 		private CollectionBase		m_Collection;
-		private System.Collections.Generic.List<SubClassBase>	m_SubClasses	= new System.Collections.Generic.List<SubClassBase>();
+		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
 
 		#endregion
 
@@ -89,8 +90,7 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Makes a sub-object of this one follow its owner, so that its changes repaint the
-		/// control too.
+		/// Makes a sub-object of this object owned by the same control, now and when it changes.
 		/// </summary>
 		protected void AddSubClass(SubClassBase subClass)
 		{
@@ -129,7 +129,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -139,7 +147,15 @@ namespace Solvonex.Classes
 
 		bool ISubClassBase.ShouldSerialize()
 		{
-			return m_Defaults.ShouldSerializeAny();
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerializeAny();
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		void ISubClassBase.ResetToDefault()
@@ -148,7 +164,7 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// True when any property differs from its default.
+		/// True when any property differs from its default; a control's ShouldSerializeX asks it.
 		/// </summary>
 		public bool ShouldSerialize()
 		{
@@ -156,7 +172,7 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Sets every property back to its default.
+		/// Sets every property back to its default; a control's ResetX calls it.
 		/// </summary>
 		public void ResetToDefault()
 		{
@@ -165,15 +181,108 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Change Notice
+		#region Shared Properties
+
+		private bool	m_GettingDefault;
+		private Color	m_Color;
+		private bool	m_Visible	= true;
 
 		/// <summary>
-		/// Tells the owning control that a property of sender changed.
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
 		/// </summary>
-		protected void DoPropertyChange(object sender, string propertyName)
+		protected bool GettingDefault
 		{
-			if (m_Control != null)
-				m_Control.DoPropertyChange(sender, propertyName);
+			get { return m_GettingDefault; }
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		protected ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		/// <summary>
+		/// The colour of the object; an empty colour stands for the owning control's BackColor.
+		/// Derived objects publish it with their own attributes.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Color Color
+		{
+			get
+			{
+				if (!GettingDefault && m_Color == Color.Empty && m_Control != null)
+					return m_Control.BackColor;
+				return m_Color;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (m_Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		private Color	m_ForeColor;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// The store of the ForeColor a derived object publishes; an empty colour stands for the
+		/// owning control's ForeColor.
+		/// </summary>
+		protected Color ForeColor
+		{
+			get { return (!GettingDefault && m_ForeColor.IsEmpty && m_Control != null) ? m_Control.ForeColor : m_ForeColor; }
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (m_ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the BackColor a derived object publishes; an empty colour stands for the
+		/// owning control's BackColor.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return (!GettingDefault && m_BackColor.IsEmpty && m_Control != null) ? m_Control.BackColor : m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (m_BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Whether the object is drawn; derived objects publish it as Visible.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_Visible; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (m_Visible != value)
+				{
+					m_Visible = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
 		}
 
 		#endregion
@@ -184,33 +293,12 @@ namespace Solvonex.Classes
 		// input a UIInputCollection routes to it; its look comes from the owning control unless
 		// it has its own colours and font.
 
-		private bool				m_VisibleInternal	= true;
 		private bool				m_EnabledInternal	= true;
-		private Color				m_Color;
-		private Color				m_BackColor;
-		private Color				m_ForeColor;
 		private Font				m_Font;
 		private Rectangle			m_Bounds;
 		private bool				m_IsMouseActive;
 		private bool				m_IsKeyActive;
 		private UIInputCollection	m_UICollection;
-
-		/// <summary>
-		/// Whether the item is drawn and takes input; persisted as Visible.
-		/// </summary>
-		protected bool VisibleInternal
-		{
-			get { return m_VisibleInternal; }
-			set
-			{
-				PropertyUpdateDefault("Visible", value);
-				if (VisibleInternal != value)
-				{
-					m_VisibleInternal = value;
-					DoPropertyChange(this, "Visible");
-				}
-			}
-		}
 
 		/// <summary>
 		/// Whether the item takes input; persisted as Enabled.
@@ -225,54 +313,6 @@ namespace Solvonex.Classes
 				{
 					m_EnabledInternal = value;
 					DoPropertyChange(this, "Enabled");
-				}
-			}
-		}
-
-		protected Color Color
-		{
-			get { return m_Color; }
-			set
-			{
-				PropertyUpdateDefault("Color", value);
-				if (Color != value)
-				{
-					m_Color = value;
-					DoPropertyChange(this, "Color");
-				}
-			}
-		}
-
-		/// <summary>
-		/// The item's back colour; Color.Empty takes the control's.
-		/// </summary>
-		protected Color BackColor
-		{
-			get { return (m_BackColor.IsEmpty && m_Control != null) ? m_Control.BackColor : m_BackColor; }
-			set
-			{
-				PropertyUpdateDefault("BackColor", value);
-				if (m_BackColor != value)
-				{
-					m_BackColor = value;
-					DoPropertyChange(this, "BackColor");
-				}
-			}
-		}
-
-		/// <summary>
-		/// The item's fore colour; Color.Empty takes the control's.
-		/// </summary>
-		protected Color ForeColor
-		{
-			get { return (m_ForeColor.IsEmpty && m_Control != null) ? m_Control.ForeColor : m_ForeColor; }
-			set
-			{
-				PropertyUpdateDefault("ForeColor", value);
-				if (m_ForeColor != value)
-				{
-					m_ForeColor = value;
-					DoPropertyChange(this, "ForeColor");
 				}
 			}
 		}
@@ -367,7 +407,7 @@ namespace Solvonex.Classes
 		}
 
 		Rectangle IUIInput.Bounds						{ get { return m_Bounds; } }
-		bool IUIInput.Visible							{ get { return m_VisibleInternal; } }
+		bool IUIInput.Visible							{ get { return VisibleInternal; } }
 		bool IUIInput.Enabled							{ get { return m_EnabledInternal; } }
 		UIInputCollection IUIInput.UICollection			{ get { return m_UICollection; } set { m_UICollection = value; } }
 
@@ -417,6 +457,19 @@ namespace Solvonex.Classes
 			m_IsMouseActive	= false;
 			m_IsKeyActive	= false;
 			Repaint();
+		}
+
+		#endregion
+
+		#region Change Notice
+
+		/// <summary>
+		/// Tells the owning control that a property of sender changed.
+		/// </summary>
+		protected void DoPropertyChange(object sender, string propertyName)
+		{
+			if (m_Control != null)
+				m_Control.DoPropertyChange(sender, propertyName);
 		}
 
 		#endregion

@@ -29,6 +29,17 @@ namespace Solvonex.Design
 		}
 
 		/// <summary>
+		/// A control first put on the designer's surface sets its example items.
+		/// </summary>
+		public override void OnSetComponentDefaults()
+		{
+			base.OnSetComponentDefaults();
+			Solvonex.Classes.ControlBase control = Component as Solvonex.Classes.ControlBase;
+			if (control != null)
+				control.DoSetComponentDefaults();
+		}
+
+		/// <summary>
 		/// Keeps the objects of the designed component whose items are associated components.
 		/// </summary>
 		protected virtual void CopyAssociatedObjects(object obj)

@@ -1,6 +1,6 @@
 namespace Solvonex.Interfaces {
     /// <summary>
-    /// The owner of a collection of sub-objects: the control whose items they are.
+    /// The control that owns a collection of sub-objects.
     /// </summary>
     public interface IComponentBase {
     }

@@ -1,6 +1,6 @@
 namespace Solvonex.Types {
     /// <summary>
-    /// The outline of a simple shape.
+    /// The outline of a basic shape.
     /// </summary>
     public enum ShapeBasic {
         Rectangle,
