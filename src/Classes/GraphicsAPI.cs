@@ -106,6 +106,11 @@ namespace Solvonex.Classes
 		public void DrawFocusRectangle(Rectangle rectangle, Color backColor)
 		{
 			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, SystemColors.ControlText, backColor);
+		/// Draws a dotted focus rectangle that stands out from the colour given.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle rectangle, Color color)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, color, color);
 		}
 
 		#endregion
