@@ -101,11 +101,6 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Draws a dotted focus rectangle that shows on the back colour.
-		/// </summary>
-		public void DrawFocusRectangle(Rectangle rectangle, Color backColor)
-		{
-			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, SystemColors.ControlText, backColor);
 		/// Draws a dotted focus rectangle that stands out from the colour given.
 		/// </summary>
 		public void DrawFocusRectangle(Rectangle rectangle, Color color)
