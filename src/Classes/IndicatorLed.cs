@@ -127,13 +127,13 @@ namespace Solvonex.Classes
 
 				if (Style != ShapeBasic.Rectangle)
 					p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-				p.Graphics.Graphics.FillPath(p.Graphics.Brush(color), path);
+				p.Graphics.FillPath(p.Graphics.Brush(color), path);
 
 				if (Style3D == IndicatorStyleLED3D.Round)
 				{
 					Rectangle shine = new Rectangle(r.Left + r.Width / 8, r.Top + r.Height / 8, r.Width / 4, r.Height / 4);
 
-					p.Graphics.Graphics.FillEllipse(p.Graphics.Brush(System.Windows.Forms.ControlPaint.Light(color)), shine);
+					p.Graphics.FillEllipse(p.Graphics.Brush(System.Windows.Forms.ControlPaint.Light(color)), shine);
 					p.Graphics.Graphics.DrawPath(p.Graphics.Pen(System.Windows.Forms.ControlPaint.Dark(color)), path);
 				}
 				p.Graphics.SmoothingMode = mode;
