@@ -92,6 +92,21 @@ namespace Solvonex.Classes
 			m_Graphics.FillRectangle(brush, rectangle);
 		}
 
+		/// <summary>
+		/// Draws the string in the rectangle, laid out by the format.
+		/// </summary>
+		public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, DrawStringFormat format)
+		{
+			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
+		}
+
+		/// <summary>
+		/// Draws a dotted focus rectangle that stands out from the colour given.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle rectangle, Color color)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, color, color);
+		}
 
 		#endregion
 
