@@ -100,14 +100,6 @@ namespace Solvonex.Classes
 			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
 		}
 
-		/// <summary>
-		/// Draws a dotted focus rectangle that stands out from the colour given.
-		/// </summary>
-		public void DrawFocusRectangle(Rectangle rectangle, Color color)
-		{
-			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, color, color);
-		}
-
 		#endregion
 
 		#region Shapes and Shading
