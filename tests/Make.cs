@@ -5,6 +5,9 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Solvonex.Classes;
 
+// WinForms under Mono is not safe across threads: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Solvonex.Tests
 {
 	/// <summary>

@@ -35,6 +35,7 @@ namespace Solvonex.Tests
 		public void DrawsASegmentPerItemSizedByItsShareBesideItsLegend()
 		{
 			var bar = Make.Control<PercentBar>();
+			Make.Call(bar, "SetComponentDefaults");
 			using (Make.OnForm(bar))
 			{
 				bar.DrawStyle = PercentDisplayDrawStyle.Solid;
@@ -76,6 +77,7 @@ namespace Solvonex.Tests
 		public void ResizingTheAutoSizedBarGivesTheSpaceToTheBar()
 		{
 			var bar = Make.Control<PercentBar>();
+			Make.Call(bar, "SetComponentDefaults");
 			using (Make.OnForm(bar))
 			{
 				int barWidth = bar.BarWidth;
@@ -94,6 +96,7 @@ namespace Solvonex.Tests
 		public void EditorOpensWithItsSubPanelsAndEditsReachTheBar()
 		{
 			var bar = Make.Control<PercentBar>();
+			Make.Call(bar, "SetComponentDefaults");
 			using (Make.OnForm(bar))
 			using (var editor = EditorTests.Open(bar))
 			{

@@ -59,6 +59,7 @@ namespace Solvonex.Tests
 		public void AutoSizeSetsThePieBesideTheLegendAndHidingTheLegendLeavesThePie()
 		{
 			var pie = Make.Control<PercentPie>();
+			Make.Call(pie, "SetComponentDefaults");
 			using (Make.OnForm(pie))
 			{
 				Rectangle r = pie.InnerRectangle;
@@ -73,6 +74,7 @@ namespace Solvonex.Tests
 		public void EditorOpensWithItsSubPanelsAndEditsReachThePie()
 		{
 			var pie = Make.Control<PercentPie>();
+			Make.Call(pie, "SetComponentDefaults");
 			using (Make.OnForm(pie))
 			using (var editor = EditorTests.Open(pie))
 			{

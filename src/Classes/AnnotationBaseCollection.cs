@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel;
-using Solvonex.Delegates;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// The items of an object canvas. ObjectAdded and ObjectRemoved are raised for each item that
-	/// comes or goes (Clear removes each), then Changed.
+	/// The items of an object canvas. Changed is raised after each add, remove, replace or clear,
+	/// after the base's ObjectAdded and ObjectRemoved.
 	/// </summary>
 	public class AnnotationBaseCollection : CollectionBase
 	{
@@ -15,16 +14,6 @@ namespace Solvonex.Classes
 		/// Raised after the items changed.
 		/// </summary>
 		public event EventHandler Changed;
-
-		/// <summary>
-		/// Raised after an item is added.
-		/// </summary>
-		public event AddRemoveObjectEventHandler ObjectAdded;
-
-		/// <summary>
-		/// Raised after an item is removed.
-		/// </summary>
-		public event AddRemoveObjectEventHandler ObjectRemoved;
 
 		public AnnotationBaseCollection(IComponentBase componentBase) : base(componentBase)
 		{
@@ -63,48 +52,22 @@ namespace Solvonex.Classes
 				Changed(this, EventArgs.Empty);
 		}
 
-		private void DoObjectAdded(object value)
-		{
-			if (ObjectAdded != null)
-				ObjectAdded(this, new ObjectEventArgs(value));
-		}
-
-		private void DoObjectRemoved(object value)
-		{
-			if (ObjectRemoved != null)
-				ObjectRemoved(this, new ObjectEventArgs(value));
-		}
-
 		protected override void OnInsertComplete(int index, object value)
 		{
 			base.OnInsertComplete(index, value);
-			DoObjectAdded(value);
 			DoChanged();
 		}
 
 		protected override void OnRemoveComplete(int index, object value)
 		{
 			base.OnRemoveComplete(index, value);
-			DoObjectRemoved(value);
 			DoChanged();
 		}
 
 		protected override void OnSetComplete(int index, object oldValue, object newValue)
 		{
 			base.OnSetComplete(index, oldValue, newValue);
-			DoObjectRemoved(oldValue);
-			DoObjectAdded(newValue);
 			DoChanged();
-		}
-
-		/// <summary>
-		/// Each item is reported removed before the list is emptied.
-		/// </summary>
-		protected override void OnClear()
-		{
-			base.OnClear();
-			foreach (object value in InnerList)
-				DoObjectRemoved(value);
 		}
 
 		protected override void OnClearComplete()

@@ -27,6 +27,7 @@ namespace Solvonex.Classes
 
 		private PropertyDefaults	m_Defaults;
 		private bool				m_SettingDefaults;
+		private bool				m_Creating;
 		private bool				m_Loading;
 		private bool				m_AutoSize;
 		private bool				m_AutoSizing;
@@ -80,12 +81,19 @@ namespace Solvonex.Classes
 			m_Border			= new BorderControl();
 			AddSubClass(m_Border);
 
-			CreateObjects();
+			m_Creating			= true;
+			try
+			{
+				CreateObjects();
+			}
+			finally
+			{
+				m_Creating = false;
+			}
 
 			m_SettingDefaults	= true;
 			try
 			{
-				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -120,11 +128,18 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Sets the default items (or example values) of the control's collections; DoCreate calls
-		/// it before SetDefaults.
+		/// Lets a control set example values when it is first put on a designer's surface.
 		/// </summary>
 		protected virtual void SetComponentDefaults()
 		{
+		}
+
+		/// <summary>
+		/// Runs SetComponentDefaults for the control's designer.
+		/// </summary>
+		internal void DoSetComponentDefaults()
+		{
+			SetComponentDefaults();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -177,6 +192,16 @@ namespace Solvonex.Classes
 		internal bool SettingDefaults
 		{
 			get { return m_SettingDefaults; }
+		}
+
+		/// <summary>
+		/// True while CreateObjects builds the sub-objects.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool Creating
+		{
+			get { return m_Creating; }
 		}
 
 		protected void PropertyUpdateDefault(string propertyName, object value)
@@ -712,5 +737,6 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
 	}
 }

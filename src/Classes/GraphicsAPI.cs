@@ -93,11 +93,11 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Draws a dotted focus rectangle that stands out from the colour given.
+		/// Draws the string in the rectangle, laid out by the format.
 		/// </summary>
-		public void DrawFocusRectangle(Rectangle rectangle, Color color)
+		public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, DrawStringFormat format)
 		{
-			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, rectangle, color, color);
+			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
 		}
 
 		#endregion
@@ -239,6 +239,49 @@ namespace Solvonex.Classes
 		public void DrawRectangle(Pen pen, Rectangle rectangle)
 		{
 			m_Graphics.DrawRectangle(pen, rectangle);
+		}
+
+		#endregion
+
+		#region Drawing for the switches
+
+		public void FillRectangle(Brush brush, int x, int y, int width, int height)
+		{
+			m_Graphics.FillRectangle(brush, x, y, width, height);
+		}
+
+		/// <summary>
+		/// Draws the dotted focus rectangle along r, seen against backColor.
+		/// </summary>
+		public void DrawFocusRectangle(Rectangle r, Color backColor)
+		{
+			System.Windows.Forms.ControlPaint.DrawFocusRectangle(m_Graphics, r, System.Drawing.SystemColors.ControlText, backColor);
+		}
+
+		/// <summary>
+		/// Fills a circle with a gradient from the light face colour to the dark one, lit from the
+		/// top left as turned by angle (degrees); reversed swaps the two, flat fills the flat face
+		/// colour. The edge is drawn in backColor's dark shade.
+		/// </summary>
+		public void DrawGradientCircle(Color backColor, Point center, int radius, bool reversed, int angle, bool flat)
+		{
+			if (radius <= 0)
+				return;
+
+			Rectangle	r		= new Rectangle(center.X - radius, center.Y - radius, radius * 2, radius * 2);
+			Color		light	= reversed ? iColors.FaceColorDark : iColors.FaceColorLight;
+			Color		dark	= reversed ? iColors.FaceColorLight : iColors.FaceColorDark;
+
+			if (flat)
+			{
+				m_Graphics.FillEllipse(Brush(iColors.FaceColorFlat), r);
+			}
+			else
+			{
+				using (LinearGradientBrush brush = new LinearGradientBrush(r, light, dark, 45 - angle))
+					m_Graphics.FillEllipse(brush, r);
+			}
+			m_Graphics.DrawEllipse(Pen(iColors.Darken2(backColor)), r);
 		}
 
 		#endregion

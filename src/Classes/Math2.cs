@@ -1,7 +1,7 @@
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Small arithmetic helpers of the painting code.
+	/// Small arithmetic helpers of the painting and layout code.
 	/// </summary>
 	public static class Math2
 	{
@@ -13,6 +13,22 @@ namespace Solvonex.Classes
 			int swap	= a;
 			a			= b;
 			b			= swap;
+		}
+
+		/// <summary>
+		/// The row of a row-major index in a grid of colCount columns.
+		/// </summary>
+		public static int Row(int index, int colCount)
+		{
+			return index / colCount;
+		}
+
+		/// <summary>
+		/// The column of a row-major index in a grid of colCount columns.
+		/// </summary>
+		public static int Col(int index, int colCount)
+		{
+			return index % colCount;
 		}
 
 		/// <summary>

@@ -58,5 +58,18 @@ namespace Solvonex.Classes
 		public Rectangle PenRectangle		{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
 
 		#endregion
+
+		#region More Draw Rectangle Edges
+
+		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
+		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
+		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }
+
+		/// <summary>
+		/// The rotation in degrees, clockwise.
+		/// </summary>
+		public int RotationAngle		{ get { return 90 * (int)m_Rotation; } }
+
+		#endregion
 	}
 }

@@ -4,7 +4,8 @@ using Solvonex.Interfaces;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// The items of a percent bar or pie. Reset gives three items of 25, 35 and 40.
+	/// The items of a percent bar or pie. Reset gives three items of 25, 35 and 40. Each add,
+	/// remove, replace or clear is a change of the owning control's Items.
 	/// </summary>
 	public class PercentItemCollection : CollectionBase
 	{
@@ -50,7 +51,7 @@ namespace Solvonex.Classes
 			Add(item);
 		}
 
-		public void Reset()
+		public override void Reset()
 		{
 			Clear();
 			Add("Item 1", 25, Color.Red);
@@ -86,6 +87,42 @@ namespace Solvonex.Classes
 			double total = Total;
 
 			return (total == 0) ? 0 : item.Value / total;
+		}
+
+		#endregion
+
+		#region Change Notice
+
+		private void DoChange()
+		{
+			ControlBase control = ComponentBase as ControlBase;
+
+			if (control != null)
+				control.DoPropertyChange(this, "Items");
+		}
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			base.OnInsertComplete(index, value);
+			DoChange();
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			base.OnRemoveComplete(index, value);
+			DoChange();
+		}
+
+		protected override void OnSetComplete(int index, object oldValue, object newValue)
+		{
+			base.OnSetComplete(index, oldValue, newValue);
+			DoChange();
+		}
+
+		protected override void OnClearComplete()
+		{
+			base.OnClearComplete();
+			DoChange();
 		}
 
 		#endregion

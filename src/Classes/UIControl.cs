@@ -3,7 +3,9 @@ using System.ComponentModel;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Controls the properties for mouse and keyboard input.
+	/// Base of the input settings of the controls: whether the keyboard and the mouse wheel act on
+	/// the control, and whether it shows a focus rectangle. Each control's settings class derives
+	/// from it and adds its mouse style.
 	/// </summary>
 	[Description("Controls the properties for mouse and keyboard events.")]
 	public class UIControl : SubClassBase
@@ -22,14 +24,13 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Member Variables
+
 		private bool m_KeyboardEnabled;
 		private bool m_MouseWheelEnabled;
 		private bool m_FocusRectangleShow;
 
-		public UIControl()
-		{
-			DoCreate();
-		}
+		#endregion
 
 		#region KeyboardEnabled
 
@@ -43,7 +44,7 @@ namespace Solvonex.Classes
 			PropertyReset("KeyboardEnabled");
 		}
 
-		[Description("Specifies whether the keyboard operates the control.")]
+		[Description("Specifies whether the keyboard acts on the control.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool KeyboardEnabled
 		{
@@ -73,7 +74,7 @@ namespace Solvonex.Classes
 			PropertyReset("MouseWheelEnabled");
 		}
 
-		[Description("Specifies whether the mouse wheel operates the control.")]
+		[Description("Specifies whether the mouse wheel acts on the control.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool MouseWheelEnabled
 		{
@@ -103,7 +104,7 @@ namespace Solvonex.Classes
 			PropertyReset("FocusRectangleShow");
 		}
 
-		[Description("Specifies whether the focus rectangle is drawn when the control has focus.")]
+		[Description("Specifies whether the focus rectangle is shown when the control has the focus.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public bool FocusRectangleShow
 		{

@@ -140,5 +140,25 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region More Shades
+
+		/// <summary>
+		/// Returns the colour half way to white.
+		/// </summary>
+		public static Color Lighten2(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour of a face that is not sunken.
+		/// </summary>
+		public static Color ToFaceColor(FaceReference face, RotationQuad rotation)
+		{
+			return ToFaceColor(face, rotation, false);
+		}
+
+		#endregion
 	}
 }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace Solvonex.Design
 {
 	/// <summary>
-	/// Edits a UIControl: keyboard, mouse wheel and focus rectangle.
+	/// Edits a UIControl: the keyboard, mouse wheel and focus rectangle settings.
 	/// </summary>
 	[ToolboxItem(false), DesignerCategory("Form")]
 	public class UIControlEditorPlugIn : PlugInStandard
@@ -17,6 +17,8 @@ namespace Solvonex.Design
 			InitializeComponent();
 		}
 
+		#region Component Designer generated code
+
 		private void InitializeComponent()
 		{
 			this.KeyboardEnabledCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
@@ -26,28 +28,28 @@ namespace Solvonex.Design
 			// 
 			// KeyboardEnabledCheckBox
 			// 
-			this.KeyboardEnabledCheckBox.Location = new System.Drawing.Point(96, 16);
+			this.KeyboardEnabledCheckBox.Location = new System.Drawing.Point(96, 8);
 			this.KeyboardEnabledCheckBox.Name = "KeyboardEnabledCheckBox";
 			this.KeyboardEnabledCheckBox.PropertyName = "KeyboardEnabled";
-			this.KeyboardEnabledCheckBox.Size = new System.Drawing.Size(160, 24);
+			this.KeyboardEnabledCheckBox.Size = new System.Drawing.Size(144, 24);
 			this.KeyboardEnabledCheckBox.TabIndex = 0;
 			this.KeyboardEnabledCheckBox.Text = "Keyboard Enabled";
 			// 
 			// MouseWheelEnabledCheckBox
 			// 
-			this.MouseWheelEnabledCheckBox.Location = new System.Drawing.Point(96, 48);
+			this.MouseWheelEnabledCheckBox.Location = new System.Drawing.Point(96, 32);
 			this.MouseWheelEnabledCheckBox.Name = "MouseWheelEnabledCheckBox";
 			this.MouseWheelEnabledCheckBox.PropertyName = "MouseWheelEnabled";
-			this.MouseWheelEnabledCheckBox.Size = new System.Drawing.Size(160, 24);
+			this.MouseWheelEnabledCheckBox.Size = new System.Drawing.Size(144, 24);
 			this.MouseWheelEnabledCheckBox.TabIndex = 1;
 			this.MouseWheelEnabledCheckBox.Text = "Mouse Wheel Enabled";
 			// 
 			// FocusRectangleShowCheckBox
 			// 
-			this.FocusRectangleShowCheckBox.Location = new System.Drawing.Point(96, 80);
+			this.FocusRectangleShowCheckBox.Location = new System.Drawing.Point(96, 56);
 			this.FocusRectangleShowCheckBox.Name = "FocusRectangleShowCheckBox";
 			this.FocusRectangleShowCheckBox.PropertyName = "FocusRectangleShow";
-			this.FocusRectangleShowCheckBox.Size = new System.Drawing.Size(160, 24);
+			this.FocusRectangleShowCheckBox.Size = new System.Drawing.Size(144, 24);
 			this.FocusRectangleShowCheckBox.TabIndex = 2;
 			this.FocusRectangleShowCheckBox.Text = "Focus Rectangle Show";
 			// 
@@ -57,9 +59,11 @@ namespace Solvonex.Design
 			this.Controls.Add(this.MouseWheelEnabledCheckBox);
 			this.Controls.Add(this.FocusRectangleShowCheckBox);
 			this.Name = "UIControlEditorPlugIn";
-			this.Size = new System.Drawing.Size(328, 120);
+			this.Size = new System.Drawing.Size(328, 96);
 			this.Title = "UI Control Editor";
 			this.ResumeLayout(false);
 		}
+
+		#endregion
 	}
 }
