@@ -7,10 +7,11 @@ namespace Solvonex.Classes
 {
 	/// <summary>
 	/// Base of the items of an object canvas. An item covers X, Y, Width and Height in the units
-	/// of the canvas's Display scale. A click focuses it; the focused item shows grab handles at
-	/// its corners and, when UserCanMove, is dragged by the mouse and moved a unit by the arrow keys.
+	/// of the canvas's Display scale and takes the input the canvas's UIInputCollection routes to
+	/// it: a click focuses it; the focused item shows grab handles at its corners and, when
+	/// UserCanMove, is dragged by the mouse and moved a unit by the arrow keys.
 	/// </summary>
-	public abstract class AnnotationBase : SubClassBase, IAnnotationBase, IUIInput
+	public abstract class AnnotationBase : SubClassBase, IAnnotationBase
 	{
 		#region Member Variables
 
@@ -18,14 +19,9 @@ namespace Solvonex.Classes
 		private double				m_Y;
 		private double				m_Width;
 		private double				m_Height;
-		private bool				m_Visible;
-		private bool				m_Enabled;
 		private bool				m_UserCanMove;
 
 		private ScaleAnnotation		m_Scale;
-		private UIInputCollection	m_UICollection;
-		private Rectangle			m_Bounds;
-		private bool				m_Dragging;
 		private Point				m_DragMouse;
 		private double				m_DragX;
 		private double				m_DragY;
@@ -132,16 +128,8 @@ namespace Solvonex.Classes
 		[RefreshProperties(RefreshProperties.All)]
 		public bool Visible
 		{
-			get { return m_Visible; }
-			set
-			{
-				PropertyUpdateDefault("Visible", value);
-				if (Visible != value)
-				{
-					m_Visible = value;
-					DoPropertyChange(this, "Visible");
-				}
-			}
+			get { return VisibleInternal; }
+			set { VisibleInternal = value; }
 		}
 
 		private bool ShouldSerializeEnabled()	{ return PropertyShouldSerialize("Enabled"); }
@@ -151,16 +139,8 @@ namespace Solvonex.Classes
 		[RefreshProperties(RefreshProperties.All)]
 		public bool Enabled
 		{
-			get { return m_Enabled; }
-			set
-			{
-				PropertyUpdateDefault("Enabled", value);
-				if (Enabled != value)
-				{
-					m_Enabled = value;
-					DoPropertyChange(this, "Enabled");
-				}
-			}
+			get { return EnabledInternal; }
+			set { EnabledInternal = value; }
 		}
 
 		private bool ShouldSerializeUserCanMove()	{ return PropertyShouldSerialize("UserCanMove"); }
@@ -180,19 +160,6 @@ namespace Solvonex.Classes
 					DoPropertyChange(this, "UserCanMove");
 				}
 			}
-		}
-
-		#endregion
-
-		#region Focus
-
-		/// <summary>
-		/// True when the item takes the canvas's keys.
-		/// </summary>
-		[Browsable(false)]
-		public bool Focused
-		{
-			get { return (m_UICollection != null) && (m_UICollection.Focused == this); }
 		}
 
 		#endregion
@@ -221,18 +188,18 @@ namespace Solvonex.Classes
 
 			int left	= m_Scale.ToPixelX(X);
 			int top		= m_Scale.ToPixelY(Y);
-			m_Bounds = new Rectangle(left, top, m_Scale.ToPixelX(X + Width) - left, m_Scale.ToPixelY(Y + Height) - top);
+			Bounds = new Rectangle(left, top, m_Scale.ToPixelX(X + Width) - left, m_Scale.ToPixelY(Y + Height) - top);
 
-			DrawItem(p, m_Bounds);
+			DrawItem(p, Bounds);
 
 			if (Focused)
 			{
 				Brush brush = p.Graphics.Brush(UserCanMove ? Color.Black : grabHandleDisabledColor);
 
-				p.Graphics.FillRectangle(brush, new Rectangle(m_Bounds.Left - 2, m_Bounds.Top - 2, 5, 5));
-				p.Graphics.FillRectangle(brush, new Rectangle(m_Bounds.Right - 3, m_Bounds.Top - 2, 5, 5));
-				p.Graphics.FillRectangle(brush, new Rectangle(m_Bounds.Left - 2, m_Bounds.Bottom - 3, 5, 5));
-				p.Graphics.FillRectangle(brush, new Rectangle(m_Bounds.Right - 3, m_Bounds.Bottom - 3, 5, 5));
+				p.Graphics.FillRectangle(brush, new Rectangle(Bounds.Left - 2, Bounds.Top - 2, 5, 5));
+				p.Graphics.FillRectangle(brush, new Rectangle(Bounds.Right - 3, Bounds.Top - 2, 5, 5));
+				p.Graphics.FillRectangle(brush, new Rectangle(Bounds.Left - 2, Bounds.Bottom - 3, 5, 5));
+				p.Graphics.FillRectangle(brush, new Rectangle(Bounds.Right - 3, Bounds.Bottom - 3, 5, 5));
 			}
 		}
 
@@ -240,43 +207,33 @@ namespace Solvonex.Classes
 
 		#region Input
 
-		Rectangle IUIInput.Bounds					{ get { return m_Bounds; } }
-		bool IUIInput.Visible						{ get { return Visible; } }
-		bool IUIInput.Enabled						{ get { return Enabled; } }
-		UIInputCollection IUIInput.UICollection		{ get { return m_UICollection; } set { m_UICollection = value; } }
-
 		/// <summary>
 		/// A press focuses the item and, when it can be moved, starts a drag.
 		/// </summary>
-		void IUIInput.MouseLeft(MouseEventArgs e, bool shouldFocus)
+		protected override void InternalOnMouseLeft(MouseEventArgs e, bool shouldFocus)
 		{
-			if (shouldFocus && m_UICollection != null)
-				m_UICollection.Focused = this;
+			if (shouldFocus)
+				Focus();
 			if (UserCanMove)
 			{
-				m_Dragging	= true;
-				m_DragMouse	= e.Location;
-				m_DragX		= X;
-				m_DragY		= Y;
+				IsMouseActive	= true;
+				m_DragMouse		= e.Location;
+				m_DragX			= X;
+				m_DragY			= Y;
 			}
-		}
-
-		void IUIInput.MouseUp(MouseEventArgs e)
-		{
-			m_Dragging = false;
 		}
 
 		/// <summary>
 		/// Moves a dragged item with the mouse; a movable item shows the move cursor. False for an
 		/// item that cannot be moved, so the canvas keeps its own cursor.
 		/// </summary>
-		bool IUIInput.MouseMove(MouseEventArgs e)
+		protected override bool InternalOnMouseMove(MouseEventArgs e)
 		{
 			if (!UserCanMove)
 				return false;
 			if (Control != null)
 				Control.Cursor = Cursors.SizeAll;
-			if (m_Dragging && m_Scale != null)
+			if (IsMouseActive && m_Scale != null)
 			{
 				X = m_DragX + m_Scale.ToUnitsX(e.X - m_DragMouse.X);
 				Y = m_DragY + m_Scale.ToUnitsY(e.Y - m_DragMouse.Y);
@@ -284,18 +241,10 @@ namespace Solvonex.Classes
 			return true;
 		}
 
-		void IUIInput.MouseWheel(MouseEventArgs e)
-		{
-		}
-
-		void IUIInput.DoubleClick(MouseEventArgs e)
-		{
-		}
-
 		/// <summary>
 		/// The arrow keys move a movable item one display unit.
 		/// </summary>
-		void IUIInput.KeyDown(KeyEventArgs e)
+		protected override void InternalOnKeyDown(KeyEventArgs e)
 		{
 			if (!UserCanMove)
 				return;
@@ -306,15 +255,6 @@ namespace Solvonex.Classes
 				case Keys.Up:		Y -= 1;	break;
 				case Keys.Down:		Y += 1;	break;
 			}
-		}
-
-		void IUIInput.KeyUp(KeyEventArgs e)
-		{
-		}
-
-		void IUIInput.LostFocus()
-		{
-			m_Dragging = false;
 		}
 
 		#endregion
