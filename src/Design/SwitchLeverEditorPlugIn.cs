@@ -3,23 +3,16 @@ using System.ComponentModel;
 namespace Solvonex.Design
 {
 	/// <summary>
-	/// Edits a SwitchLever, with sub plug-ins for its sub-objects.
+	/// Edits a SwitchLever, with sub plug-ins for its sub-objects. Its own editor controls are
+	/// the rocker's: value, back colour, rotation, auto size and frame rate.
 	/// </summary>
 	[ToolboxItem(false), DesignerCategory("Form")]
-	public class SwitchLeverEditorPlugIn : PlugInStandard
+	public class SwitchLeverEditorPlugIn : SwitchRockerEditorPlugIn
 	{
-		private Solvonex.Design.Plugin.EditorControls.CheckBox ValueCheckBox;
-		private Solvonex.Design.Plugin.EditorControls.ColorPicker BackColorPicker;
-		private Solvonex.Design.Plugin.EditorControls.FocusLabel BackColorPickerLabel;
-		private Solvonex.Design.Plugin.EditorControls.ComboBox RotationComboBox;
-		private Solvonex.Design.Plugin.EditorControls.FocusLabel RotationComboBoxLabel;
-		private Solvonex.Design.Plugin.EditorControls.CheckBox AutoSizeCheckBox;
-		private Solvonex.Design.Plugin.EditorControls.EditBox UpdateFrameRateEditBox;
-		private Solvonex.Design.Plugin.EditorControls.FocusLabel UpdateFrameRateEditBoxLabel;
-
 		public SwitchLeverEditorPlugIn()
 		{
-			InitializeComponent();
+			this.Name = "SwitchLeverEditorPlugIn";
+			this.Title = "Switch Lever Editor";
 		}
 
 		public override void CreateSubPlugIns()
@@ -40,107 +33,5 @@ namespace Solvonex.Design
 			SubPlugIns[2].Value = lever.UIControl;
 			SubPlugIns[3].Value = lever.Border;
 		}
-
-
-		#region Component Designer generated code
-
-		private void InitializeComponent()
-		{
-			this.ValueCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-			this.BackColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
-			this.BackColorPickerLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-			this.RotationComboBox = new Solvonex.Design.Plugin.EditorControls.ComboBox();
-			this.RotationComboBoxLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-			this.AutoSizeCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-			this.UpdateFrameRateEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
-			this.UpdateFrameRateEditBoxLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-			this.SuspendLayout();
-			// 
-			// ValueCheckBox
-			// 
-			this.ValueCheckBox.Location = new System.Drawing.Point(120, 8);
-			this.ValueCheckBox.Name = "ValueCheckBox";
-			this.ValueCheckBox.PropertyName = "Value";
-			this.ValueCheckBox.Size = new System.Drawing.Size(144, 24);
-			this.ValueCheckBox.TabIndex = 0;
-			this.ValueCheckBox.Text = "Value";
-			// 
-			// BackColorPicker
-			// 
-			this.BackColorPicker.Location = new System.Drawing.Point(120, 40);
-			this.BackColorPicker.Name = "BackColorPicker";
-			this.BackColorPicker.PropertyName = "BackColor";
-			this.BackColorPicker.Size = new System.Drawing.Size(136, 21);
-			this.BackColorPicker.TabIndex = 1;
-			// 
-			// BackColorPickerLabel
-			// 
-			this.BackColorPickerLabel.LoadingBegin();
-			this.BackColorPickerLabel.FocusControl = this.BackColorPicker;
-			this.BackColorPickerLabel.Name = "BackColorPickerLabel";
-			this.BackColorPickerLabel.Text = "Back Color";
-			this.BackColorPickerLabel.LoadingEnd();
-			// 
-			// RotationComboBox
-			// 
-			this.RotationComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.RotationComboBox.Location = new System.Drawing.Point(120, 72);
-			this.RotationComboBox.Name = "RotationComboBox";
-			this.RotationComboBox.PropertyName = "Rotation";
-			this.RotationComboBox.Size = new System.Drawing.Size(136, 21);
-			this.RotationComboBox.TabIndex = 2;
-			// 
-			// RotationComboBoxLabel
-			// 
-			this.RotationComboBoxLabel.LoadingBegin();
-			this.RotationComboBoxLabel.FocusControl = this.RotationComboBox;
-			this.RotationComboBoxLabel.Name = "RotationComboBoxLabel";
-			this.RotationComboBoxLabel.Text = "Rotation";
-			this.RotationComboBoxLabel.LoadingEnd();
-			// 
-			// AutoSizeCheckBox
-			// 
-			this.AutoSizeCheckBox.Location = new System.Drawing.Point(272, 72);
-			this.AutoSizeCheckBox.Name = "AutoSizeCheckBox";
-			this.AutoSizeCheckBox.PropertyName = "AutoSize";
-			this.AutoSizeCheckBox.Size = new System.Drawing.Size(144, 24);
-			this.AutoSizeCheckBox.TabIndex = 3;
-			this.AutoSizeCheckBox.Text = "Auto Size";
-			// 
-			// UpdateFrameRateEditBox
-			// 
-			this.UpdateFrameRateEditBox.LoadingBegin();
-			this.UpdateFrameRateEditBox.Location = new System.Drawing.Point(120, 104);
-			this.UpdateFrameRateEditBox.Name = "UpdateFrameRateEditBox";
-			this.UpdateFrameRateEditBox.PropertyName = "UpdateFrameRate";
-			this.UpdateFrameRateEditBox.Size = new System.Drawing.Size(40, 20);
-			this.UpdateFrameRateEditBox.TabIndex = 4;
-			this.UpdateFrameRateEditBox.LoadingEnd();
-			// 
-			// UpdateFrameRateEditBoxLabel
-			// 
-			this.UpdateFrameRateEditBoxLabel.LoadingBegin();
-			this.UpdateFrameRateEditBoxLabel.FocusControl = this.UpdateFrameRateEditBox;
-			this.UpdateFrameRateEditBoxLabel.Name = "UpdateFrameRateEditBoxLabel";
-			this.UpdateFrameRateEditBoxLabel.Text = "Update Frame Rate";
-			this.UpdateFrameRateEditBoxLabel.LoadingEnd();
-			// 
-			// SwitchLeverEditorPlugIn
-			// 
-			this.Controls.Add(this.ValueCheckBox);
-			this.Controls.Add(this.BackColorPicker);
-			this.Controls.Add(this.BackColorPickerLabel);
-			this.Controls.Add(this.RotationComboBox);
-			this.Controls.Add(this.RotationComboBoxLabel);
-			this.Controls.Add(this.AutoSizeCheckBox);
-			this.Controls.Add(this.UpdateFrameRateEditBox);
-			this.Controls.Add(this.UpdateFrameRateEditBoxLabel);
-			this.Name = "SwitchLeverEditorPlugIn";
-			this.Size = new System.Drawing.Size(432, 144);
-			this.Title = "Switch Lever Editor";
-			this.ResumeLayout(false);
-		}
-
-		#endregion
 	}
 }
