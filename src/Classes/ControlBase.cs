@@ -34,6 +34,7 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
+		private bool				m_Creating;
 
 		#endregion
 
@@ -74,6 +75,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		protected void DoCreate()
 		{
+			m_Creating			= true;
 			m_Defaults			= new PropertyDefaults(this);
 			m_Border			= new BorderControl();
 			AddSubClass(m_Border);
@@ -90,6 +92,16 @@ namespace Solvonex.Classes
 				m_SettingDefaults = false;
 			}
 			DoAutoSize();
+			m_Creating			= false;
+		}
+
+		/// <summary>
+		/// True while DoCreate builds the sub-objects and sets the defaults.
+		/// </summary>
+		[Browsable(false)]
+		protected bool Creating
+		{
+			get { return m_Creating; }
 		}
 
 		protected virtual void CreateObjects()
@@ -425,6 +437,12 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
+
+			// A width or height of 0 leaves that side as it is.
+			if (size.Width == 0)
+				size.Width = inner.Width;
+			if (size.Height == 0)
+				size.Height = inner.Height;
 
 			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
 

@@ -93,5 +93,46 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Text, Images and Dashed Lines
+
+		/// <summary>
+		/// Returns a pen of the colour drawing dashes and gaps of the given lengths, in pen widths.
+		/// </summary>
+		public Pen Pen(Color color, DashStyle style, float dash, float space)
+		{
+			Pen pen = new Pen(color);
+
+			pen.DashStyle = style;
+			if (style == DashStyle.Custom)
+				pen.DashPattern = new float[] { dash, space };
+			return pen;
+		}
+
+		public void FillRectangle(Brush brush, int x, int y, int width, int height)
+		{
+			m_Graphics.FillRectangle(brush, x, y, width, height);
+		}
+
+		public void DrawRectangle(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawRectangle(pen, rectangle);
+		}
+
+		public SizeF MeasureString(string text, Font font)
+		{
+			return m_Graphics.MeasureString(text, font);
+		}
+
+		/// <summary>
+		/// Draws the image into the rectangle, scaled to it; the image's transparent pixels leave
+		/// what is below.
+		/// </summary>
+		public void DrawImageTransparent(Image image, Rectangle rectangle)
+		{
+			m_Graphics.DrawImage(image, rectangle);
+		}
+
+		#endregion
 	}
 }

@@ -59,5 +59,17 @@ namespace Solvonex.Classes
 		public Rectangle Rectangle { get { return new Rectangle(m_Left, m_Top, m_Width, m_Height); } }
 
 		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Moves the rectangle across by dx pixels.
+		/// </summary>
+		public void OffsetX(int dx)
+		{
+			m_Left += dx;
+		}
+
+		#endregion
 	}
 }

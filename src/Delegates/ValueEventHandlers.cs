@@ -4,3 +4,9 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
 }
+namespace Solvonex.Delegates {
+    /// <summary>
+    /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
+    /// </summary>
+    public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
+}

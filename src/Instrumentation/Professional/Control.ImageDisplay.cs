@@ -81,7 +81,7 @@ namespace Solvonex.Instrumentation.Professional
             // The animation is off by default and runs forwards at an interval of 100.
             Animation.Interval = 100.0;
             Animation.On       = false;
-            Animation.Direction = FrameDirection.Forwards;
+            Animation.Direction = FrameDirection.Forward;
 
             // The text layout is used only for the design-time placeholder, centred both ways.
             m_TextLayout.LineLimit = true;

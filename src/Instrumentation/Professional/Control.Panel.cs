@@ -49,6 +49,9 @@ namespace Solvonex.Instrumentation.Professional
             Dispose();
         }
 
+        /// <summary>
+        /// ContainerControl lets the panel act as a container for child controls.
+        /// </summary>
         protected override void ModifyStyle()
         {
             // Marks the panel as a container so child controls can be placed in it.
@@ -74,7 +77,7 @@ namespace Solvonex.Instrumentation.Professional
 
             // Defaults give a flat outer border with a thin raised bevel inset 5 pixels from the
             // edge.
-            Border.Style = BorderStyleControl.Flat;
+            Border.Style = BevelStyle.Flat;
 
             ((Solvonex.Classes.Bevel)Bevel).Style      = BevelStyle.Raised;
             ((Solvonex.Classes.Bevel)Bevel).Thickness  = BevelThickness.Thin;
@@ -226,6 +229,7 @@ namespace Solvonex.Instrumentation.Professional
 
             ((IPanelTitle)Title).Draw(p, ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
             title.Top = ((IPanelTitle)Title).GetHeight(p);
+            title.Height = p.DrawRectangle.Bottom - title.Top;
 
             ((IBevel)Bevel).Draw(p, title.Rectangle, BackColor, Orientation.Horizontal);
         }

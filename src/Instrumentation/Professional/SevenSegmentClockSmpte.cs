@@ -8,7 +8,6 @@ using Solvonex.Types;
 using Solvonex.Classes;
 using Solvonex.Design;
 using Solvonex.Interfaces;
-using Solvonex.Resources;
 using Solvonex;
 using Solvonex.Delegates;
 
@@ -40,6 +39,8 @@ namespace Solvonex.Instrumentation.Professional
         private int m_DigitWidth;
         private int m_ColonWidth;
 
+        #region PlugIn Functions
+
         protected override string GetPlugInTitle()
         {
             return "Seven Segment Clock SMPTE";
@@ -50,33 +51,43 @@ namespace Solvonex.Instrumentation.Professional
             return "Solvonex.Design.SevenSegmentClockSmpteEditorPlugIn";
         }
 
+        #endregion PlugIn Functions
+
+
+        /// <summary>Occurs after the value has changed.</summary>
         [Category("Solvonex")]
         public event ValueDateTimeEventHandler ValueChanged;
+
+        /// <summary>Occurs before the value has changed.</summary>
         [Category("Solvonex")]
         public event ValueDateTimeEventHandler ValueBeforeChange;
 
-        public SevenSegmentClockSmpte()
-            : base()
-        {
-            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), (SevenSegmentClockSmpte)this);
-            base.DoCreate();
-        }
 
+        /// <summary>Initializes a new instance of the Solvonex.Instrumentation.Professional.SevenSegmentClockSmpte class.</summary>
+        public SevenSegmentClockSmpte() : base()
+        {
+            m_License = System.ComponentModel.LicenseManager.Validate( typeof( SevenSegmentClockSmpte ), this );
+            DoCreate();
+        }
         ~SevenSegmentClockSmpte()
         {
-            base.Dispose();
+            Dispose();
         }
 
+        /// <summary>Creates sub-components and other objects.</summary>
         protected override void CreateObjects()
         {
             base.CreateObjects();
 
             m_Value = new ValueDateTime();
-            base.AddSubClass(Value);
-            Value.Changing += new ValueDateTimeEventHandler(OnValueBeforeChange);
-            Value.Changed += new ValueDateTimeEventHandler(OnValueChanged);
+            AddSubClass( Value );
+            // Changes are re-raised from this control with this as the sender, so handlers never
+            // see the inner value object.
+            Value.Changing += new ValueDateTimeEventHandler( OnValueBeforeChange );
+            Value.Changed += new ValueDateTimeEventHandler( OnValueChanged );
         }
 
+        /// <summary>Sets the properties to their default values.</summary>
         protected override void SetDefaults()
         {
             base.SetDefaults();
@@ -115,65 +126,60 @@ namespace Solvonex.Instrumentation.Professional
             return new Size((Size1.Width + DigitSpacing + 1) * m_CharCount + (Size2.Width + DigitSpacing + 1) * m_ColonCount - DigitSpacing, Size1.Height + 1);
         }
 
+        /// <summary>Called before any component or object property has changed to provide a hook into the property change operation.</summary>
+        /// <param name="sender">The object whoes property has changed.</param>
+        /// <param name="propertyName">The property name that has changed.</param>
         protected override void PropertyChangedHook(object sender, string propertyName)
         {
-            if ((sender == this) && (propertyName == "DigitSpacing")) { DoAutoSize(); }
-
-            if ((sender == this) && (propertyName == "ShowHours")) { DoAutoSize(); }
-            if ((sender == this) && (propertyName == "ShowMinutes")) { DoAutoSize(); }
-            if ((sender == this) && (propertyName == "ShowSeconds")) { DoAutoSize(); }
-            if ((sender == this) && (propertyName == "ShowMilliseconds")) { DoAutoSize(); }
-            if ((sender == this) && (propertyName == "ShowField")) { DoAutoSize(); }
-            if ((sender == this) && (propertyName == "ShowFrame")) { DoAutoSize(); }
-
-            // The segment's size sets the width each digit needs, so a change there must resize
-            // the control.
-            if ((sender == Segment) && (propertyName == "Size")) { DoAutoSize(); }
-
+            if (sender == this && propertyName == "DigitSpacing")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowHours")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowMinutes")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowSeconds")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowMilliseconds")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowField")
+                DoAutoSize();
+            if (sender == this && propertyName == "ShowFrame")
+                DoAutoSize();
+            // A change in the segment's size changes every digit and colon cell, so the control is
+            // sized again.
+            if (sender == Segment && propertyName == "Size")
+                DoAutoSize();
             base.PropertyChangedHook(sender, propertyName);
         }
 
-        private bool ShouldSerializeValue() { return Value.ShouldSerialize(); }
-        private void ResetValue() { Value.ResetToDefault(); }
+        private Boolean ShouldSerializeValue() { return ((ISubClassBase)Value).ShouldSerialize(); }
+        private void ResetValue() { ((ISubClassBase)Value).ResetToDefault(); }
+        /// <summary>Gets or sets the value.</summary>
         [Category("Solvonex")]
         [Description("")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [RefreshProperties(RefreshProperties.All)]
-        public ValueDateTime Value
+        public Solvonex.Classes.ValueDateTime Value
         {
-            get
-            {
-                return m_Value;
-            }
-            set
-            {
-                // Copies the time into the existing instance instead of replacing it, so the
-                // Changing and Changed handlers attached in CreateObjects stay connected.
-                m_Value.AsDateTime = (value).AsDateTime;
-            }
+            get { return m_Value; }
+            // Only the date and time are copied into the existing instance. This keeps the
+            // Changing and Changed subscriptions made in CreateObjects attached.
+            set { m_Value.AsDateTime = value.AsDateTime; }
         }
 
-        /// <summary>
-        /// Hidden from serialization, so the time is persisted only through Value's content. This
-        /// gives data binding a plain DateTime.
-        /// </summary>
+        /// <summary>Gets or sets the value as a date and time. Intended for DataBindings use only.</summary>
         [Category("Solvonex")]
         [Description("")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public DateTime ValueDataBind
         {
-            get
-            {
-                return Value.AsDateTime;
-            }
-            set
-            {
-                Value.AsDateTime = (DateTime)value;
-            }
+            get { return Value.AsDateTime; }
+            set { Value.AsDateTime = value; }
         }
 
-        private bool ShouldSerializeValueField() { return base.PropertyShouldSerialize("ValueField"); }
-        private void ResetValueField() { base.PropertyReset("ValueField"); }
+        private Boolean ShouldSerializeValueField() { return PropertyShouldSerialize("ValueField"); }
+        private void ResetValueField() { PropertyReset("ValueField"); }
+        /// <summary>Specifies the field value.</summary>
         [Category("Solvonex")]
         [Description("Specifies the field value.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -182,16 +188,18 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ValueField; }
             set
             {
-                base.PropertyUpdateDefault("ValueField", value);
-                if (ValueField != value) { m_ValueField = value; DoPropertyChange(this, "ValueField"); }
+                PropertyUpdateDefault("ValueField", value);
+                if (ValueField != value)
+                {
+                    m_ValueField = value;
+                    DoPropertyChange(this, "ValueField");
+                }
             }
         }
 
-        private bool ShouldSerializeValueFrame() { return base.PropertyShouldSerialize("ValueFrame"); }
-        private void ResetValueFrame() { base.PropertyReset("ValueFrame"); }
-        /// <summary>
-        /// No range is enforced, and only the last two digits are drawn.
-        /// </summary>
+        private Boolean ShouldSerializeValueFrame() { return PropertyShouldSerialize("ValueFrame"); }
+        private void ResetValueFrame() { PropertyReset("ValueFrame"); }
+        /// <summary>Specifies the frame value.</summary>
         [Category("Solvonex")]
         [Description("Specifies the frame value.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -200,13 +208,18 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ValueFrame; }
             set
             {
-                base.PropertyUpdateDefault("ValueFrame", value);
-                if (ValueFrame != value) { m_ValueFrame = value; DoPropertyChange(this, "ValueFrame"); }
+                PropertyUpdateDefault("ValueFrame", value);
+                if (ValueFrame != value)
+                {
+                    m_ValueFrame = value;
+                    DoPropertyChange(this, "ValueFrame");
+                }
             }
         }
 
-        private bool ShouldSerializeShowHours() { return base.PropertyShouldSerialize("ShowHours"); }
-        private void ResetShowHours() { base.PropertyReset("ShowHours"); }
+        private Boolean ShouldSerializeShowHours() { return PropertyShouldSerialize("ShowHours"); }
+        private void ResetShowHours() { PropertyReset("ShowHours"); }
+        /// <summary>Specifies if the hours will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the hours will be shown.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -215,13 +228,18 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowHours; }
             set
             {
-                base.PropertyUpdateDefault("ShowHours", value);
-                if (ShowHours != value) { m_ShowHours = value; DoPropertyChange(this, "ShowHours"); }
+                PropertyUpdateDefault("ShowHours", value);
+                if (ShowHours != value)
+                {
+                    m_ShowHours = value;
+                    DoPropertyChange(this, "ShowHours");
+                }
             }
         }
 
-        private bool ShouldSerializeShowMinutes() { return base.PropertyShouldSerialize("ShowMinutes"); }
-        private void ResetShowMinutes() { base.PropertyReset("ShowMinutes"); }
+        private Boolean ShouldSerializeShowMinutes() { return PropertyShouldSerialize("ShowMinutes"); }
+        private void ResetShowMinutes() { PropertyReset("ShowMinutes"); }
+        /// <summary>Specifies if the minutes will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the minutes will be shown.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -230,13 +248,18 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowMinutes; }
             set
             {
-                base.PropertyUpdateDefault("ShowMinutes", value);
-                if (ShowMinutes != value) { m_ShowMinutes = value; DoPropertyChange(this, "ShowMinutes"); }
+                PropertyUpdateDefault("ShowMinutes", value);
+                if (ShowMinutes != value)
+                {
+                    m_ShowMinutes = value;
+                    DoPropertyChange(this, "ShowMinutes");
+                }
             }
         }
 
-        private bool ShouldSerializeShowSeconds() { return base.PropertyShouldSerialize("ShowSeconds"); }
-        private void ResetShowSeconds() { base.PropertyReset("ShowSeconds"); }
+        private Boolean ShouldSerializeShowSeconds() { return PropertyShouldSerialize("ShowSeconds"); }
+        private void ResetShowSeconds() { PropertyReset("ShowSeconds"); }
+        /// <summary>Specifies if the seconds will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the seconds will be shown.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -245,13 +268,18 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowSeconds; }
             set
             {
-                base.PropertyUpdateDefault("ShowSeconds", value);
-                if (ShowSeconds != value) { m_ShowSeconds = value; DoPropertyChange(this, "ShowSeconds"); }
+                PropertyUpdateDefault("ShowSeconds", value);
+                if (ShowSeconds != value)
+                {
+                    m_ShowSeconds = value;
+                    DoPropertyChange(this, "ShowSeconds");
+                }
             }
         }
 
-        private bool ShouldSerializeShowField() { return base.PropertyShouldSerialize("ShowField"); }
-        private void ResetShowField() { base.PropertyReset("ShowField"); }
+        private Boolean ShouldSerializeShowField() { return PropertyShouldSerialize("ShowField"); }
+        private void ResetShowField() { PropertyReset("ShowField"); }
+        /// <summary>Specifies if the field value will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the field value will be shown.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -260,13 +288,19 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowField; }
             set
             {
-                base.PropertyUpdateDefault("ShowField", value);
-                if (ShowField != value) { m_ShowField = value; DoPropertyChange(this, "ShowField"); }
+                PropertyUpdateDefault("ShowField", value);
+                if (ShowField != value)
+                {
+                    m_ShowField = value;
+                    DoPropertyChange(this, "ShowField");
+                }
             }
         }
 
-        private bool ShouldSerializeShowFrame() { return base.PropertyShouldSerialize("ShowFrame"); }
-        private void ResetShowFrame() { base.PropertyReset("ShowFrame"); }
+        private Boolean ShouldSerializeShowFrame() { return PropertyShouldSerialize("ShowFrame"); }
+        private void ResetShowFrame() { PropertyReset("ShowFrame"); }
+
+        /// <summary>Specifies if the frame value will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the frame value will be shown.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -275,38 +309,52 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowFrame; }
             set
             {
-                base.PropertyUpdateDefault("ShowFrame", value);
-                if (ShowFrame != value) { m_ShowFrame = value; DoPropertyChange(this, "ShowFrame"); }
+                PropertyUpdateDefault("ShowFrame", value);
+                if (ShowFrame != value)
+                {
+                    m_ShowFrame = value;
+                    DoPropertyChange(this, "ShowFrame");
+                }
             }
         }
+        private Boolean ShouldSerializeHourStyle() { return PropertyShouldSerialize("HourStyle"); }
+        private void ResetHourStyle() { PropertyReset("HourStyle"); }
 
-        private bool ShouldSerializeHourStyle() { return base.PropertyShouldSerialize("HourStyle"); }
-        private void ResetHourStyle() { base.PropertyReset("HourStyle"); }
+        /// <summary>Specifies the hour style.</summary>
         [Category("Solvonex")]
         [Description("Specifies the hour style.")]
         [RefreshProperties(RefreshProperties.All)]
-        public ClockHourStyle HourStyle
+        public Solvonex.Types.ClockHourStyle HourStyle
         {
             get { return m_HourStyle; }
             set
             {
-                base.PropertyUpdateDefault("HourStyle", value);
-                if (HourStyle != value) { m_HourStyle = value; DoPropertyChange(this, "HourStyle"); }
+                PropertyUpdateDefault("HourStyle", value);
+                if (HourStyle != value)
+                {
+                    m_HourStyle = value;
+                    DoPropertyChange(this, "HourStyle");
+                }
             }
         }
+        private Boolean ShouldSerializeFrameStyle() { return PropertyShouldSerialize("FrameStyle"); }
+        private void ResetFrameStyle() { PropertyReset("FrameStyle"); }
 
-        private bool ShouldSerializeFrameStyle() { return base.PropertyShouldSerialize("FrameStyle"); }
-        private void ResetFrameStyle() { base.PropertyReset("FrameStyle"); }
+        /// <summary>Specifies the frame style.</summary>
         [Category("Solvonex")]
         [Description("Specifies the frame style.")]
         [RefreshProperties(RefreshProperties.All)]
-        public SmpteFrameStyle FrameStyle
+        public Solvonex.Types.SmpteFrameStyle FrameStyle
         {
             get { return m_FrameStyle; }
             set
             {
-                base.PropertyUpdateDefault("FrameStyle", value);
-                if (FrameStyle != value) { m_FrameStyle = value; DoPropertyChange(this, "FrameStyle"); }
+                PropertyUpdateDefault("FrameStyle", value);
+                if (FrameStyle != value)
+                {
+                    m_FrameStyle = value;
+                    DoPropertyChange(this, "FrameStyle");
+                }
             }
         }
 

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for ImageDisplay.
+	/// </summary>
+	public class ImageDisplayDesigner : ControlBaseDesigner
+	{
+	}
+}

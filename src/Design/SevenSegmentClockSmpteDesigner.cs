@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for SevenSegmentClockSmpte.
+	/// </summary>
+	public class SevenSegmentClockSmpteDesigner : ControlBaseDesigner
+	{
+	}
+}
