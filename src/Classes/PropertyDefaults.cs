@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Solvonex.Classes
 {
@@ -21,12 +23,24 @@ namespace Solvonex.Classes
 			m_Defaults[propertyName] = value;
 		}
 
+		/// <summary>
+		/// The most derived property of the name, so that one a class hides with new is found.
+		/// </summary>
+		private PropertyInfo GetProperty(string propertyName)
+		{
+			PropertyInfo property = null;
+
+			for (Type type = m_Owner.GetType(); property == null; type = type.BaseType)
+				property = type.GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+			return property;
+		}
+
 		private object GetValue(string propertyName)
 		{
 			Getting = true;
 			try
 			{
-				return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+				return GetProperty(propertyName).GetValue(m_Owner, null);
 			}
 			finally
 			{
@@ -71,7 +85,7 @@ namespace Solvonex.Classes
 			object value;
 
 			if (m_Defaults.TryGetValue(propertyName, out value))
-				m_Owner.GetType().GetProperty(propertyName).SetValue(m_Owner, value, null);
+				GetProperty(propertyName).SetValue(m_Owner, value, null);
 		}
 
 		public void ResetAll()
