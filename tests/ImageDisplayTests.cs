@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Types;
+using System.Linq;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -24,6 +26,23 @@ namespace Solvonex.Tests
 			var display = Make.Control<ImageDisplay>();
 			display.ImageList = list;
 			return display;
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachTheDisplay()
+		{
+			var display = Display();
+			using (Make.OnForm(display))
+			using (var editor = EditorTests.Open(display))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal(new[] { "Animation", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				var plugIn = editor.PlugIn;
+				EditorTests.Editor<EditorControls.CheckBox>(plugIn, "Stretched").Checked = true;
+				Assert.True(display.Stretched);
+				EditorTests.Editor<EditorControls.ComboBox>(plugIn.SubPlugIns[0], "Direction").SelectedItem = FrameDirection.Reverse;
+				Assert.Equal(FrameDirection.Reverse, display.Animation.Direction);
+			}
 		}
 
 		[Fact]

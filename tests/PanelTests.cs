@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solvonex.Classes;
 using Solvonex.Types;
+using System.Linq;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 using Panel = Solvonex.Instrumentation.Professional.Panel;
 
@@ -30,6 +32,33 @@ namespace Solvonex.Tests
 					if (b.GetPixel(x, y).GetBrightness() < 0.4f)
 						return x;
 			return -1;
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachThePanel()
+		{
+			var panel = Make.Control<Panel>();
+			using (Make.OnForm(panel))
+			using (var editor = EditorTests.Open(panel))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal(new[] { "Title", "Bevel", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				var plugIn = editor.PlugIn;
+				EditorTests.Editor<EditorControls.ColorPicker>(plugIn, "ForeColor").Color = Color.Navy;
+				Assert.Equal(Color.Navy, panel.Title.ForeColor);
+
+				var text = EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[0], "Text");
+				text.Text = "Pumps";
+				Make.Call(text, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal("Pumps", panel.Title.Text);
+
+				EditorTests.Editor<EditorControls.ComboBox>(plugIn.SubPlugIns[1], "Style").SelectedItem = BevelStyle.Lowered;
+				Assert.Equal(BevelStyle.Lowered, panel.Bevel.Style);
+				var margin = EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[1], "Margin");
+				margin.Text = "9";
+				Make.Call(margin, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(9, panel.Bevel.Margin);
+			}
 		}
 
 		[Fact]

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Types;
+using System.Linq;
+using System.Windows.Forms;
+using EditorControls = Solvonex.Design.Plugin.EditorControls;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -37,6 +40,33 @@ namespace Solvonex.Tests
 					if (b.GetPixel(x, y).ToArgb() == color.ToArgb())
 						n++;
 			return n;
+		}
+
+		[Fact]
+		public void EditorOpensWithItsSubPanelsAndEditsReachTheClock()
+		{
+			var clock = Make.Control<SevenSegmentClockSmpte>();
+			using (Make.OnForm(clock))
+			using (var editor = EditorTests.Open(clock))
+			{
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				Assert.Equal(new[] { "Value", "Segment", "Outline", "Border" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				var plugIn = editor.PlugIn;
+				EditorTests.Editor<EditorControls.ComboBox>(plugIn, "HourStyle").SelectedItem = ClockHourStyle.Hour24;
+				Assert.Equal(ClockHourStyle.Hour24, clock.HourStyle);
+
+				var time = EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[0], "AsDateTime");
+				time.Text = new DateTime(2020, 1, 1, 13, 5, 9).ToString();
+				Make.Call(time, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(13, clock.Value.AsDateTime.Hour);
+
+				EditorTests.Editor<EditorControls.ColorPicker>(plugIn.SubPlugIns[1], "ColorActive").Color = Color.Lime;
+				Assert.Equal(Color.Lime, clock.Segment.ColorActive);
+				var size = EditorTests.Editor<EditorControls.EditBox>(plugIn.SubPlugIns[1], "Size");
+				size.Text = "45";
+				Make.Call(size, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(46 + 6, clock.Height);
+			}
 		}
 
 		[Fact]

@@ -7,7 +7,6 @@ using Solvonex.Classes;
 using Solvonex.Types;
 using Solvonex.Instrumentation.Professional;
 using Solvonex.Instrumentation;
-using Solvonex.Design.Plugin.General.Forms;
 using Solvonex.Design.Plugin.EditorControls;
 
 namespace Solvonex.Design {
