@@ -410,7 +410,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none, and
+		/// a zero width or height to keep that one as it is.
 		/// </summary>
 		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -440,6 +441,7 @@ namespace Solvonex.Classes
 				return;
 
 			// A width or height of 0 leaves that side as it is.
+			// A zero width or height keeps the control's own in that direction.
 			if (size.Width == 0)
 				size.Width = inner.Width;
 			if (size.Height == 0)

@@ -40,6 +40,7 @@ namespace Solvonex.Classes
 		#endregion
 
 		#region Geometry
+		#region Draw Rectangle Edges
 
 		public int Left						{ get { return m_DrawRectangle.Left; } }
 		public int Top						{ get { return m_DrawRectangle.Top; } }
@@ -54,6 +55,8 @@ namespace Solvonex.Classes
 		/// The rotation in degrees, clockwise.
 		/// </summary>
 		public float RotationAngle			{ get { return 90 * (int)m_Rotation; } }
+		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
+		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 
 		#endregion
 	}

@@ -70,6 +70,14 @@ namespace Solvonex.Classes
 			m_Left += dx;
 		}
 
+		/// <summary>
+		/// Moves the rectangle down by dy pixels.
+		/// </summary>
+		public void OffsetY(int dy)
+		{
+			m_Top += dy;
+		}
+
 		#endregion
 	}
 }
