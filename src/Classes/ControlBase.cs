@@ -440,7 +440,6 @@ namespace Solvonex.Classes
 			if (size.IsEmpty)
 				return;
 
-			// A width or height of 0 leaves that side as it is.
 			// A zero width or height keeps the control's own in that direction.
 			if (size.Width == 0)
 				size.Width = inner.Width;

@@ -131,6 +131,10 @@ namespace Solvonex.Classes
 		public void DrawImageTransparent(Image image, Rectangle rectangle)
 		{
 			m_Graphics.DrawImage(image, rectangle);
+		}
+
+		#endregion
+
 		#region Shapes and Shading
 
 		public void SetClip(Rectangle rectangle)

@@ -39,22 +39,12 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Geometry
 		#region Draw Rectangle Edges
 
 		public int Left						{ get { return m_DrawRectangle.Left; } }
 		public int Top						{ get { return m_DrawRectangle.Top; } }
 		public int Width					{ get { return m_DrawRectangle.Width; } }
 		public int Height					{ get { return m_DrawRectangle.Height; } }
-		public int WidthHalf				{ get { return m_DrawRectangle.Width / 2; } }
-		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
-		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
-		public Point CenterPoint			{ get { return new Point(CenterX, CenterY); } }
-
-		/// <summary>
-		/// The rotation in degrees, clockwise.
-		/// </summary>
-		public float RotationAngle			{ get { return 90 * (int)m_Rotation; } }
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 

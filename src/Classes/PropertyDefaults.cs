@@ -35,25 +35,6 @@ namespace Solvonex.Classes
 			return property;
 		}
 
-		private object GetValue(string propertyName)
-		{
-			Getting = true;
-			try
-			{
-				return GetProperty(propertyName).GetValue(m_Owner, null);
-			}
-			finally
-			{
-				Getting = false;
-			}
-		}
-
-		/// <summary>
-		/// True while a property is read to compare it with its default: getters that stand in
-		/// an inherited value for an empty one return the stored value then.
-		/// </summary>
-		public bool Getting;
-
 		/// <summary>
 		/// A property with no recorded default is always persisted.
 		/// </summary>
@@ -64,7 +45,7 @@ namespace Solvonex.Classes
 			if (!m_Defaults.TryGetValue(propertyName, out value))
 				return true;
 
-			return !object.Equals(value, GetValue(propertyName));
+			return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
 		}
 
 		/// <summary>

@@ -221,6 +221,19 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Change Notice
+
+		/// <summary>
+		/// Tells the owning control that a property of sender changed.
+		/// </summary>
+		protected void DoPropertyChange(object sender, string propertyName)
+		{
+			if (m_Control != null)
+				m_Control.DoPropertyChange(sender, propertyName);
+		}
+
+		#endregion
+
 		#region Sub Classes
 
 		private List<SubClassBase> m_SubClasses = new List<SubClassBase>();
@@ -232,125 +245,6 @@ namespace Solvonex.Classes
 		{
 			m_SubClasses.Add(subClass);
 			subClass.SetControl(m_Control);
-		}
-
-		/// <summary>
-		/// The control that owns this object, or null.
-		/// </summary>
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public ControlBase ControlBase
-		{
-			get { return m_Control; }
-		}
-
-		#endregion
-
-		#region Serialization
-
-		/// <summary>
-		/// True when any property, or any of a sub-object, differs from its default.
-		/// </summary>
-		public bool ShouldSerialize()
-		{
-			if (m_Defaults.ShouldSerializeAny())
-				return true;
-			foreach (SubClassBase subClass in m_SubClasses)
-			{
-				if (subClass.ShouldSerialize())
-					return true;
-			}
-			return false;
-		}
-
-		/// <summary>
-		/// Sets every property, and those of the sub-objects, back to its default.
-		/// </summary>
-		public void ResetToDefault()
-		{
-			m_Defaults.ResetAll();
-			foreach (SubClassBase subClass in m_SubClasses)
-				subClass.ResetToDefault();
-		}
-
-		/// <summary>
-		/// True while a property is read to compare it with its default.
-		/// </summary>
-		protected bool GettingDefault
-		{
-			get { return m_Defaults != null && m_Defaults.Getting; }
-		}
-
-		#endregion
-
-		#region Common Properties
-
-		private bool	m_Visible;
-		private Color	m_Color;
-		private Color	m_BackColor;
-
-		/// <summary>
-		/// Visibility, for the derived classes that show it as their Visible property.
-		/// </summary>
-		protected bool VisibleInternal
-		{
-			get { return m_Visible; }
-			set
-			{
-				PropertyUpdateDefault("Visible", value);
-				if (VisibleInternal != value)
-				{
-					m_Visible = value;
-					DoPropertyChange(this, "Visible");
-				}
-			}
-		}
-
-		/// <summary>
-		/// Colour, for the derived classes that show it as their Color property.
-		/// </summary>
-		protected Color Color
-		{
-			get { return m_Color; }
-			set
-			{
-				PropertyUpdateDefault("Color", value);
-				if (Color != value)
-				{
-					m_Color = value;
-					DoPropertyChange(this, "Color");
-				}
-			}
-		}
-
-		/// <summary>
-		/// Back colour, for the derived classes that show it as their BackColor property.
-		/// </summary>
-		protected Color BackColor
-		{
-			get { return m_BackColor; }
-			set
-			{
-				PropertyUpdateDefault("BackColor", value);
-				if (BackColor != value)
-				{
-					m_BackColor = value;
-					DoPropertyChange(this, "BackColor");
-				}
-			}
-		}
-
-		#endregion
-
-		#region Change Notice
-
-		/// <summary>
-		/// Tells the owning control that a property of sender changed.
-		/// </summary>
-		protected void DoPropertyChange(object sender, string propertyName)
-		{
-			if (m_Control != null)
-				m_Control.DoPropertyChange(sender, propertyName);
 		}
 
 		#endregion

@@ -81,38 +81,6 @@ namespace Solvonex.Classes
 		#region Shades
 
 		/// <summary>
-		/// Moves the colour the fraction of the way to the target, keeping its alpha.
-		/// </summary>
-		private static Color Blend(Color color, Color target, double fraction)
-		{
-			return Color.FromArgb(color.A,
-				(int)(color.R + (target.R - color.R) * fraction),
-				(int)(color.G + (target.G - color.G) * fraction),
-				(int)(color.B + (target.B - color.B) * fraction));
-		}
-
-		public static Color Lighten2(Color color)	{ return Blend(color, Color.White, 0.4); }
-		public static Color Lighten3(Color color)	{ return Blend(color, Color.White, 0.6); }
-		public static Color Darken2(Color color)	{ return Blend(color, Color.Black, 0.4); }
-
-		/// <summary>
-		/// Returns the colour at full brightness: its largest channel raised to 255.
-		/// </summary>
-		public static Color ToBright(Color color)
-		{
-			int max = Math.Max(color.R, Math.Max(color.G, color.B));
-
-			if (max == 0)
-				return Color.FromArgb(color.A, 255, 255, 255);
-			return Color.FromArgb(color.A, color.R * 255 / max, color.G * 255 / max, color.B * 255 / max);
-		}
-
-		/// <summary>
-		/// Returns the colour of a face that is not sunken.
-		/// </summary>
-		public static Color ToFaceColor(FaceReference face, RotationQuad rotation)
-		{
-			return ToFaceColor(face, rotation, false);
 		/// Returns the colour moved the fraction amount of the way to the target colour.
 		/// </summary>
 		private static Color Blend(Color color, Color target, double amount)
