@@ -30,10 +30,11 @@ namespace Solvonex.Classes
 		#region Alignment
 
 		/// <summary>
-		/// The horizontal alignment; the text keeps to the top of its rectangle.
+		/// The horizontal alignment; the text keeps to the top of its rectangle. It is persisted
+		/// as AlignmentHorizontal.
 		/// </summary>
 		[Description("Contains the alignment of the text.")]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public TextLayoutAlignment Alignment
 		{
 			get { return AlignmentHorizontal; }
