@@ -16,7 +16,7 @@ namespace Solvonex.Classes
 	/// </summary>
 	[ToolboxItem(false)]
 	[Editor(typeof(Solvonex.Design.PlugInComponentEditor), typeof(ComponentEditor))]
-	public class ControlBase : Control
+	public class ControlBase : Control, IComponentBase
 	{
 		#region Member Variables
 
@@ -36,6 +36,7 @@ namespace Solvonex.Classes
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
 		private bool				m_Creating;
+		private Color				m_Color;
 
 		#endregion
 
@@ -124,6 +125,18 @@ namespace Solvonex.Classes
 			subClass.SetControl(this);
 		}
 
+		protected void AddSubClass(ISubClassBase subClass)
+		{
+			AddSubClass((SubClassBase)subClass);
+		}
+
+		/// <summary>
+		/// Lets a control set example values when it is first put on a designer's surface.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
+		{
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			AnimationTimerDestroy();
@@ -207,6 +220,20 @@ namespace Solvonex.Classes
 
 		protected virtual void PropertyChangedHook(object sender, string propertyName)
 		{
+		}
+
+		/// <summary>
+		/// Repaints the control from any thread: from another thread the repaint is queued to the
+		/// control's own.
+		/// </summary>
+		protected void CodeInvalidate(object sender)
+		{
+			if (!IsHandleCreated || IsDisposed)
+				return;
+			if (InvokeRequired)
+				BeginInvoke(new MethodInvoker(Invalidate));
+			else
+				Invalidate();
 		}
 
 		#endregion
@@ -344,6 +371,23 @@ namespace Solvonex.Classes
 				{
 					m_UpdateFrameRate = value;
 					DoPropertyChange(this, "UpdateFrameRate");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the Color a control shows; the control redeclares it with its attributes.
+		/// </summary>
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
 				}
 			}
 		}

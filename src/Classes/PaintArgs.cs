@@ -48,6 +48,10 @@ namespace Solvonex.Classes
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
 
+		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
+		public int Right					{ get { return m_DrawRectangle.Right; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
+
 		#endregion
 	}
 }

@@ -17,6 +17,7 @@ namespace Solvonex.Classes
 		private ControlBase			m_Control;
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
+		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
 
 		#endregion
 
@@ -84,6 +85,15 @@ namespace Solvonex.Classes
 			m_Control = control;
 			foreach (SubClassBase subClass in m_SubClasses)
 				subClass.SetControl(control);
+		}
+
+		/// <summary>
+		/// Makes a sub-object of this object owned by the same control, now and when it changes.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
 		}
 
 		#endregion
@@ -202,6 +212,49 @@ namespace Solvonex.Classes
 			}
 		}
 
+		private Color	m_ForeColor;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// The store of the ForeColor a derived object publishes; empty follows the owning
+		/// control's ForeColor.
+		/// </summary>
+		protected Color ForeColor
+		{
+			get
+			{
+				if (!GettingDefault && m_ForeColor == Color.Empty && m_Control != null)
+					return m_Control.ForeColor;
+				return m_ForeColor;
+			}
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (m_ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the BackColor a derived object publishes.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
+		}
+
 		/// <summary>
 		/// Whether the object is drawn; derived objects publish it as Visible.
 		/// </summary>
@@ -234,25 +287,9 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Sub Classes
-
-		private List<SubClassBase> m_SubClasses = new List<SubClassBase>();
-
-		/// <summary>
-		/// Makes this object's control the owner of a sub-object too, now and when it changes.
-		/// </summary>
-		protected void AddSubClass(SubClassBase subClass)
-		{
-			m_SubClasses.Add(subClass);
-			subClass.SetControl(m_Control);
-		}
-
-		#endregion
-
 		#region Text
 
 		private Font	m_Font;
-		private Color	m_ForeColor;
 
 		/// <summary>
 		/// The font of the object's text; null follows the owning control's Font. Objects with
@@ -273,28 +310,6 @@ namespace Solvonex.Classes
 				{
 					m_Font = value;
 					DoPropertyChange(this, "Font");
-				}
-			}
-		}
-
-		/// <summary>
-		/// The colour of the object's text; empty follows the owning control's ForeColor.
-		/// </summary>
-		protected Color ForeColor
-		{
-			get
-			{
-				if (!GettingDefault && m_ForeColor == Color.Empty && m_Control != null)
-					return m_Control.ForeColor;
-				return m_ForeColor;
-			}
-			set
-			{
-				PropertyUpdateDefault("ForeColor", value);
-				if (m_ForeColor != value)
-				{
-					m_ForeColor = value;
-					DoPropertyChange(this, "ForeColor");
 				}
 			}
 		}
