@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using Solvonex.Interfaces;
 using Solvonex.Types;
 
 namespace Solvonex.Classes
@@ -10,7 +9,7 @@ namespace Solvonex.Classes
 	/// Size is the height of a digit; a digit is 8/15 of it wide, a separator 1/10.
 	/// </summary>
 	[Description("Contains the properties of the seven-segment digits.")]
-	public class Segment7 : Indicator, ISegment7
+	public class Segment7 : Indicator
 	{
 		#region PlugIn Information
 
