@@ -27,6 +27,7 @@ namespace Solvonex.Classes
 
 		private PropertyDefaults	m_Defaults;
 		private bool				m_SettingDefaults;
+		private bool				m_Creating;
 		private bool				m_Loading;
 		private bool				m_AutoSize;
 		private bool				m_AutoSizing;
@@ -35,7 +36,6 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
-		private bool				m_Creating;
 		private Color				m_Color;
 
 		#endregion
@@ -77,12 +77,19 @@ namespace Solvonex.Classes
 		/// </summary>
 		protected void DoCreate()
 		{
-			m_Creating			= true;
 			m_Defaults			= new PropertyDefaults(this);
 			m_Border			= new BorderControl();
 			AddSubClass(m_Border);
 
-			CreateObjects();
+			m_Creating			= true;
+			try
+			{
+				CreateObjects();
+			}
+			finally
+			{
+				m_Creating = false;
+			}
 
 			m_SettingDefaults	= true;
 			try
@@ -94,16 +101,6 @@ namespace Solvonex.Classes
 				m_SettingDefaults = false;
 			}
 			DoAutoSize();
-			m_Creating			= false;
-		}
-
-		/// <summary>
-		/// True while DoCreate builds the sub-objects and sets the defaults.
-		/// </summary>
-		[Browsable(false)]
-		protected bool Creating
-		{
-			get { return m_Creating; }
 		}
 
 		protected virtual void CreateObjects()
@@ -135,6 +132,14 @@ namespace Solvonex.Classes
 		/// </summary>
 		protected virtual void SetComponentDefaults()
 		{
+		}
+
+		/// <summary>
+		/// Runs SetComponentDefaults for the control's designer.
+		/// </summary>
+		internal void DoSetComponentDefaults()
+		{
+			SetComponentDefaults();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -187,6 +192,16 @@ namespace Solvonex.Classes
 		internal bool SettingDefaults
 		{
 			get { return m_SettingDefaults; }
+		}
+
+		/// <summary>
+		/// True while CreateObjects builds the sub-objects.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool Creating
+		{
+			get { return m_Creating; }
 		}
 
 		protected void PropertyUpdateDefault(string propertyName, object value)
@@ -557,8 +572,14 @@ namespace Solvonex.Classes
 			AnimationTimerHandler(sender);
 		}
 
+		/// <summary>
+		/// The base ends the animation and repaints: a control whose timer shows one short state
+		/// calls it after clearing that state. A control that animates on does not call it.
+		/// </summary>
 		protected virtual void AnimationTimerHandler(object sender)
 		{
+			AnimationTimerDestroy();
+			Invalidate();
 		}
 
 		#endregion
@@ -634,6 +655,53 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Pressed State
+
+		private bool m_IsMouseDown;
+		private bool m_IsKeyDown;
+
+		/// <summary>
+		/// True while a mouse press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsMouseDown
+		{
+			get { return m_IsMouseDown; }
+			set
+			{
+				if (m_IsMouseDown != value)
+				{
+					m_IsMouseDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while a key press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsKeyDown
+		{
+			get { return m_IsKeyDown; }
+			set
+			{
+				if (m_IsKeyDown != value)
+				{
+					m_IsKeyDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while the mouse or a key holds the control down.
+		/// </summary>
+		protected bool IsDown
+		{
+			get { return m_IsMouseDown || m_IsKeyDown; }
+		}
+
+		#endregion
+
 		#region Painting
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -669,5 +737,6 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
 	}
 }

@@ -41,6 +41,11 @@ namespace Solvonex.Classes
 			DoCreate();
 		}
 
+		protected override void SetDefaults()
+		{
+			AsDouble = 0;
+		}
+
 		#region AsDouble
 
 		private bool ShouldSerializeAsDouble()
@@ -80,24 +85,6 @@ namespace Solvonex.Classes
 		public override string ToString()
 		{
 			return AsDouble.ToString();
-		}
-	}
-
-	/// <summary>
-	/// Carries the value being set.
-	/// </summary>
-	public class ValueDoubleEventArgs : EventArgs
-	{
-		private double m_Value;
-
-		public ValueDoubleEventArgs(double value)
-		{
-			m_Value = value;
-		}
-
-		public double Value
-		{
-			get { return m_Value; }
 		}
 	}
 }
