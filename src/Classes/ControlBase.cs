@@ -15,7 +15,7 @@ namespace Solvonex.Classes
 	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ControlBase : Control
+	public class ControlBase : Control, IComponentBase
 	{
 		#region Member Variables
 
@@ -83,6 +83,7 @@ namespace Solvonex.Classes
 			m_SettingDefaults	= true;
 			try
 			{
+				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -194,6 +195,68 @@ namespace Solvonex.Classes
 
 		protected virtual void PropertyChangedHook(object sender, string propertyName)
 		{
+		}
+
+		#endregion
+
+		#region Components
+
+		/// <summary>
+		/// Sets the default items of the control's collections; called before SetDefaults.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
+		{
+		}
+
+		void IComponentBase.AddSubClass(SubClassBase subClass)
+		{
+			AddSubClass(subClass);
+		}
+
+		void IComponentBase.DoPropertyChange(object sender, string propertyName)
+		{
+			DoPropertyChange(sender, propertyName);
+		}
+
+		/// <summary>
+		/// True while a property is read to compare it with its default.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_Defaults != null && m_Defaults.Getting; }
+		}
+
+		/// <summary>
+		/// Throws an ArgumentException with the message, except while the designer loads the
+		/// control, so that a stored value never stops the form from loading.
+		/// </summary>
+		protected void ThrowStreamingSafeException(string message)
+		{
+			if (!Loading)
+				throw new ArgumentException(message);
+		}
+
+		#endregion
+
+		#region Color
+
+		private Color m_Color;
+
+		/// <summary>
+		/// Colour, for the controls that show it as their Color property.
+		/// </summary>
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
 		}
 
 		#endregion

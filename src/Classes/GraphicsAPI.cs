@@ -93,5 +93,141 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Pens of Width and Dashes
+
+		private Dictionary<string, Pen> m_StyledPens = new Dictionary<string, Pen>();
+
+		/// <summary>
+		/// Returns a pen of the colour and width.
+		/// </summary>
+		public Pen Pen(Color color, float width)
+		{
+			Pen		pen;
+			string	key = color.ToArgb() + "/" + width;
+
+			if (!m_StyledPens.TryGetValue(key, out pen))
+			{
+				pen = new Pen(color, width);
+				m_StyledPens.Add(key, pen);
+			}
+			return pen;
+		}
+
+		/// <summary>
+		/// Returns a one pixel dashed pen of the colour; a Custom style draws dashes of dashLength
+		/// pixels with gaps of spaceLength pixels.
+		/// </summary>
+		public Pen Pen(Color color, DashStyle style, int dashLength, int spaceLength)
+		{
+			Pen		pen;
+			string	key = color.ToArgb() + "/" + style + "/" + dashLength + "/" + spaceLength;
+
+			if (!m_StyledPens.TryGetValue(key, out pen))
+			{
+				pen = new Pen(color);
+				pen.DashStyle = style;
+				if (style == DashStyle.Custom)
+					pen.DashPattern = new float[] { dashLength, spaceLength };
+				m_StyledPens.Add(key, pen);
+			}
+			return pen;
+		}
+
+		#endregion
+
+		#region Shapes, Paths and Images
+
+		public void DrawEllipse(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawEllipse(pen, rectangle);
+		}
+
+		public void FillEllipse(Brush brush, Rectangle rectangle)
+		{
+			m_Graphics.FillEllipse(brush, rectangle);
+		}
+
+		public void DrawRectangle(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawRectangle(pen, rectangle);
+		}
+
+		public void FillPath(Brush brush, GraphicsPath path)
+		{
+			m_Graphics.FillPath(brush, path);
+		}
+
+		/// <summary>
+		/// Draws the bitmap stretched into the rectangle; its transparent pixels leave what is
+		/// below.
+		/// </summary>
+		public void DrawBitmapTransparent(Bitmap bitmap, Rectangle rectangle)
+		{
+			m_Graphics.DrawImage(bitmap, rectangle);
+		}
+
+		#endregion
+
+		#region Transforms
+
+		public void TranslateTransform(float dx, float dy)
+		{
+			m_Graphics.TranslateTransform(dx, dy);
+		}
+
+		public void RotateTransform(float angle)
+		{
+			m_Graphics.RotateTransform(angle);
+		}
+
+		#endregion
+
+		#region Text
+
+		/// <summary>
+		/// Returns the size of the text in the font, rounded up to whole pixels.
+		/// </summary>
+		public Size MeasureString(string text, Font font)
+		{
+			return Size.Ceiling(m_Graphics.MeasureString(text, font));
+		}
+
+		/// <summary>
+		/// Returns the size of the text in the font, rounded up; typographic measures without the
+		/// padding GDI+ adds around the text.
+		/// </summary>
+		public Size MeasureString(string text, Font font, bool typographic)
+		{
+			if (!typographic)
+				return MeasureString(text, font);
+			return Size.Ceiling(m_Graphics.MeasureString(text, font, PointF.Empty, StringFormat.GenericTypographic));
+		}
+
+		/// <summary>
+		/// Returns the size of two digits in the font, the widest numeral text of a dial.
+		/// </summary>
+		public Size MeasureString(Font font)
+		{
+			return MeasureString("00", font);
+		}
+
+		/// <summary>
+		/// Draws the text placed at the point by the format's alignments.
+		/// </summary>
+		public void DrawString(string text, Font font, Brush brush, Point point, DrawStringFormat format)
+		{
+			m_Graphics.DrawString(text, font, brush, point, format.StringFormat);
+		}
+
+		/// <summary>
+		/// Draws the text with its top left corner at x, y.
+		/// </summary>
+		public void DrawString(string text, Font font, Brush brush, int x, int y)
+		{
+			m_Graphics.DrawString(text, font, brush, x, y);
+		}
+
+		#endregion
 	}
 }

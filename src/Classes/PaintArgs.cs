@@ -38,5 +38,23 @@ namespace Solvonex.Classes
 		public RotationQuad Rotation		{ get { return m_Rotation; } }
 
 		#endregion
+
+		#region Geometry
+
+		public int Left						{ get { return m_DrawRectangle.Left; } }
+		public int Top						{ get { return m_DrawRectangle.Top; } }
+		public int Width					{ get { return m_DrawRectangle.Width; } }
+		public int Height					{ get { return m_DrawRectangle.Height; } }
+		public int WidthHalf				{ get { return m_DrawRectangle.Width / 2; } }
+		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
+		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
+		public Point CenterPoint			{ get { return new Point(CenterX, CenterY); } }
+
+		/// <summary>
+		/// The rotation in degrees, clockwise.
+		/// </summary>
+		public float RotationAngle			{ get { return 90 * (int)m_Rotation; } }
+
+		#endregion
 	}
 }

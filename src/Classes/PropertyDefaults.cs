@@ -23,8 +23,22 @@ namespace Solvonex.Classes
 
 		private object GetValue(string propertyName)
 		{
-			return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+			Getting = true;
+			try
+			{
+				return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+			}
+			finally
+			{
+				Getting = false;
+			}
 		}
+
+		/// <summary>
+		/// True while a property is read to compare it with its default: getters that stand in
+		/// an inherited value for an empty one return the stored value then.
+		/// </summary>
+		public bool Getting;
 
 		/// <summary>
 		/// A property with no recorded default is always persisted.

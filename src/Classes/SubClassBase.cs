@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using Solvonex.Interfaces;
 
 namespace Solvonex.Classes
@@ -80,6 +82,8 @@ namespace Solvonex.Classes
 		internal void SetControl(ControlBase control)
 		{
 			m_Control = control;
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.SetControl(control);
 		}
 
 		#endregion
@@ -114,6 +118,118 @@ namespace Solvonex.Classes
 		void ISubClassBase.ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+		}
+
+		#endregion
+
+		#region Sub Classes
+
+		private List<SubClassBase> m_SubClasses = new List<SubClassBase>();
+
+		/// <summary>
+		/// Makes this object's control the owner of a sub-object too, now and when it changes.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
+		}
+
+		/// <summary>
+		/// The control that owns this object, or null.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public ControlBase ControlBase
+		{
+			get { return m_Control; }
+		}
+
+		#endregion
+
+		#region Serialization
+
+		/// <summary>
+		/// True when any property differs from its default.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return m_Defaults.ShouldSerializeAny();
+		}
+
+		/// <summary>
+		/// Sets every property back to its default.
+		/// </summary>
+		public void ResetToDefault()
+		{
+			m_Defaults.ResetAll();
+		}
+
+		/// <summary>
+		/// True while a property is read to compare it with its default.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_Defaults != null && m_Defaults.Getting; }
+		}
+
+		#endregion
+
+		#region Common Properties
+
+		private bool	m_Visible;
+		private Color	m_Color;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// Visibility, for the derived classes that show it as their Visible property.
+		/// </summary>
+		protected bool VisibleInternal
+		{
+			get { return m_Visible; }
+			set
+			{
+				PropertyUpdateDefault("Visible", value);
+				if (VisibleInternal != value)
+				{
+					m_Visible = value;
+					DoPropertyChange(this, "Visible");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Colour, for the derived classes that show it as their Color property.
+		/// </summary>
+		protected Color Color
+		{
+			get { return m_Color; }
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Back colour, for the derived classes that show it as their BackColor property.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
 		}
 
 		#endregion

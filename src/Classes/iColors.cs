@@ -77,5 +77,38 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Darker Colors
+
+		private static Color Scale(Color color, double factor)
+		{
+			return Color.FromArgb(color.A, (int)(color.R * factor), (int)(color.G * factor), (int)(color.B * factor));
+		}
+
+		/// <summary>
+		/// Returns the colour a little darker (80 %).
+		/// </summary>
+		public static Color Darken1(Color color)
+		{
+			return Scale(color, 0.8);
+		}
+
+		/// <summary>
+		/// Returns the colour darker (60 %).
+		/// </summary>
+		public static Color Darken2(Color color)
+		{
+			return Scale(color, 0.6);
+		}
+
+		/// <summary>
+		/// Returns the colour much darker (40 %).
+		/// </summary>
+		public static Color Darken3(Color color)
+		{
+			return Scale(color, 0.4);
+		}
+
+		#endregion
 	}
 }

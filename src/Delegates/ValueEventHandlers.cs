@@ -4,3 +4,14 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
 }
+namespace Solvonex.Delegates {
+    /// <summary>
+    /// Raised by a collection when an object is added to it or removed from it.
+    /// </summary>
+    public delegate void AddRemoveObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
+
+    /// <summary>
+    /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
+    /// </summary>
+    public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
+}

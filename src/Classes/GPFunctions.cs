@@ -1,0 +1,18 @@
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// General purpose helpers.
+	/// </summary>
+	public static class GPFunctions
+	{
+		/// <summary>
+		/// True when both are null or a equals b.
+		/// </summary>
+		public static new bool Equals(object a, object b)
+		{
+			if (a == null)
+				return b == null;
+			return a.Equals(b);
+		}
+	}
+}

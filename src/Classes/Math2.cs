@@ -1,0 +1,41 @@
+using System;
+using System.Drawing;
+
+namespace Solvonex.Classes
+{
+	/// <summary>
+	/// Geometry helpers of the painting code. Angles are in degrees, clockwise on the screen from
+	/// the positive x axis (so 270 points up).
+	/// </summary>
+	public static class Math2
+	{
+		/// <summary>
+		/// Returns the point at radius from center in the direction of angle.
+		/// </summary>
+		public static Point ToRotatedPoint(double angle, double radius, Point center)
+		{
+			double radians = angle * Math.PI / 180;
+
+			return new Point((int)Math.Round(center.X + radius * Math.Cos(radians)), (int)Math.Round(center.Y + radius * Math.Sin(radians)));
+		}
+
+		/// <summary>
+		/// Returns the length of the diagonal of a width by height box.
+		/// </summary>
+		public static double Hypotenuse(double width, double height)
+		{
+			return Math.Sqrt(width * width + height * height);
+		}
+
+		/// <summary>
+		/// Returns the angle brought into 0 to 360 (not including 360): -90 gives 270.
+		/// </summary>
+		public static double AngleNormalized(double angle)
+		{
+			angle = angle % 360;
+			if (angle < 0)
+				angle += 360;
+			return angle;
+		}
+	}
+}
