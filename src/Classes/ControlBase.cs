@@ -243,11 +243,16 @@ namespace Solvonex.Classes
 		private Color m_Color;
 
 		/// <summary>
-		/// Colour, for the controls that show it as their Color property.
+		/// Colour, for the controls that show it as their Color property; empty takes BackColor.
 		/// </summary>
 		protected Color Color
 		{
-			get { return m_Color; }
+			get
+			{
+				if (GettingDefault || m_Color != Color.Empty)
+					return m_Color;
+				return BackColor;
+			}
 			set
 			{
 				PropertyUpdateDefault("Color", value);

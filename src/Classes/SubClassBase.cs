@@ -150,19 +150,28 @@ namespace Solvonex.Classes
 		#region Serialization
 
 		/// <summary>
-		/// True when any property differs from its default.
+		/// True when any property, or any of a sub-object, differs from its default.
 		/// </summary>
 		public bool ShouldSerialize()
 		{
-			return m_Defaults.ShouldSerializeAny();
+			if (m_Defaults.ShouldSerializeAny())
+				return true;
+			foreach (SubClassBase subClass in m_SubClasses)
+			{
+				if (subClass.ShouldSerialize())
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>
-		/// Sets every property back to its default.
+		/// Sets every property, and those of the sub-objects, back to its default.
 		/// </summary>
 		public void ResetToDefault()
 		{
 			m_Defaults.ResetAll();
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.ResetToDefault();
 		}
 
 		/// <summary>

@@ -15,3 +15,6 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
 }
+namespace Solvonex.Delegates {
+    public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
+}

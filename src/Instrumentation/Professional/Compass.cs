@@ -5,9 +5,6 @@ using System.Drawing.Design;
 using System.Drawing;
 using Solvonex.Interfaces;
 using Solvonex.Classes;
-using Solvonex.Classes.Common;
-using Solvonex.Classes.Common.ObjectModel;
-using Solvonex.Classes.ObjectModel;
 using Solvonex.Delegates;
 using Solvonex.Types;
 using Solvonex.Design;
@@ -314,7 +311,7 @@ namespace Solvonex.Instrumentation.Professional
 
 			// The readout gets the normalized angle, while each pointer gets only the centre and
 			// radius.
-			PositionDisplay.Draw(p, centerPoint, Math2.AngleNormalized(value));
+			((ICompassPositionDisplay)PositionDisplay).Draw(p, centerPoint, Math2.AngleNormalized(value));
 			((IScaleDisplayCompass)ScaleDisplay).Draw(p, centerPoint, PositionDisplay.Radius, Ticks);
 
 			// Pointers are drawn last so they sit above the ticks and the readout.

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for ClockAnalog.
+	/// </summary>
+	public class ClockAnalogDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for Compass.
+	/// </summary>
+	public class CompassDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Solvonex.Design
+{
+	/// <summary>
+	/// Designer for RotationDisplay.
+	/// </summary>
+	public class RotationDisplayDesigner : ControlBaseDesigner
+	{
+	}
+}

@@ -1,2 +1,0 @@
-// Stands in for ClockAnalog until its files are in the build; removed by its issue.
-namespace Solvonex.Instrumentation.Professional { public class ClockAnalog { } }

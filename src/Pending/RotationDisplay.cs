@@ -1,2 +1,0 @@
-// Stands in for RotationDisplay until its files are in the build; removed by its issue.
-namespace Solvonex.Instrumentation.Professional { public class RotationDisplay { } }

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Solvonex.Instrumentation.Professional;
+using Xunit;
+
+namespace Solvonex.Tests
+{
+	public class RotationDisplayTests
+	{
+		/// <summary>
+		/// A 40 by 20 image: red on the left half, the given colour on the right.
+		/// </summary>
+		private static Bitmap Image(Color right)
+		{
+			var b = new Bitmap(40, 20);
+			using (var g = Graphics.FromImage(b))
+			{
+				g.Clear(Color.Red);
+				using (var brush = new SolidBrush(right))
+					g.FillRectangle(brush, 20, 0, 20, 20);
+			}
+			return b;
+		}
+
+		private static int Argb(Control c, int x, int y)
+		{
+			using (var b = Make.Paint(c))
+				return b.GetPixel(x, y).ToArgb();
+		}
+
+		[Fact]
+		public void DrawsTheImageRotatedByValueAndRaisesEvents()
+		{
+			var display = Make.Control<RotationDisplay>();
+			var events = new List<string>();
+			display.ValueBeforeChange += (s, e) => { Assert.Same(display, s); events.Add("before"); };
+			display.ValueChanged += (s, e) => { Assert.Same(display, s); events.Add("changed " + e.Value); };
+			display.Image = Image(Color.Blue);
+			using (var form = Make.OnForm(display))
+			{
+				// The size is the image's diagonal, so it fits at any angle.
+				Assert.Equal(new Size(45, 45), display.Size);
+				Assert.Equal(Color.Red.ToArgb(), Argb(display, 12, 22));
+				Assert.Equal(Color.Blue.ToArgb(), Argb(display, 32, 22));
+
+				display.Value.AsDouble = 90;
+				Assert.Equal(new[] { "before", "changed 90" }, events);
+				Assert.Equal(Color.Red.ToArgb(), Argb(display, 22, 12));
+				Assert.Equal(Color.Blue.ToArgb(), Argb(display, 22, 32));
+			}
+		}
+
+		[Fact]
+		public void ImageListImageWinsAndStretchedFillsTheControl()
+		{
+			var display = Make.Control<RotationDisplay>();
+			display.Image = Image(Color.Blue);
+			var list = new ImageList { ImageSize = new Size(40, 20) };
+			list.Images.Add(Image(Color.Blue));
+			list.Images.Add(Image(Color.Lime));
+			display.ImageList = list;
+			display.ImageIndex = 1;
+			using (var form = Make.OnForm(display))
+			{
+				Assert.Equal(Color.Lime.ToArgb(), Argb(display, 32, 22));
+
+				display.AutoSize = false;
+				display.Size = new Size(100, 100);
+				Assert.Equal(display.BackColor.ToArgb(), Argb(display, 50, 35));
+				// Stretched, the image takes a square of 100 / sqrt 2 = 71 pixels.
+				display.Stretched = true;
+				Assert.Equal(Color.Red.ToArgb(), Argb(display, 25, 35));
+				Assert.Equal(Color.Lime.ToArgb(), Argb(display, 75, 35));
+			}
+		}
+
+		[Fact]
+		public void ImageIndexOutOfRangeThrowsExceptWhileLoading()
+		{
+			var display = Make.Control<RotationDisplay>();
+			var list = new ImageList();
+			list.Images.Add(Image(Color.Blue));
+			display.ImageList = list;
+			Assert.Throws<ArgumentException>(() => display.ImageIndex = 1);
+			Assert.Throws<ArgumentException>(() => display.ImageIndex = -2);
+
+			display.LoadingBegin();
+			display.ImageIndex = 5;
+			Assert.Equal(0, display.ImageIndex);
+			display.ImageList = new ImageList();
+			Assert.Equal(0, display.ImageIndex);
+			display.LoadingEnd();
+
+			// A new list outside loading clears the index.
+			display.ImageList = list;
+			Assert.Equal(-1, display.ImageIndex);
+		}
+	}
+}
