@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Solvonex.Classes
 {
@@ -21,12 +23,32 @@ namespace Solvonex.Classes
 			m_Defaults[propertyName] = value;
 		}
 
-		private object GetValue(string propertyName)
+		/// <summary>
+		/// The most derived property of the name, so that one a class hides with new is found.
+		/// </summary>
+		private PropertyInfo GetProperty(string propertyName)
 		{
+			PropertyInfo property = null;
+
+			for (Type type = m_Owner.GetType(); property == null; type = type.BaseType)
+				property = type.GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+			return property;
+		}
+
+		/// <summary>
+		/// A property with no recorded default is always persisted.
+		/// </summary>
+		public bool ShouldSerialize(string propertyName)
+		{
+			object value;
+
+			if (!m_Defaults.TryGetValue(propertyName, out value))
+				return true;
+
 			Getting = true;
 			try
 			{
-				return m_Owner.GetType().GetProperty(propertyName).GetValue(m_Owner, null);
+				return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
 			}
 			finally
 			{
@@ -39,19 +61,6 @@ namespace Solvonex.Classes
 		/// an inherited value for an empty one return the stored value then.
 		/// </summary>
 		public bool Getting;
-
-		/// <summary>
-		/// A property with no recorded default is always persisted.
-		/// </summary>
-		public bool ShouldSerialize(string propertyName)
-		{
-			object value;
-
-			if (!m_Defaults.TryGetValue(propertyName, out value))
-				return true;
-
-			return !object.Equals(value, GetValue(propertyName));
-		}
 
 		/// <summary>
 		/// True when any recorded property differs from its default.
@@ -71,7 +80,7 @@ namespace Solvonex.Classes
 			object value;
 
 			if (m_Defaults.TryGetValue(propertyName, out value))
-				m_Owner.GetType().GetProperty(propertyName).SetValue(m_Owner, value, null);
+				GetProperty(propertyName).SetValue(m_Owner, value, null);
 		}
 
 		public void ResetAll()
