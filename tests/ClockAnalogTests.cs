@@ -46,9 +46,9 @@ namespace Solvonex.Tests
 					Assert.Equal(new Size(128, 128), clock.Size);
 					Color hour = b.GetPixel(At(3, 15).X, At(3, 15).Y), minute = b.GetPixel(At(0, 25).X, At(0, 25).Y);
 					Color second = b.GetPixel(At(6, 25).X, At(6, 25).Y), face = b.GetPixel(At(9, 15).X, At(9, 15).Y);
-					Assert.True(hour.R > 150 && hour.G < 60 && hour.B < 60);
-					Assert.True(minute.G > 150 && minute.R < 60 && minute.B < 60);
-					Assert.True(second.B > 150 && second.R < 100 && second.G < 100);
+					Assert.True(hour.R > 100 && hour.G < 60 && hour.B < 60, hour.ToString());
+					Assert.True(minute.G > 100 && minute.R < 60 && minute.B < 60, minute.ToString());
+					Assert.True(second.B > 100 && second.R < 100 && second.G < 100, second.ToString());
 					// The face shades from Darken2 to Darken3 of FaceColor.
 					Assert.InRange(face.R, iColors.Darken3(clock.FaceColor).R, iColors.Darken2(clock.FaceColor).R);
 				}

@@ -93,7 +93,7 @@ namespace Solvonex.Tests
 			compass.Pointers.Remove(second);
 			second.Value.AsDouble = 20;
 			Assert.Equal(4, events.Count);
-			Assert.Null(second.ControlBase);
+			Assert.Null(second.Control);
 
 			// Clear reports every pointer removed, so none raises the control's events after.
 			var first = compass.Pointers[0];
@@ -119,7 +119,7 @@ namespace Solvonex.Tests
 				var tick = new CompassTick();
 				tick.Angle = 22.5;
 				compass.Ticks.Add(tick);
-				Assert.Same(compass, tick.ControlBase);
+				Assert.Same(compass, tick.Control);
 				Point at = At(22.5, 28);
 				using (var b = Make.Paint(compass))
 					Assert.True(Like(b.GetPixel(at.X, at.Y), Color.Aqua));

@@ -6,8 +6,9 @@ using Solvonex.Types;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// A bevel of Thickness pixels drawn around a shape, lit from the top left; none with the
-	/// None style. An empty Color takes the back colour it is drawn on.
+	/// A thick bevel drawn as a ring around a shape: lit from the top left when raised, from the
+	/// bottom right when lowered, one flat shade for Flat, and a sunken outer half with a raised
+	/// inner half when etched. The inside of the ring is filled with the bevel's colour.
 	/// </summary>
 	[Description("Contains the properties of the bevel.")]
 	public class BevelThick : SubClassBase
@@ -28,8 +29,8 @@ namespace Solvonex.Classes
 
 		#region Member Variables
 
-		private int			m_Thickness;
 		private BevelStyle	m_Style;
+		private int			m_Thickness;
 
 		#endregion
 
@@ -38,32 +39,25 @@ namespace Solvonex.Classes
 			DoCreate();
 		}
 
-		#region Thickness
+		#region Color
 
-		private bool ShouldSerializeThickness()
+		private bool ShouldSerializeColor()
 		{
-			return PropertyShouldSerialize("Thickness");
+			return PropertyShouldSerialize("Color");
 		}
 
-		private void ResetThickness()
+		private void ResetColor()
 		{
-			PropertyReset("Thickness");
+			PropertyReset("Color");
 		}
 
-		[Description("Specifies the thickness of the bevel.")]
+		[Description("Specifies the colour of the bevel; empty takes the control's back colour.")]
 		[RefreshProperties(RefreshProperties.All)]
-		public int Thickness
+		[Browsable(true)]
+		public new Color Color
 		{
-			get { return m_Thickness; }
-			set
-			{
-				PropertyUpdateDefault("Thickness", value);
-				if (Thickness != value)
-				{
-					m_Thickness = value;
-					DoPropertyChange(this, "Thickness");
-				}
-			}
+			get { return base.Color; }
+			set { base.Color = value; }
 		}
 
 		#endregion
@@ -98,30 +92,38 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Color
+		#region Thickness
 
-		private bool ShouldSerializeColor()
+		private bool ShouldSerializeThickness()
 		{
-			return PropertyShouldSerialize("Color");
+			return PropertyShouldSerialize("Thickness");
 		}
 
-		private void ResetColor()
+		private void ResetThickness()
 		{
-			PropertyReset("Color");
+			PropertyReset("Thickness");
 		}
 
-		[Description("Specifies the colour of the bevel; empty takes the back colour.")]
+		[Description("Specifies the thickness of the bevel.")]
 		[RefreshProperties(RefreshProperties.All)]
-		public new Color Color
+		public int Thickness
 		{
-			get { return base.Color; }
-			set { base.Color = value; }
+			get { return m_Thickness; }
+			set
+			{
+				PropertyUpdateDefault("Thickness", value);
+				if (Thickness != value)
+				{
+					m_Thickness = value;
+					DoPropertyChange(this, "Thickness");
+				}
+			}
 		}
 
 		#endregion
 
 		/// <summary>
-		/// The pixels the bevel takes on each side.
+		/// The pixels the bevel takes on each side: none with the None style.
 		/// </summary>
 		[Browsable(false)]
 		public int ActualThickness
@@ -129,51 +131,86 @@ namespace Solvonex.Classes
 			get { return (Style == BevelStyle.None) ? 0 : Thickness; }
 		}
 
+		#region Drawing
+
 		/// <summary>
-		/// Draws the bevel inside r: the shape filled with the bevel colour, its outer half lit
-		/// on the top left and shaded on the bottom right (swapped for a lowered or sunken style;
-		/// an etched bevel is sunken outside and raised inside).
+		/// Draws the bevel in its own style, thickness and colour; an empty colour takes backColor.
 		/// </summary>
 		public void Draw(PaintArgs p, Rectangle r, ShapeBasic shape, Color backColor)
 		{
-			if (ActualThickness == 0)
-				return;
+			Color color = Color;
 
-			Color	color	= (Color == Color.Empty) ? backColor : Color;
-			bool	sunken	= (Style == BevelStyle.Lowered || Style == BevelStyle.Sunken || Style == BevelStyle.Etched);
-			int		half	= ActualThickness / 2;
-
-			FillShape(p, r, shape, color);
-			DrawEdge(p, r, shape, sunken, half);
-			r.Inflate(-half, -half);
-			DrawEdge(p, r, shape, (Style == BevelStyle.Etched) ? false : sunken, ActualThickness - half);
+			if (color == Color.Empty)
+				color = backColor;
+			Draw(p, r, shape, Style, ActualThickness, color);
 		}
 
-		private void FillShape(PaintArgs p, Rectangle r, ShapeBasic shape, Color color)
+		/// <summary>
+		/// Draws a bevel of the style and thickness in the colour's shades around the shape in r.
+		/// </summary>
+		public void Draw(PaintArgs p, Rectangle r, ShapeBasic shape, BevelStyle style, int thickness, Color color)
 		{
-			if (shape == ShapeBasic.Ellipse)
-				p.Graphics.FillEllipse(p.Graphics.Brush(color), r);
-			else
-				p.Graphics.FillRectangle(p.Graphics.Brush(color), r);
-		}
-
-		private void DrawEdge(PaintArgs p, Rectangle r, ShapeBasic shape, bool sunken, int width)
-		{
-			if (width <= 0)
+			if (style == BevelStyle.None || thickness <= 0)
 				return;
 
-			Color light	= sunken ? iColors.FaceColorDark : iColors.FaceColorLight;
-			Color dark	= sunken ? iColors.FaceColorLight : iColors.FaceColorDark;
+			bool	sunken	= (style == BevelStyle.Lowered || style == BevelStyle.Sunken || style == BevelStyle.Inside);
+			Color	light	= iColors.Lighten3(color);
+			Color	dark	= iColors.Darken2(color);
 
-			r.Inflate(-width / 2, -width / 2);
-			using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(r.X - 1, r.Y - 1, r.Width + 2, r.Height + 2), light, dark, 45f))
-			using (Pen pen = new Pen(brush, width))
+			if (style == BevelStyle.Flat)
+				light = dark;
+
+			if (style == BevelStyle.Etched)
 			{
-				if (shape == ShapeBasic.Ellipse)
-					p.Graphics.Graphics.DrawEllipse(pen, r);
-				else
-					p.Graphics.Graphics.DrawRectangle(pen, r);
+				FillRing(p, r, shape, dark, light);
+				r.Inflate(-thickness / 2, -thickness / 2);
+				thickness -= thickness / 2;
 			}
+			FillRing(p, r, shape, sunken ? dark : light, sunken ? light : dark);
+
+			r.Inflate(-thickness, -thickness);
+			using (GraphicsPath inside = GetPath(r, shape))
+				p.Graphics.FillPath(p.Graphics.Brush(color), inside);
 		}
+
+		/// <summary>
+		/// Fills the shape with a diagonal shade from topLeft to bottomRight.
+		/// </summary>
+		private void FillRing(PaintArgs p, Rectangle r, ShapeBasic shape, Color topLeft, Color bottomRight)
+		{
+			if (r.Width <= 0 || r.Height <= 0)
+				return;
+
+			using (GraphicsPath path = GetPath(r, shape))
+			using (LinearGradientBrush brush = new LinearGradientBrush(r, topLeft, bottomRight, 45f))
+				p.Graphics.FillPath(brush, path);
+		}
+
+		private static GraphicsPath GetPath(Rectangle r, ShapeBasic shape)
+		{
+			GraphicsPath path = new GraphicsPath();
+
+			if (shape == ShapeBasic.Ellipse)
+			{
+				path.AddEllipse(r);
+			}
+			else if (shape == ShapeBasic.RoundRectangle && r.Width > 4 && r.Height > 4)
+			{
+				int d = System.Math.Min(r.Width, r.Height) / 4 * 2;
+
+				path.AddArc(r.Left, r.Top, d, d, 180, 90);
+				path.AddArc(r.Right - d, r.Top, d, d, 270, 90);
+				path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
+				path.AddArc(r.Left, r.Bottom - d, d, d, 90, 90);
+				path.CloseFigure();
+			}
+			else
+			{
+				path.AddRectangle(r);
+			}
+			return path;
+		}
+
+		#endregion
 	}
 }

@@ -173,7 +173,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -219,12 +227,15 @@ namespace Solvonex.Classes
 			DoPropertyChange(sender, propertyName);
 		}
 
+		private bool m_GettingDefault;
+
 		/// <summary>
-		/// True while a property is read to compare it with its default.
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
 		/// </summary>
 		protected bool GettingDefault
 		{
-			get { return m_Defaults != null && m_Defaults.Getting; }
+			get { return m_GettingDefault; }
 		}
 
 		/// <summary>
@@ -244,7 +255,7 @@ namespace Solvonex.Classes
 		private Color m_Color;
 
 		/// <summary>
-		/// Colour, for the controls that show it as their Color property; empty takes BackColor.
+		/// Colour, for the controls that publish it as their Color; empty stands for BackColor.
 		/// </summary>
 		protected Color Color
 		{
@@ -466,7 +477,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The size the contents need, inside the border and unrotated; Size.Empty for none.
+		/// The size the contents need, inside the border and unrotated; Size.Empty for none, and
+		/// a zero width or height to keep that one as it is.
 		/// </summary>
 		protected virtual Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -494,6 +506,12 @@ namespace Solvonex.Classes
 
 			if (size.IsEmpty)
 				return;
+
+			// A zero width or height keeps the control's own in that direction.
+			if (size.Width == 0)
+				size.Width = inner.Width;
+			if (size.Height == 0)
+				size.Height = inner.Height;
 
 			size = Turned ? new Size(size.Height + border, size.Width + border) : new Size(size.Width + border, size.Height + border);
 

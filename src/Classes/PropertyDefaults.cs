@@ -45,22 +45,8 @@ namespace Solvonex.Classes
 			if (!m_Defaults.TryGetValue(propertyName, out value))
 				return true;
 
-			Getting = true;
-			try
-			{
-				return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
-			}
-			finally
-			{
-				Getting = false;
-			}
+			return !object.Equals(value, GetProperty(propertyName).GetValue(m_Owner, null));
 		}
-
-		/// <summary>
-		/// True while a property is read to compare it with its default: getters that stand in
-		/// an inherited value for an empty one return the stored value then.
-		/// </summary>
-		public bool Getting;
 
 		/// <summary>
 		/// True when any recorded property differs from its default.

@@ -78,35 +78,65 @@ namespace Solvonex.Classes
 
 		#endregion
 
-		#region Darker Colors
+		#region Shades
 
-		private static Color Scale(Color color, double factor)
+		/// <summary>
+		/// Returns the colour moved the fraction amount of the way to the target colour.
+		/// </summary>
+		private static Color Blend(Color color, Color target, double amount)
 		{
-			return Color.FromArgb(color.A, (int)(color.R * factor), (int)(color.G * factor), (int)(color.B * factor));
+			return Color.FromArgb(color.A,
+				(int)(color.R + (target.R - color.R) * amount),
+				(int)(color.G + (target.G - color.G) * amount),
+				(int)(color.B + (target.B - color.B) * amount));
 		}
 
 		/// <summary>
-		/// Returns the colour a little darker (80 %).
+		/// Returns the colour a quarter of the way to black.
 		/// </summary>
 		public static Color Darken1(Color color)
 		{
-			return Scale(color, 0.8);
+			return Blend(color, Color.Black, 0.25);
 		}
 
 		/// <summary>
-		/// Returns the colour darker (60 %).
+		/// Returns the colour half way to black.
 		/// </summary>
 		public static Color Darken2(Color color)
 		{
-			return Scale(color, 0.6);
+			return Blend(color, Color.Black, 0.5);
 		}
 
 		/// <summary>
-		/// Returns the colour much darker (40 %).
+		/// Returns the colour three quarters of the way to black.
 		/// </summary>
 		public static Color Darken3(Color color)
 		{
-			return Scale(color, 0.4);
+			return Blend(color, Color.Black, 0.75);
+		}
+
+		/// <summary>
+		/// Returns the colour three quarters of the way to white.
+		/// </summary>
+		public static Color Lighten3(Color color)
+		{
+			return Blend(color, Color.White, 0.75);
+		}
+
+		/// <summary>
+		/// Returns the bright highlight of a colour, half way to white.
+		/// </summary>
+		public static Color ToBright(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
+		}
+
+		/// <summary>
+		/// Returns the colour of the shaded corner of a surface of the colour.
+		/// </summary>
+		public static Color ToCornerShadow(Color color)
+		{
+			return Blend(color, Color.Black, 0.35);
 		}
 
 		#endregion

@@ -1,10 +1,10 @@
 namespace Solvonex.Types {
     /// <summary>
-    /// The outline of a bevel or lamp.
+    /// The outline of a basic shape.
     /// </summary>
     public enum ShapeBasic {
         Rectangle,
-        Ellipse,
-        RoundRectangle
+        RoundRectangle,
+        Ellipse
     }
 }
