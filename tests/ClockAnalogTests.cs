@@ -16,7 +16,7 @@ namespace Solvonex.Tests
 		/// Makes the clock behind the licence check as Make.Control does, with the UpdateStyles
 		/// call its constructor makes before DoCreate.
 		/// </summary>
-		private static ClockAnalog MakeClock()
+		internal static ClockAnalog MakeClock()
 		{
 			var c = (ClockAnalog)FormatterServices.GetUninitializedObject(typeof(ClockAnalog));
 			typeof(ControlBase).GetConstructor(Type.EmptyTypes).Invoke(c, null);
