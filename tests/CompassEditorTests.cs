@@ -38,7 +38,7 @@ namespace Solvonex.Tests
 		[Fact]
 		public void CompassEditorListsTicksAndPointersAndEditsTheSelectedOne()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = CompassTests.MakeCompass();
 			using (Make.OnForm(compass))
 			using (var editor = EditorTests.Open(compass))
 			{

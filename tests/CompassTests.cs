@@ -10,13 +10,24 @@ namespace Solvonex.Tests
 {
 	public class CompassTests
 	{
-		// The default compass is 130 pixels square; the readout has radius 22 and a triangle
-		// pointer reaches from 24 to 34 pixels from the centre.
-		private static readonly Point Centre = new Point(65, 65);
+		// The readout has radius 22 and a triangle pointer reaches from 24 to 34 pixels from the
+		// centre; ticks run from 25 to 31.
 
-		private static Point At(double heading, double radius)
+		/// <summary>
+		/// Makes a compass with the ticks and pointer its designer gives it when it is dropped on
+		/// a form (ControlBaseDesigner.InitializeNewComponent).
+		/// </summary>
+		internal static Compass MakeCompass()
 		{
-			return Math2.ToRotatedPoint(heading - 90, radius, Centre);
+			var compass = Make.Control<Compass>();
+			Assert.Empty(compass.Ticks);
+			Make.Call(compass, "InitializeComponentDefaults");
+			return compass;
+		}
+
+		private static Point At(Compass compass, double heading, double radius)
+		{
+			return Math2.ToRotatedPoint(heading - 90, radius, new Point(compass.Width / 2, compass.Height / 2));
 		}
 
 		private static bool Like(Color c, Color want)
@@ -37,10 +48,10 @@ namespace Solvonex.Tests
 		[Fact]
 		public void DrawsFaceTicksLabelsPointersAndReadout()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = MakeCompass();
 			using (var form = Make.OnForm(compass))
 			{
-				Assert.Equal(new Size(130, 130), compass.Size);
+				Assert.Equal(compass.Width, compass.Height);
 				compass.Value.AsDouble = 90;
 				var second = new PointerCompass();
 				compass.Pointers.Add(second);
@@ -49,11 +60,11 @@ namespace Solvonex.Tests
 
 				using (var b = Make.Paint(compass))
 				{
-					Point east = At(90, 29), west = At(270, 29), face = At(10, 29);
+					Point east = At(compass, 90, 29), west = At(compass, 270, 29), face = At(compass, 10, 29);
 					Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel(east.X, east.Y).ToArgb());
 					Assert.Equal(Color.Red.ToArgb(), b.GetPixel(west.X, west.Y).ToArgb());
 					Assert.Equal(Color.Navy.ToArgb(), b.GetPixel(face.X, face.Y).ToArgb());
-					Point tick = At(45, 28), between = At(22.5, 28);
+					Point tick = At(compass, 45, 28), between = At(compass, 22.5, 28);
 					Assert.True(Like(b.GetPixel(tick.X, tick.Y), Color.Aqua));
 					Assert.Equal(Color.Navy.ToArgb(), b.GetPixel(between.X, between.Y).ToArgb());
 				}
@@ -76,7 +87,7 @@ namespace Solvonex.Tests
 		[Fact]
 		public void PointerValuesRaiseEventsWhileInTheCollection()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = MakeCompass();
 			var events = new List<string>();
 			compass.ValueBeforeChange += (s, e) => { Assert.Same(compass, s); events.Add("before " + e.Value); };
 			compass.ValueChanged += (s, e) => { Assert.Same(compass, s); events.Add("changed " + e.Value); };
@@ -110,7 +121,7 @@ namespace Solvonex.Tests
 		[Fact]
 		public void TicksAreAddedAndRemovedThroughTheCollection()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = MakeCompass();
 			using (var form = Make.OnForm(compass))
 			{
 				Assert.Equal(8, compass.Ticks.Count);
@@ -120,7 +131,7 @@ namespace Solvonex.Tests
 				tick.Angle = 22.5;
 				compass.Ticks.Add(tick);
 				Assert.Same(compass, tick.Control);
-				Point at = At(22.5, 28);
+				Point at = At(compass, 22.5, 28);
 				using (var b = Make.Paint(compass))
 					Assert.True(Like(b.GetPixel(at.X, at.Y), Color.Aqua));
 
@@ -131,7 +142,7 @@ namespace Solvonex.Tests
 				compass.Ticks.Remove(tick);
 				Assert.Equal(8, compass.Ticks.Count);
 				compass.Ticks.Clear();
-				Point ne = At(45, 28);
+				Point ne = At(compass, 45, 28);
 				using (var b = Make.Paint(compass))
 					Assert.Equal(Color.Navy.ToArgb(), b.GetPixel(ne.X, ne.Y).ToArgb());
 
@@ -144,7 +155,7 @@ namespace Solvonex.Tests
 		[Fact]
 		public void StaysSquareAndAResizeSetsTheReadoutRadius()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = MakeCompass();
 			using (var form = Make.OnForm(compass))
 			{
 				compass.Size = new Size(200, 150);
@@ -160,7 +171,7 @@ namespace Solvonex.Tests
 		[Fact]
 		public void FaceColorFallsBackToBackColorAndIsNotPersistedUntilChanged()
 		{
-			var compass = Make.Control<Compass>();
+			var compass = MakeCompass();
 			Assert.False((bool)Make.Call(compass, "ShouldSerializeFaceColor"));
 			Assert.False((bool)Make.Call(compass, "ShouldSerializeScaleDisplay"));
 			compass.FaceColor = Color.Empty;

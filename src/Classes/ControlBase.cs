@@ -35,6 +35,7 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
+		private Color				m_Color;
 
 		#endregion
 
@@ -84,7 +85,6 @@ namespace Solvonex.Classes
 			m_SettingDefaults	= true;
 			try
 			{
-				SetComponentDefaults();
 				SetDefaults();
 			}
 			finally
@@ -111,6 +111,18 @@ namespace Solvonex.Classes
 		protected void AddSubClass(SubClassBase subClass)
 		{
 			subClass.SetControl(this);
+		}
+
+		protected void AddSubClass(ISubClassBase subClass)
+		{
+			AddSubClass((SubClassBase)subClass);
+		}
+
+		/// <summary>
+		/// Lets a control set example values when it is first put on a designer's surface.
+		/// </summary>
+		protected virtual void SetComponentDefaults()
+		{
 		}
 
 		protected override void Dispose(bool disposing)
@@ -206,15 +218,32 @@ namespace Solvonex.Classes
 		{
 		}
 
+		/// <summary>
+		/// Repaints the control from any thread: from another thread the repaint is queued to the
+		/// control's own.
+		/// </summary>
+		protected void CodeInvalidate(object sender)
+		{
+			if (!IsHandleCreated || IsDisposed)
+				return;
+			if (InvokeRequired)
+				BeginInvoke(new MethodInvoker(Invalidate));
+			else
+				Invalidate();
+		}
+
 		#endregion
 
 		#region Components
 
 		/// <summary>
-		/// Sets the default items of the control's collections; called before SetDefaults.
+		/// Sets the example items a control's collections get when it is first put on a
+		/// designer's surface, and sizes the control to them.
 		/// </summary>
-		protected virtual void SetComponentDefaults()
+		internal void InitializeComponentDefaults()
 		{
+			SetComponentDefaults();
+			DoAutoSize();
 		}
 
 		void IComponentBase.AddSubClass(SubClassBase subClass)
@@ -246,34 +275,6 @@ namespace Solvonex.Classes
 		{
 			if (!Loading)
 				throw new ArgumentException(message);
-		}
-
-		#endregion
-
-		#region Color
-
-		private Color m_Color;
-
-		/// <summary>
-		/// Colour, for the controls that publish it as their Color; empty stands for BackColor.
-		/// </summary>
-		protected Color Color
-		{
-			get
-			{
-				if (GettingDefault || m_Color != Color.Empty)
-					return m_Color;
-				return BackColor;
-			}
-			set
-			{
-				PropertyUpdateDefault("Color", value);
-				if (Color != value)
-				{
-					m_Color = value;
-					DoPropertyChange(this, "Color");
-				}
-			}
 		}
 
 		#endregion
@@ -411,6 +412,29 @@ namespace Solvonex.Classes
 				{
 					m_UpdateFrameRate = value;
 					DoPropertyChange(this, "UpdateFrameRate");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the Color a control shows; the control redeclares it with its attributes.
+		/// Empty stands for BackColor, except while it is compared with its default.
+		/// </summary>
+		protected Color Color
+		{
+			get
+			{
+				if (GettingDefault || m_Color != Color.Empty)
+					return m_Color;
+				return BackColor;
+			}
+			set
+			{
+				PropertyUpdateDefault("Color", value);
+				if (Color != value)
+				{
+					m_Color = value;
+					DoPropertyChange(this, "Color");
 				}
 			}
 		}
@@ -580,8 +604,14 @@ namespace Solvonex.Classes
 			AnimationTimerHandler(sender);
 		}
 
+		/// <summary>
+		/// The base ends the animation and repaints: a control whose timer shows one short state
+		/// calls it after clearing that state. A control that animates on does not call it.
+		/// </summary>
 		protected virtual void AnimationTimerHandler(object sender)
 		{
+			AnimationTimerDestroy();
+			Invalidate();
 		}
 
 		#endregion
@@ -654,6 +684,53 @@ namespace Solvonex.Classes
 		protected virtual void InternalOnKeyUp(KeyEventArgs e)				{ }
 		protected virtual void InternalOnGotFocus(EventArgs e)				{ }
 		protected virtual void InternalOnLostFocus(EventArgs e)			{ }
+
+		#endregion
+
+		#region Pressed State
+
+		private bool m_IsMouseDown;
+		private bool m_IsKeyDown;
+
+		/// <summary>
+		/// True while a mouse press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsMouseDown
+		{
+			get { return m_IsMouseDown; }
+			set
+			{
+				if (m_IsMouseDown != value)
+				{
+					m_IsMouseDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while a key press on the control is held; a change repaints.
+		/// </summary>
+		protected bool IsKeyDown
+		{
+			get { return m_IsKeyDown; }
+			set
+			{
+				if (m_IsKeyDown != value)
+				{
+					m_IsKeyDown = value;
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>
+		/// True while the mouse or a key holds the control down.
+		/// </summary>
+		protected bool IsDown
+		{
+			get { return m_IsMouseDown || m_IsKeyDown; }
+		}
 
 		#endregion
 

@@ -4,11 +4,20 @@ using System.Drawing;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Geometry helpers of the painting code. Angles are in degrees, clockwise on the screen from
-	/// the positive x axis (so 270 points up).
+	/// Small arithmetic helpers of the painting code.
 	/// </summary>
 	public static class Math2
 	{
+		/// <summary>
+		/// Swaps the two values.
+		/// </summary>
+		public static void Switch(ref int a, ref int b)
+		{
+			int swap	= a;
+			a			= b;
+			b			= swap;
+		}
+
 		/// <summary>
 		/// Returns the point at radius from center in the direction of angle.
 		/// </summary>

@@ -55,6 +55,15 @@ namespace Solvonex.Classes
 		/// </summary>
 		public float RotationAngle			{ get { return 90 * (int)m_Rotation; } }
 
+		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
+		public int Right					{ get { return m_DrawRectangle.Right; } }
+		public int Bottom					{ get { return m_DrawRectangle.Bottom; } }
+
+		/// <summary>
+		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.
+		/// </summary>
+		public Rectangle PenRectangle		{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
+
 		#endregion
 	}
 }

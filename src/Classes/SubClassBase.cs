@@ -17,6 +17,7 @@ namespace Solvonex.Classes
 		private ControlBase			m_Control;
 		private bool				m_Creating;
 		private PropertyDefaults	m_Defaults;
+		private List<SubClassBase>	m_SubClasses	= new List<SubClassBase>();
 
 		#endregion
 
@@ -84,6 +85,15 @@ namespace Solvonex.Classes
 			m_Control = control;
 			foreach (SubClassBase subClass in m_SubClasses)
 				subClass.SetControl(control);
+		}
+
+		/// <summary>
+		/// Makes a sub-object of this object owned by the same control, now and when it changes.
+		/// </summary>
+		protected void AddSubClass(SubClassBase subClass)
+		{
+			m_SubClasses.Add(subClass);
+			subClass.SetControl(m_Control);
 		}
 
 		#endregion
@@ -213,6 +223,43 @@ namespace Solvonex.Classes
 			}
 		}
 
+		private Color	m_ForeColor;
+		private Color	m_BackColor;
+
+		/// <summary>
+		/// The store of the ForeColor a derived object publishes.
+		/// </summary>
+		protected Color ForeColor
+		{
+			get { return m_ForeColor; }
+			set
+			{
+				PropertyUpdateDefault("ForeColor", value);
+				if (ForeColor != value)
+				{
+					m_ForeColor = value;
+					DoPropertyChange(this, "ForeColor");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The store of the BackColor a derived object publishes.
+		/// </summary>
+		protected Color BackColor
+		{
+			get { return m_BackColor; }
+			set
+			{
+				PropertyUpdateDefault("BackColor", value);
+				if (BackColor != value)
+				{
+					m_BackColor = value;
+					DoPropertyChange(this, "BackColor");
+				}
+			}
+		}
+
 		/// <summary>
 		/// Whether the object is drawn; derived objects publish it as Visible.
 		/// </summary>
@@ -226,44 +273,6 @@ namespace Solvonex.Classes
 				{
 					m_Visible = value;
 					DoPropertyChange(this, "Visible");
-				}
-			}
-		}
-
-		#endregion
-
-		#region Sub Classes
-
-		private List<SubClassBase> m_SubClasses = new List<SubClassBase>();
-
-		/// <summary>
-		/// Makes this object's control the owner of a sub-object too, now and when it changes.
-		/// </summary>
-		protected void AddSubClass(SubClassBase subClass)
-		{
-			m_SubClasses.Add(subClass);
-			subClass.SetControl(m_Control);
-		}
-
-		#endregion
-
-		#region BackColor
-
-		private Color m_BackColor;
-
-		/// <summary>
-		/// Back colour, for the derived objects that publish it as their BackColor.
-		/// </summary>
-		protected Color BackColor
-		{
-			get { return m_BackColor; }
-			set
-			{
-				PropertyUpdateDefault("BackColor", value);
-				if (BackColor != value)
-				{
-					m_BackColor = value;
-					DoPropertyChange(this, "BackColor");
 				}
 			}
 		}

@@ -1,43 +1,29 @@
+using System;
 using System.ComponentModel;
-using System.Globalization;
 using Solvonex.Types;
 
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Turns a double into the text a control shows: the number at the given precision, followed
-	/// by UnitsText.
+	/// How a double is written as text: as a decimal with Precision decimal places and the units
+	/// after it, or as a time of day in DateTimeFormat.
 	/// </summary>
-	[Description("Contains the text format of a number.")]
+	[Description("Contains the text format of the values.")]
 	public class TextFormatDouble : SubClassBase
 	{
-		#region PlugIn Information
-
-		protected override string GetPlugInTitle()
-		{
-			return "Text Format";
-		}
-
-		#endregion
-
 		#region Member Variables
 
-		private int				m_Precision;
-		private PrecisionStyle	m_PrecisionStyle;
-		private string			m_UnitsText;
+		private int						m_Precision;
+		private PrecisionStyle			m_PrecisionStyle;
+		private string					m_UnitsText;
+		private TextFormatDoubleStyle	m_Style;
+		private string					m_DateTimeFormat;
 
 		#endregion
 
 		public TextFormatDouble()
 		{
 			DoCreate();
-		}
-
-		protected override void SetDefaults()
-		{
-			Precision		= 0;
-			PrecisionStyle	= PrecisionStyle.Standard;
-			UnitsText		= "";
 		}
 
 		#region Precision
@@ -52,7 +38,7 @@ namespace Solvonex.Classes
 			PropertyReset("Precision");
 		}
 
-		[Description("Specifies the digits shown after the decimal point.")]
+		[Description("Specifies the precision of the text.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public int Precision
 		{
@@ -82,7 +68,7 @@ namespace Solvonex.Classes
 			PropertyReset("PrecisionStyle");
 		}
 
-		[Description("Specifies how the precision is applied.")]
+		[Description("Specifies how the precision is counted.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public PrecisionStyle PrecisionStyle
 		{
@@ -112,7 +98,7 @@ namespace Solvonex.Classes
 			PropertyReset("UnitsText");
 		}
 
-		[Description("Specifies the text shown after the number.")]
+		[Description("Specifies the units written after a decimal.")]
 		[RefreshProperties(RefreshProperties.All)]
 		public string UnitsText
 		{
@@ -130,19 +116,78 @@ namespace Solvonex.Classes
 
 		#endregion
 
+		#region Style
+
+		private bool ShouldSerializeStyle()
+		{
+			return PropertyShouldSerialize("Style");
+		}
+
+		private void ResetStyle()
+		{
+			PropertyReset("Style");
+		}
+
+		[Description("Specifies whether the value is written as a decimal or a time.")]
+		[RefreshProperties(RefreshProperties.All)]
+		public TextFormatDoubleStyle Style
+		{
+			get { return m_Style; }
+			set
+			{
+				PropertyUpdateDefault("Style", value);
+				if (Style != value)
+				{
+					m_Style = value;
+					DoPropertyChange(this, "Style");
+				}
+			}
+		}
+
+		#endregion
+
+		#region DateTimeFormat
+
+		private bool ShouldSerializeDateTimeFormat()
+		{
+			return PropertyShouldSerialize("DateTimeFormat");
+		}
+
+		private void ResetDateTimeFormat()
+		{
+			PropertyReset("DateTimeFormat");
+		}
+
+		[Description("Specifies the format of a time.")]
+		[RefreshProperties(RefreshProperties.All)]
+		public string DateTimeFormat
+		{
+			get { return m_DateTimeFormat; }
+			set
+			{
+				PropertyUpdateDefault("DateTimeFormat", value);
+				if (DateTimeFormat != value)
+				{
+					m_DateTimeFormat = value;
+					DoPropertyChange(this, "DateTimeFormat");
+				}
+			}
+		}
+
+		#endregion
+
 		/// <summary>
-		/// Returns the text of the value: 12.345 with Fixed, Precision 1 and units "°" gives
-		/// "12.3°" (in the current culture).
+		/// Returns the text of the value.
 		/// </summary>
 		public string GetText(double value)
 		{
-			string text;
+			if (Style == TextFormatDoubleStyle.DateTime)
+				return DateTime.FromOADate(value).ToString(DateTimeFormat);
 
 			if (PrecisionStyle == PrecisionStyle.Standard)
-				text = value.ToString(CultureInfo.CurrentCulture);
-			else
-				text = value.ToString("F" + Precision.ToString(CultureInfo.InvariantCulture), CultureInfo.CurrentCulture);
-			return text + UnitsText;
+				return value.ToString() + UnitsText;
+
+			return value.ToString("F" + Math.Max(0, Precision)) + UnitsText;
 		}
 	}
 }

@@ -78,6 +78,15 @@ namespace Solvonex.Classes
 			m_Top += dy;
 		}
 
+		/// <summary>
+		/// Returns the rectangle a pen draws along the last pixels inside r: one pixel narrower and
+		/// lower.
+		/// </summary>
+		public static Rectangle ToPenRectangle(Rectangle r)
+		{
+			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
+		}
+
 		#endregion
 	}
 }

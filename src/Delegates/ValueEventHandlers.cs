@@ -3,6 +3,7 @@ namespace Solvonex.Delegates {
     /// Raised by the value sub-objects, and passed on by their controls with the control as sender.
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
+    public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
 }
 namespace Solvonex.Delegates {
     /// <summary>
@@ -14,7 +15,4 @@ namespace Solvonex.Delegates {
     /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
     /// </summary>
     public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
-}
-namespace Solvonex.Delegates {
-    public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
 }

@@ -1,4 +1,6 @@
+using System.Collections;
 using System.Windows.Forms.Design;
+using Solvonex.Classes;
 
 namespace Solvonex.Design
 {
@@ -7,6 +9,14 @@ namespace Solvonex.Design
 	/// </summary>
 	public class ControlBaseDesigner : ControlDesigner
 	{
+		/// <summary>
+		/// A control first put on the surface gets its example collection items.
+		/// </summary>
+		public override void InitializeNewComponent(IDictionary defaultValues)
+		{
+			base.InitializeNewComponent(defaultValues);
+			((ControlBase)Component).InitializeComponentDefaults();
+		}
 	}
 
 	/// <summary>

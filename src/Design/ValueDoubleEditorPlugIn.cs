@@ -8,8 +8,8 @@ namespace Solvonex.Design
 	[ToolboxItem(false), DesignerCategory("Form")]
 	public class ValueDoubleEditorPlugIn : PlugInStandard
 	{
-		private Solvonex.Design.Plugin.EditorControls.EditBox AsDoubleEditBox;
 		private Solvonex.Design.Plugin.EditorControls.FocusLabel AsDoubleLabel;
+		private Solvonex.Design.Plugin.EditorControls.EditBox AsDoubleEditBox;
 
 		public ValueDoubleEditorPlugIn()
 		{
@@ -18,17 +18,17 @@ namespace Solvonex.Design
 
 		private void InitializeComponent()
 		{
-			this.AsDoubleEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.AsDoubleLabel = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
+			this.AsDoubleEditBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.SuspendLayout();
 			// 
 			// AsDoubleEditBox
 			// 
 			this.AsDoubleEditBox.LoadingBegin();
-			this.AsDoubleEditBox.Location = new System.Drawing.Point(112, 16);
+			this.AsDoubleEditBox.Location = new System.Drawing.Point(96, 16);
 			this.AsDoubleEditBox.Name = "AsDoubleEditBox";
 			this.AsDoubleEditBox.PropertyName = "AsDouble";
-			this.AsDoubleEditBox.Size = new System.Drawing.Size(80, 20);
+			this.AsDoubleEditBox.Size = new System.Drawing.Size(64, 20);
 			this.AsDoubleEditBox.TabIndex = 0;
 			this.AsDoubleEditBox.LoadingEnd();
 			// 
