@@ -15,13 +15,13 @@ namespace Solvonex.Tests
 
 		/// <summary>
 		/// Makes a compass with the ticks and pointer its designer gives it when it is dropped on
-		/// a form (ControlBaseDesigner.InitializeNewComponent).
+		/// a form (ControlBaseDesigner.OnSetComponentDefaults).
 		/// </summary>
 		internal static Compass MakeCompass()
 		{
 			var compass = Make.Control<Compass>();
 			Assert.Empty(compass.Ticks);
-			Make.Call(compass, "InitializeComponentDefaults");
+			Make.Call(compass, "DoSetComponentDefaults");
 			return compass;
 		}
 

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.ComponentModel;
 using Solvonex.Delegates;
 using Solvonex.Interfaces;
@@ -5,9 +6,10 @@ using Solvonex.Interfaces;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Base of the collections of sub-objects a control owns (ticks, pointers, buttons, ...). An
-	/// item added is made a sub-object of the owning component, so that its changes repaint it;
-	/// ObjectAdded and ObjectRemoved are raised for each item that comes or goes.
+	/// Base of the collections of sub-objects a control owns. An object added becomes the
+	/// owner's (its changes repaint the control) and knows its collection; ObjectAdded and
+	/// ObjectRemoved are raised for each object that comes in or goes, by Add, Insert, Remove,
+	/// Clear or by setting an index.
 	/// </summary>
 	public class CollectionBase : System.Collections.CollectionBase
 	{
@@ -36,12 +38,12 @@ namespace Solvonex.Classes
 		#endregion
 
 		/// <summary>
-		/// Raised after an object is added.
+		/// Raised after an object came into the collection.
 		/// </summary>
 		public event AddRemoveObjectEventHandler ObjectAdded;
 
 		/// <summary>
-		/// Raised after an object is removed.
+		/// Raised after an object left the collection.
 		/// </summary>
 		public event AddRemoveObjectEventHandler ObjectRemoved;
 
@@ -53,7 +55,7 @@ namespace Solvonex.Classes
 		#region Properties
 
 		/// <summary>
-		/// The component that owns the collection, or null.
+		/// The owner of the collection, or null.
 		/// </summary>
 		[Browsable(false)]
 		public IComponentBase ComponentBase
@@ -62,7 +64,7 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Whether the collection editor may add and remove items.
+		/// Whether an editor may add and remove objects.
 		/// </summary>
 		[Browsable(false)]
 		public bool AllowEdit
@@ -74,39 +76,49 @@ namespace Solvonex.Classes
 		#endregion
 
 		/// <summary>
-		/// Sets the collection back to its default items; the base empties it.
+		/// Sets the collection back to its default objects.
 		/// </summary>
 		public virtual void Reset()
 		{
-			Clear();
 		}
 
-		#region Change Notice
+		#region Add and Remove Notices
 
 		private void DoObjectAdded(object value)
 		{
-			SubClassBase subClass = value as SubClassBase;
+			SubClassBase item = value as SubClassBase;
 
-			if (m_ComponentBase != null && subClass != null)
-				m_ComponentBase.AddSubClass(subClass);
+			if (item != null)
+			{
+				item.SetCollection(this);
+				item.SetControl(m_ComponentBase as ControlBase);
+			}
 			if (ObjectAdded != null)
 				ObjectAdded(this, new ObjectEventArgs(value));
 		}
 
 		private void DoObjectRemoved(object value)
 		{
-			SubClassBase subClass = value as SubClassBase;
+			SubClassBase item = value as SubClassBase;
 
-			if (subClass != null)
-				subClass.SetControl(null);
+			if (item != null && item.Collection == this)
+			{
+				item.SetCollection(null);
+				item.SetControl(null);
+			}
 			if (ObjectRemoved != null)
 				ObjectRemoved(this, new ObjectEventArgs(value));
 		}
 
+		/// <summary>
+		/// Tells the owning control that the collection changed, so that it repaints.
+		/// </summary>
 		private void DoChange()
 		{
-			if (m_ComponentBase != null)
-				m_ComponentBase.DoPropertyChange(this, "Items");
+			ControlBase control = m_ComponentBase as ControlBase;
+
+			if (control != null)
+				control.DoPropertyChange(this, "Items");
 		}
 
 		protected override void OnInsertComplete(int index, object value)
@@ -128,12 +140,9 @@ namespace Solvonex.Classes
 			DoChange();
 		}
 
-		/// <summary>
-		/// Clear removes every item: each is reported removed before the list is emptied.
-		/// </summary>
 		protected override void OnClear()
 		{
-			foreach (object value in InnerList)
+			foreach (object value in new ArrayList(InnerList))
 				DoObjectRemoved(value);
 		}
 

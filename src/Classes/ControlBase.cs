@@ -27,6 +27,7 @@ namespace Solvonex.Classes
 
 		private PropertyDefaults	m_Defaults;
 		private bool				m_SettingDefaults;
+		private bool				m_Creating;
 		private bool				m_Loading;
 		private bool				m_AutoSize;
 		private bool				m_AutoSizing;
@@ -80,7 +81,15 @@ namespace Solvonex.Classes
 			m_Border			= new BorderControl();
 			AddSubClass(m_Border);
 
-			CreateObjects();
+			m_Creating			= true;
+			try
+			{
+				CreateObjects();
+			}
+			finally
+			{
+				m_Creating = false;
+			}
 
 			m_SettingDefaults	= true;
 			try
@@ -123,6 +132,16 @@ namespace Solvonex.Classes
 		/// </summary>
 		protected virtual void SetComponentDefaults()
 		{
+		}
+
+		/// <summary>
+		/// Runs SetComponentDefaults for the control's designer, and sizes the control to the
+		/// items it set.
+		/// </summary>
+		internal void DoSetComponentDefaults()
+		{
+			SetComponentDefaults();
+			DoAutoSize();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -175,6 +194,16 @@ namespace Solvonex.Classes
 		internal bool SettingDefaults
 		{
 			get { return m_SettingDefaults; }
+		}
+
+		/// <summary>
+		/// True while CreateObjects builds the sub-objects.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool Creating
+		{
+			get { return m_Creating; }
 		}
 
 		protected void PropertyUpdateDefault(string propertyName, object value)
@@ -235,26 +264,6 @@ namespace Solvonex.Classes
 		#endregion
 
 		#region Components
-
-		/// <summary>
-		/// Sets the example items a control's collections get when it is first put on a
-		/// designer's surface, and sizes the control to them.
-		/// </summary>
-		internal void InitializeComponentDefaults()
-		{
-			SetComponentDefaults();
-			DoAutoSize();
-		}
-
-		void IComponentBase.AddSubClass(SubClassBase subClass)
-		{
-			AddSubClass(subClass);
-		}
-
-		void IComponentBase.DoPropertyChange(object sender, string propertyName)
-		{
-			DoPropertyChange(sender, propertyName);
-		}
 
 		private bool m_GettingDefault;
 
@@ -769,5 +778,6 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
 	}
 }

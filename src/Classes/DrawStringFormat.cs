@@ -3,47 +3,56 @@ using System.Drawing;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// The alignment of text drawn at a point by GraphicsAPI.DrawString.
+	/// The layout of a string drawn through GraphicsAPI.DrawString: its alignment in the
+	/// rectangle. Each of the Generic formats is a new copy that the caller may change.
 	/// </summary>
 	public class DrawStringFormat
 	{
-		private StringFormat m_StringFormat;
+		private StringFormat m_Format;
 
 		public DrawStringFormat() : this(new StringFormat())
 		{
 		}
 
-		private DrawStringFormat(StringFormat stringFormat)
+		private DrawStringFormat(StringFormat format)
 		{
-			m_StringFormat = stringFormat;
+			m_Format = format;
 		}
 
-		/// <summary>
-		/// A new format that draws without the padding GDI+ adds around the text.
-		/// </summary>
+		public static DrawStringFormat GenericDefault
+		{
+			get { return new DrawStringFormat((StringFormat)StringFormat.GenericDefault.Clone()); }
+		}
+
 		public static DrawStringFormat GenericTypographic
 		{
-			get { return new DrawStringFormat(StringFormat.GenericTypographic); }
-		}
-
-		public StringAlignment Alignment
-		{
-			get { return m_StringFormat.Alignment; }
-			set { m_StringFormat.Alignment = value; }
-		}
-
-		public StringAlignment LineAlignment
-		{
-			get { return m_StringFormat.LineAlignment; }
-			set { m_StringFormat.LineAlignment = value; }
+			get { return new DrawStringFormat((StringFormat)StringFormat.GenericTypographic.Clone()); }
 		}
 
 		/// <summary>
-		/// The System.Drawing format.
+		/// The horizontal alignment.
+		/// </summary>
+		public StringAlignment Alignment
+		{
+			get { return m_Format.Alignment; }
+			set { m_Format.Alignment = value; }
+		}
+
+		/// <summary>
+		/// The vertical alignment.
+		/// </summary>
+		public StringAlignment LineAlignment
+		{
+			get { return m_Format.LineAlignment; }
+			set { m_Format.LineAlignment = value; }
+		}
+
+		/// <summary>
+		/// The System.Drawing format it stands for.
 		/// </summary>
 		public StringFormat StringFormat
 		{
-			get { return m_StringFormat; }
+			get { return m_Format; }
 		}
 	}
 }

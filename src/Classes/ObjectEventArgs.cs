@@ -14,9 +14,6 @@ namespace Solvonex.Classes
 			m_Object = value;
 		}
 
-		/// <summary>
-		/// The object added or removed.
-		/// </summary>
 		public object Object
 		{
 			get { return m_Object; }

@@ -47,13 +47,6 @@ namespace Solvonex.Classes
 		public int Height					{ get { return m_DrawRectangle.Height; } }
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
-		public int WidthHalf				{ get { return m_DrawRectangle.Width / 2; } }
-		public Point CenterPoint			{ get { return new Point(CenterX, CenterY); } }
-
-		/// <summary>
-		/// The rotation in degrees, clockwise.
-		/// </summary>
-		public float RotationAngle			{ get { return 90 * (int)m_Rotation; } }
 
 		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
 		public int Right					{ get { return m_DrawRectangle.Right; } }
@@ -63,6 +56,19 @@ namespace Solvonex.Classes
 		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.
 		/// </summary>
 		public Rectangle PenRectangle		{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
+
+		#endregion
+
+		#region More Draw Rectangle Edges
+
+		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
+		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
+		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }
+
+		/// <summary>
+		/// The rotation in degrees, clockwise.
+		/// </summary>
+		public int RotationAngle		{ get { return 90 * (int)m_Rotation; } }
 
 		#endregion
 	}

@@ -88,5 +88,24 @@ namespace Solvonex.Classes
 		}
 
 		#endregion
+
+		#region Corners and Helpers
+
+		public Point TopLeft		{ get { return new Point(Left, Top); } }
+		public Point TopRight		{ get { return new Point(Right, Top); } }
+		public Point BottomLeft		{ get { return new Point(Left, Bottom); } }
+		public Point BottomRight	{ get { return new Point(Right, Bottom); } }
+
+		/// <summary>
+		/// Returns the rectangle from its edges; right and bottom lie just outside, as in
+		/// Rectangle.FromLTRB and PaintArgs.
+		/// </summary>
+		public static Rectangle FromLTRB(int left, int top, int right, int bottom)
+		{
+			return Rectangle.FromLTRB(left, top, right, bottom);
+		}
+
+
+		#endregion
 	}
 }

@@ -7,10 +7,16 @@ namespace Solvonex.Delegates {
 }
 namespace Solvonex.Delegates {
     /// <summary>
+    /// Raised with an object of a collection.
+    /// </summary>
+    public delegate void ObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
+
+    /// <summary>
     /// Raised by a collection when an object is added to it or removed from it.
     /// </summary>
     public delegate void AddRemoveObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
-
+}
+namespace Solvonex.Delegates {
     /// <summary>
     /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
     /// </summary>

@@ -3,16 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Design;
-using System.Xml.Schema;
-using System.Resources;
-using Solvonex;
 using Solvonex.Classes;
 using Solvonex.Delegates;
-using Solvonex.Interfaces;
 using Solvonex.Types;
-using Solvonex.Timers;
-using Solvonex.Compare;
 
 namespace Solvonex.Instrumentation.Professional
 {
@@ -441,7 +434,7 @@ namespace Solvonex.Instrumentation.Professional
 			{
 				// Draw a lever on top by default
 				Point[] v3 = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
-					new Point(p.CenterX+p.Width/2, p.Left+p.Width/4), new Point(p.CenterX-p.Width/2, p.Left+p.Width/4)};
+					new Point(p.CenterX+p.Width/2, p.Top+p.Width/4), new Point(p.CenterX-p.Width/2, p.Top+p.Width/4)};
 
 				// In the up position the slanted lever uses the mid face and the cap strip the
 				// dark face. The down position swaps these two shades.
