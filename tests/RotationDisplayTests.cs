@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Solvonex.Instrumentation.Professional;
 using Xunit;
@@ -74,6 +76,31 @@ namespace Solvonex.Tests
 				Assert.Equal(Color.Red.ToArgb(), Argb(display, 25, 35));
 				Assert.Equal(Color.Lime.ToArgb(), Argb(display, 75, 35));
 			}
+		}
+
+		[Fact]
+		public void WithoutAnImageShowsAPlaceholderOnlyWhileDesigning()
+		{
+			var display = Make.Control<RotationDisplay>();
+			display.AutoSize = false;
+			display.Size = new Size(96, 96);
+			display.ForeColor = Color.Red;
+			Assert.Equal(display.BackColor.ToArgb(), Argb(display, 2, 2));
+			Assert.Equal(display.BackColor.ToArgb(), Argb(display, 48, 48));
+
+			display.Site = new DesignSite();
+			Assert.Equal(Color.Black.ToArgb(), Argb(display, 2, 2));
+			using (var b = Make.Paint(display))
+				Assert.Contains(Enumerable.Range(0, 96).SelectMany(x => Enumerable.Range(0, 96).Select(y => b.GetPixel(x, y))), c => c.R > 150 && c.G < 80);
+		}
+
+		private class DesignSite : ISite
+		{
+			public IComponent Component { get { return null; } }
+			public IContainer Container { get { return null; } }
+			public bool DesignMode { get { return true; } }
+			public string Name { get; set; }
+			public object GetService(Type serviceType) { return null; }
 		}
 
 		[Fact]
