@@ -102,31 +102,53 @@ namespace Solvonex.Classes
 			SubClassBase item = value as SubClassBase;
 
 			if (item != null && item.Collection == this)
+			{
 				item.SetCollection(null);
+				item.SetControl(null);
+			}
 			if (ObjectRemoved != null)
 				ObjectRemoved(this, new ObjectEventArgs(value));
+		}
+
+		/// <summary>
+		/// Tells the owning control that the collection changed, so that it repaints.
+		/// </summary>
+		private void DoChange()
+		{
+			ControlBase control = m_ComponentBase as ControlBase;
+
+			if (control != null)
+				control.DoPropertyChange(this, "Items");
 		}
 
 		protected override void OnInsertComplete(int index, object value)
 		{
 			DoObjectAdded(value);
+			DoChange();
 		}
 
 		protected override void OnRemoveComplete(int index, object value)
 		{
 			DoObjectRemoved(value);
+			DoChange();
 		}
 
 		protected override void OnSetComplete(int index, object oldValue, object newValue)
 		{
 			DoObjectRemoved(oldValue);
 			DoObjectAdded(newValue);
+			DoChange();
 		}
 
 		protected override void OnClear()
 		{
 			foreach (object value in new ArrayList(InnerList))
 				DoObjectRemoved(value);
+		}
+
+		protected override void OnClearComplete()
+		{
+			DoChange();
 		}
 
 		#endregion

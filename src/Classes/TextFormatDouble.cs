@@ -184,6 +184,9 @@ namespace Solvonex.Classes
 			if (Style == TextFormatDoubleStyle.DateTime)
 				return DateTime.FromOADate(value).ToString(DateTimeFormat);
 
+			if (PrecisionStyle == PrecisionStyle.Standard)
+				return value.ToString() + UnitsText;
+
 			return value.ToString("F" + Math.Max(0, Precision)) + UnitsText;
 		}
 	}

@@ -25,10 +25,10 @@ namespace Solvonex.Design
 			// AsDateTimeEditBox
 			// 
 			this.AsDateTimeEditBox.LoadingBegin();
-			this.AsDateTimeEditBox.Location = new System.Drawing.Point(96, 16);
+			this.AsDateTimeEditBox.Location = new System.Drawing.Point(112, 16);
 			this.AsDateTimeEditBox.Name = "AsDateTimeEditBox";
 			this.AsDateTimeEditBox.PropertyName = "AsDateTime";
-			this.AsDateTimeEditBox.Size = new System.Drawing.Size(136, 20);
+			this.AsDateTimeEditBox.Size = new System.Drawing.Size(160, 20);
 			this.AsDateTimeEditBox.TabIndex = 0;
 			this.AsDateTimeEditBox.LoadingEnd();
 			// 
@@ -37,7 +37,7 @@ namespace Solvonex.Design
 			this.AsDateTimeLabel.LoadingBegin();
 			this.AsDateTimeLabel.FocusControl = this.AsDateTimeEditBox;
 			this.AsDateTimeLabel.Name = "AsDateTimeLabel";
-			this.AsDateTimeLabel.Size = new System.Drawing.Size(34, 18);
+			this.AsDateTimeLabel.Size = new System.Drawing.Size(38, 18);
 			this.AsDateTimeLabel.Text = "Value";
 			this.AsDateTimeLabel.LoadingEnd();
 			// 
