@@ -135,11 +135,13 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// Runs SetComponentDefaults for the control's designer.
+		/// Runs SetComponentDefaults for the control's designer, and sizes the control to the
+		/// items it set.
 		/// </summary>
 		internal void DoSetComponentDefaults()
 		{
 			SetComponentDefaults();
+			DoAutoSize();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -212,7 +214,15 @@ namespace Solvonex.Classes
 
 		protected bool PropertyShouldSerialize(string propertyName)
 		{
-			return m_Defaults.ShouldSerialize(propertyName);
+			m_GettingDefault = true;
+			try
+			{
+				return m_Defaults.ShouldSerialize(propertyName);
+			}
+			finally
+			{
+				m_GettingDefault = false;
+			}
 		}
 
 		protected void PropertyReset(string propertyName)
@@ -249,6 +259,31 @@ namespace Solvonex.Classes
 				BeginInvoke(new MethodInvoker(Invalidate));
 			else
 				Invalidate();
+		}
+
+		#endregion
+
+		#region Components
+
+		private bool m_GettingDefault;
+
+		/// <summary>
+		/// True while the stored values are compared with their defaults: a getter that stands
+		/// in a value for an empty one returns the stored value then.
+		/// </summary>
+		protected bool GettingDefault
+		{
+			get { return m_GettingDefault; }
+		}
+
+		/// <summary>
+		/// Throws an ArgumentException with the message, except while the designer loads the
+		/// control, so that a stored value never stops the form from loading.
+		/// </summary>
+		protected void ThrowStreamingSafeException(string message)
+		{
+			if (!Loading)
+				throw new ArgumentException(message);
 		}
 
 		#endregion
@@ -392,10 +427,16 @@ namespace Solvonex.Classes
 
 		/// <summary>
 		/// The store of the Color a control shows; the control redeclares it with its attributes.
+		/// Empty stands for BackColor, except while it is compared with its default.
 		/// </summary>
 		protected Color Color
 		{
-			get { return m_Color; }
+			get
+			{
+				if (GettingDefault || m_Color != Color.Empty)
+					return m_Color;
+				return BackColor;
+			}
 			set
 			{
 				PropertyUpdateDefault("Color", value);

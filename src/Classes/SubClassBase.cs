@@ -172,19 +172,30 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// True when any property differs from its default; a control's ShouldSerializeX asks it.
+		/// True when any property, or one of a sub-object's, differs from its default; a
+		/// control's ShouldSerializeX asks it.
 		/// </summary>
 		public bool ShouldSerialize()
 		{
-			return ((ISubClassBase)this).ShouldSerialize();
+			if (((ISubClassBase)this).ShouldSerialize())
+				return true;
+			foreach (SubClassBase subClass in m_SubClasses)
+			{
+				if (subClass.ShouldSerialize())
+					return true;
+			}
+			return false;
 		}
 
 		/// <summary>
-		/// Sets every property back to its default; a control's ResetX calls it.
+		/// Sets every property, and those of the sub-objects, back to its default; a control's
+		/// ResetX calls it.
 		/// </summary>
 		public void ResetToDefault()
 		{
 			((ISubClassBase)this).ResetToDefault();
+			foreach (SubClassBase subClass in m_SubClasses)
+				subClass.ResetToDefault();
 		}
 
 		#endregion

@@ -108,6 +108,14 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
+		/// Returns the colour three quarters of the way to black.
+		/// </summary>
+		public static Color Darken3(Color color)
+		{
+			return Blend(color, Color.Black, 0.75);
+		}
+
+		/// <summary>
 		/// Returns the colour three quarters of the way to white.
 		/// </summary>
 		public static Color Lighten3(Color color)

@@ -16,3 +16,9 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void AddRemoveObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
 }
+namespace Solvonex.Delegates {
+    /// <summary>
+    /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
+    /// </summary>
+    public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
+}

@@ -1,10 +1,12 @@
 namespace Solvonex.Types {
     /// <summary>
-    /// How the precision of a formatted number is counted.
+    /// How TextFormatDouble applies its Precision: DecimalPlaces (the default), Fixed and
+    /// Decimals show Precision digits after the point; Standard shows the number as it is.
     /// </summary>
     public enum PrecisionStyle {
         DecimalPlaces,
         Standard,
+        Fixed,
         Decimals
     }
 }
