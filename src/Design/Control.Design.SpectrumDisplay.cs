@@ -13,7 +13,7 @@ namespace Solvonex.Design
     /// members in the Properties window and event list, because the control has no keyboard focus
     /// or text of its own.
     /// </summary>
-    public class SpectrumDisplayDesigner : ControlDesigner
+    public class SpectrumDisplayDesigner : ControlBaseDesigner
     {
         /// <summary>
         /// Runs after the base filter so the removals are the last word. IDictionary.Remove ignores
