@@ -4,21 +4,10 @@ namespace Solvonex.Delegates {
     /// </summary>
     public delegate void ValueBooleanEventHandler(object sender, Solvonex.Classes.ValueBooleanEventArgs e);
     public delegate void ValueDoubleEventHandler(object sender, Solvonex.Classes.ValueDoubleEventArgs e);
-}
-namespace Solvonex.Delegates {
-    /// <summary>
-    /// Raised with an object of a collection.
-    /// </summary>
-    public delegate void ObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
+    public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
 
     /// <summary>
     /// Raised by a collection when an object is added to it or removed from it.
     /// </summary>
     public delegate void AddRemoveObjectEventHandler(object sender, Solvonex.Classes.ObjectEventArgs e);
-}
-namespace Solvonex.Delegates {
-    /// <summary>
-    /// Raised by a ValueDateTime, and passed on by its control with the control as sender.
-    /// </summary>
-    public delegate void ValueDateTimeEventHandler(object sender, Solvonex.Classes.ValueDateTimeEventArgs e);
 }
