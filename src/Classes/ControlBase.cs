@@ -407,7 +407,8 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The most repaints a second that property changes cause.
+		/// The repaint rate set for the control, kept for the designer and the editor; a property
+		/// change repaints through Invalidate, whose repaints Windows Forms joins.
 		/// </summary>
 		[Category("Solvonex")]
 		[Description("Specifies the most repaints a second.")]
