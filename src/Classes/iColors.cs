@@ -5,7 +5,7 @@ using Solvonex.Types;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Colour helpers shared by the painting code. The face colours light the control from the
+	/// Colours and shades shared by the painting code. The face colours light the control from the
 	/// top left: faces turned that way take FaceColorLight, faces turned away take FaceColorDark.
 	/// </summary>
 	public static class iColors
@@ -53,11 +53,9 @@ namespace Solvonex.Classes
 				case FaceReference.Highlight:			return sunken ? FaceColorDark : FaceColorLight;
 				case FaceReference.Dark:
 				case FaceReference.Shadow:				return sunken ? FaceColorLight : FaceColorDark;
-				case FaceReference.Right:
-				case FaceReference.Vertical:			angle = 0;		break;
+				case FaceReference.Right:				angle = 0;		break;
 				case FaceReference.Outside_TopRight:	angle = 45;		break;
-				case FaceReference.Top:
-				case FaceReference.Horizontal:			angle = 90;		break;
+				case FaceReference.Top:					angle = 90;		break;
 				case FaceReference.Outside_TopLeft:		angle = 135;	break;
 				case FaceReference.Left:				angle = 180;	break;
 				case FaceReference.Outside_BottomLeft:	angle = 225;	break;
@@ -74,6 +72,14 @@ namespace Solvonex.Classes
 				return FaceColorFlat;
 
 			return ((light > 0) != sunken) ? FaceColorLight : FaceColorDark;
+		}
+
+		/// <summary>
+		/// Returns the colour of a face that is not sunken.
+		/// </summary>
+		public static Color ToFaceColor(FaceReference face, RotationQuad rotation)
+		{
+			return ToFaceColor(face, rotation, false);
 		}
 
 		#endregion
@@ -116,6 +122,14 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
+		/// Returns the colour half way to white.
+		/// </summary>
+		public static Color Lighten2(Color color)
+		{
+			return Blend(color, Color.White, 0.5);
+		}
+
+		/// <summary>
 		/// Returns the colour three quarters of the way to white.
 		/// </summary>
 		public static Color Lighten3(Color color)
@@ -128,7 +142,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		public static Color ToBright(Color color)
 		{
-			return Blend(color, Color.White, 0.5);
+			return Lighten2(color);
 		}
 
 		/// <summary>
@@ -145,26 +159,6 @@ namespace Solvonex.Classes
 		public static Color ToCornerHighlight(Color color)
 		{
 			return Blend(color, Color.White, 0.35);
-		}
-
-		#endregion
-
-		#region More Shades
-
-		/// <summary>
-		/// Returns the colour half way to white.
-		/// </summary>
-		public static Color Lighten2(Color color)
-		{
-			return Blend(color, Color.White, 0.5);
-		}
-
-		/// <summary>
-		/// Returns the colour of a face that is not sunken.
-		/// </summary>
-		public static Color ToFaceColor(FaceReference face, RotationQuad rotation)
-		{
-			return ToFaceColor(face, rotation, false);
 		}
 
 		#endregion
