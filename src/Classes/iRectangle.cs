@@ -56,6 +56,11 @@ namespace Solvonex.Classes
 		public int CenterX	{ get { return m_Left + m_Width / 2; } }
 		public int CenterY	{ get { return m_Top + m_Height / 2; } }
 
+		public Point TopLeft		{ get { return new Point(Left, Top); } }
+		public Point TopRight		{ get { return new Point(Right, Top); } }
+		public Point BottomLeft		{ get { return new Point(Left, Bottom); } }
+		public Point BottomRight	{ get { return new Point(Right, Bottom); } }
+
 		public Rectangle Rectangle { get { return new Rectangle(m_Left, m_Top, m_Width, m_Height); } }
 
 		#endregion
@@ -87,15 +92,6 @@ namespace Solvonex.Classes
 			return new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
 		}
 
-		#endregion
-
-		#region Corners and Helpers
-
-		public Point TopLeft		{ get { return new Point(Left, Top); } }
-		public Point TopRight		{ get { return new Point(Right, Top); } }
-		public Point BottomLeft		{ get { return new Point(Left, Bottom); } }
-		public Point BottomRight	{ get { return new Point(Right, Bottom); } }
-
 		/// <summary>
 		/// Returns the rectangle from its edges; right and bottom lie just outside, as in
 		/// Rectangle.FromLTRB and PaintArgs.
@@ -104,7 +100,6 @@ namespace Solvonex.Classes
 		{
 			return Rectangle.FromLTRB(left, top, right, bottom);
 		}
-
 
 		#endregion
 	}
