@@ -1,20 +1,9 @@
 namespace Solvonex.Design
 {
 	/// <summary>
-	/// Designer for PercentPie. The pie draws no text of its own, so Text is hidden.
+	/// Designer for PercentPie.
 	/// </summary>
 	public class PercentPieDesigner : ControlBaseDesigner
 	{
-		protected override void PostFilterProperties(System.Collections.IDictionary properties)
-		{
-			base.PostFilterProperties(properties);
-			properties.Remove("Text");
-		}
-
-		protected override void PostFilterEvents(System.Collections.IDictionary events)
-		{
-			base.PostFilterEvents(events);
-			events.Remove("TextChanged");
-		}
 	}
 }
