@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Solvonex.Design
@@ -123,20 +122,12 @@ namespace Solvonex.Design
 			for (int i = 0; items != null && i < items.Count; i++)
 				m_List.Items.Add(i + ": " + (items[i] == null ? "" : items[i].GetType().Name));
 
-			bool editable = items != null && !items.IsFixedSize && AllowEdit(items);
-			m_AddButton.Enabled = editable && Types.Length > 0;
+			Solvonex.Classes.CollectionBase collection = items as Solvonex.Classes.CollectionBase;
+			bool editable = collection != null && collection.AllowEdit;
+			m_AddButton.Enabled = editable;
 			m_RemoveButton.Enabled = editable;
 			m_List.SelectedIndex = Math.Min(Math.Max(index, 0), m_List.Items.Count - 1);
 			ShowItem();
-		}
-
-		/// <summary>
-		/// False when the collection has an AllowEdit property (public or not) that is false.
-		/// </summary>
-		private static bool AllowEdit(IList items)
-		{
-			PropertyInfo property = items.GetType().GetProperty("AllowEdit", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			return property == null || !Equals(false, property.GetValue(items, null));
 		}
 
 		private void ShowItem()

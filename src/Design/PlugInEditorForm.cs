@@ -104,7 +104,7 @@ namespace Solvonex.Design
 
 		/// <summary>
 		/// Makes plugIn's sub plug-ins and gives them their values, puts plugIn in the host and
-		/// under nodes (unless hidden), then does the same for each sub plug-in below it.
+		/// under nodes, then does the same for each sub plug-in below it.
 		/// </summary>
 		private void AddPlugIn(PlugInStandard plugIn, string text, TreeNodeCollection nodes)
 		{
@@ -112,14 +112,10 @@ namespace Solvonex.Design
 			plugIn.SetSubPlugInsValue();
 			plugIn.Visible = false;
 			m_Host.Controls.Add(plugIn);
-			if (!plugIn.SubPlugInHidden)
-			{
-				TreeNode node = nodes.Add(text);
-				node.Tag = plugIn;
-				nodes = node.Nodes;
-			}
+			TreeNode node = nodes.Add(text);
+			node.Tag = plugIn;
 			foreach (PlugInStandard subPlugIn in plugIn.SubPlugIns)
-				AddPlugIn(subPlugIn, subPlugIn.SubPlugInName, nodes);
+				AddPlugIn(subPlugIn, subPlugIn.SubPlugInName, node.Nodes);
 		}
 
 		private void ShowPlugIn(PlugInStandard shown)

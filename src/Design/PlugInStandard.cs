@@ -20,7 +20,6 @@ namespace Solvonex.Design
 		private object m_Value;
 		private readonly List<PlugInStandard> m_SubPlugIns = new List<PlugInStandard>();
 		private string m_SubPlugInName = "";
-		private bool m_SubPlugInHidden;
 
 		#endregion
 
@@ -67,26 +66,17 @@ namespace Solvonex.Design
 			get { return m_SubPlugInName; }
 		}
 
-		/// <summary>
-		/// True when the parent added this sub plug-in hidden.
-		/// </summary>
-		internal bool SubPlugInHidden
-		{
-			get { return m_SubPlugInHidden; }
-		}
-
 		#endregion
 
 		#region Methods
 
 		/// <summary>
-		/// Adds a sub plug-in under name. A hidden one still gets its value and its own sub
-		/// plug-ins, but the editor form does not list it (its sub plug-ins move up a level).
+		/// Adds a sub plug-in under name. hidden is not used: the editor form lists every sub
+		/// plug-in.
 		/// </summary>
 		protected void AddSubPlugIn(PlugInStandard plugIn, string name, bool hidden)
 		{
 			plugIn.m_SubPlugInName = name ?? "";
-			plugIn.m_SubPlugInHidden = hidden;
 			m_SubPlugIns.Add(plugIn);
 		}
 
