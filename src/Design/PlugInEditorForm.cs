@@ -96,7 +96,7 @@ namespace Solvonex.Design
 		/// Reads the internal string property name ("PlugInTitle" or "PlugInClassName") of
 		/// component; null when it has none.
 		/// </summary>
-		internal static string GetPlugInText(object component, string name)
+		private static string GetPlugInText(object component, string name)
 		{
 			PropertyInfo property = component == null ? null : component.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 			return property == null ? null : property.GetValue(component, null) as string;

@@ -29,7 +29,6 @@ namespace Solvonex.Design.Plugin.EditorControls
 		private readonly Control m_Control;
 		private readonly string m_AsName;
 		private string m_PropertyName = "";
-		private object m_Edited;
 		private object m_Owner;
 		private PropertyDescriptor m_Property;
 		private int m_Loading;
@@ -94,7 +93,6 @@ namespace Solvonex.Design.Plugin.EditorControls
 		/// </summary>
 		internal void Load(object edited, Action<object> show)
 		{
-			m_Edited = edited;
 			m_Owner = edited;
 			m_Property = edited == null ? null : TypeDescriptor.GetProperties(edited)[m_PropertyName];
 			if (m_Property != null && m_AsName != null)
@@ -150,7 +148,6 @@ namespace Solvonex.Design.Plugin.EditorControls
 					return;
 				}
 			}
-			((IEditorControl)m_Control).LoadValue(m_Edited);
 		}
 
 		#endregion
