@@ -116,7 +116,6 @@ namespace Solvonex.Design
 		{
 			IList items = Value as IList;
 			int index = m_List.SelectedIndex;
-			PlugInStandard[] pool = PlugInPool;
 
 			m_List.Items.Clear();
 			for (int i = 0; items != null && i < items.Count; i++)
