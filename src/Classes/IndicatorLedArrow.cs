@@ -54,17 +54,27 @@ namespace Solvonex.Classes
 
         #region BevelStyle 
 
+        /// <summary>
+        /// Used by the forms designer to determine whether to persist the BevelStyle property.
+        /// </summary>
+        /// <returns></returns>
         private bool ShouldSerializeBevelStyle()
         {
             return PropertyShouldSerialize("BevelStyle");
         }
 
+        /// <summary>
+        /// Resets the BevelStyle to it's default constructor value.
+        /// </summary>
         private void ResetBevelStyle()
         {
             PropertyReset("BevelStyle");
         }
 
 
+        /// <summary>
+        /// Specifies the bevel style of the arrow outline.
+        /// </summary>
         [Description("Specifies the indicator color when the switch value is true.")]
         [RefreshProperties(RefreshProperties.All)]
         public BevelStyle BevelStyle
@@ -85,17 +95,27 @@ namespace Solvonex.Classes
 
         #region BodyLength 
 
+        /// <summary>
+        /// Used by the forms designer to determine whether to persist the BodyLength property.
+        /// </summary>
+        /// <returns></returns>
         private bool ShouldSerializeBodyLength()
         {
             return PropertyShouldSerialize("BodyLength");
         }
 
+        /// <summary>
+        /// Resets the BodyLength to it's default constructor value.
+        /// </summary>
         private void ResetBodyLength()
         {
             PropertyReset("BodyLength");
         }
 
 
+        /// <summary>
+        /// Specifies the length of the arrow body.
+        /// </summary>
         [Description("Specifies the indicator color when the switch value is true.")]
         [RefreshProperties(RefreshProperties.All)]
         public int BodyLength
@@ -116,17 +136,27 @@ namespace Solvonex.Classes
 
         #region HeadSize 
 
+        /// <summary>
+        /// Used by the forms designer to determine whether to persist the HeadSize property.
+        /// </summary>
+        /// <returns></returns>
         private bool ShouldSerializeHeadSize()
         {
             return PropertyShouldSerialize("HeadSize");
         }
 
+        /// <summary>
+        /// Resets the HeadSize to it's default constructor value.
+        /// </summary>
         private void ResetHeadSize()
         {
             PropertyReset("HeadSize");
         }
 
 
+        /// <summary>
+        /// Specifies the size of the arrow head.
+        /// </summary>
         [Description("Specifies the indicator color when the switch value is true.")]
         [RefreshProperties(RefreshProperties.All)]
         public int HeadSize
@@ -147,17 +177,27 @@ namespace Solvonex.Classes
 
         #region Style 
 
+        /// <summary>
+        /// Used by the forms designer to determine whether to persist the Style property.
+        /// </summary>
+        /// <returns></returns>
         private bool ShouldSerializeStyle()
         {
             return PropertyShouldSerialize("Style");
         }
 
+        /// <summary>
+        /// Resets the Style to it's default constructor value.
+        /// </summary>
         private void ResetStyle()
         {
             PropertyReset("Style");
         }
 
 
+        /// <summary>
+        /// Specifies whether the arrow has a single or a dual head.
+        /// </summary>
         [Description("Specifies the indicator color when the switch value is true.")]
         [RefreshProperties(RefreshProperties.All)]
         public LedArrowStyle Style

@@ -258,6 +258,7 @@ namespace Solvonex.Classes
         #region public int Width{get;}
 
         /// <summary>
+        /// This property represents the width of the lcd cell with its spacing.
         /// Horizontal pitch. Size 3 with SpacingHorizontal 1 gives 4.
         /// </summary>
         [Browsable(false)]
@@ -268,6 +269,7 @@ namespace Solvonex.Classes
         #region public int Height{get;}
 
         /// <summary>
+        /// This property represents the heidht of the lcd cell with its spacing.
         /// Vertical pitch. Size 3 with SpacingVertical 1 gives 4.
         /// </summary>
         [Browsable(false)]

@@ -47,6 +47,9 @@ namespace Solvonex.Classes
 
         #region CreateInstance
 
+        /// <summary>
+        /// Constructs a new PointerGaugeTube instance.
+        /// </summary>
         public PointerGaugeTube()
             : base()
         {

@@ -39,8 +39,6 @@ namespace Solvonex.Instrumentation.Professional
         private int m_DigitWidth;
         private int m_ColonWidth;
 
-        #region PlugIn Functions
-
         protected override string GetPlugInTitle()
         {
             return "Seven Segment Clock SMPTE";
@@ -51,27 +49,24 @@ namespace Solvonex.Instrumentation.Professional
             return "Solvonex.Design.SevenSegmentClockSmpteEditorPlugIn";
         }
 
-        #endregion PlugIn Functions
-
-
         /// <summary>Occurs after the value has changed.</summary>
         [Category("Solvonex")]
         public event ValueDateTimeEventHandler ValueChanged;
-
         /// <summary>Occurs before the value has changed.</summary>
         [Category("Solvonex")]
         public event ValueDateTimeEventHandler ValueBeforeChange;
 
-
         /// <summary>Initializes a new instance of the Solvonex.Instrumentation.Professional.SevenSegmentClockSmpte class.</summary>
-        public SevenSegmentClockSmpte() : base()
+        public SevenSegmentClockSmpte()
+            : base()
         {
-            m_License = System.ComponentModel.LicenseManager.Validate( typeof( SevenSegmentClockSmpte ), this );
-            DoCreate();
+            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), (SevenSegmentClockSmpte)this);
+            base.DoCreate();
         }
+
         ~SevenSegmentClockSmpte()
         {
-            Dispose();
+            base.Dispose();
         }
 
         /// <summary>Creates sub-components and other objects.</summary>
@@ -80,11 +75,11 @@ namespace Solvonex.Instrumentation.Professional
             base.CreateObjects();
 
             m_Value = new ValueDateTime();
-            AddSubClass( Value );
+            base.AddSubClass(Value);
             // Changes are re-raised from this control with this as the sender, so handlers never
             // see the inner value object.
-            Value.Changing += new ValueDateTimeEventHandler( OnValueBeforeChange );
-            Value.Changed += new ValueDateTimeEventHandler( OnValueChanged );
+            Value.Changing += new ValueDateTimeEventHandler(OnValueBeforeChange);
+            Value.Changed += new ValueDateTimeEventHandler(OnValueChanged);
         }
 
         /// <summary>Sets the properties to their default values.</summary>
@@ -131,54 +126,64 @@ namespace Solvonex.Instrumentation.Professional
         /// <param name="propertyName">The property name that has changed.</param>
         protected override void PropertyChangedHook(object sender, string propertyName)
         {
-            if (sender == this && propertyName == "DigitSpacing")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowHours")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowMinutes")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowSeconds")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowMilliseconds")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowField")
-                DoAutoSize();
-            if (sender == this && propertyName == "ShowFrame")
-                DoAutoSize();
-            // A change in the segment's size changes every digit and colon cell, so the control is
-            // sized again.
-            if (sender == Segment && propertyName == "Size")
-                DoAutoSize();
+            if ((sender == this) && (propertyName == "DigitSpacing")) { DoAutoSize(); }
+
+            if ((sender == this) && (propertyName == "ShowHours")) { DoAutoSize(); }
+            if ((sender == this) && (propertyName == "ShowMinutes")) { DoAutoSize(); }
+            if ((sender == this) && (propertyName == "ShowSeconds")) { DoAutoSize(); }
+            if ((sender == this) && (propertyName == "ShowMilliseconds")) { DoAutoSize(); }
+            if ((sender == this) && (propertyName == "ShowField")) { DoAutoSize(); }
+            if ((sender == this) && (propertyName == "ShowFrame")) { DoAutoSize(); }
+
+            // The segment's size sets the width each digit needs, so a change there must resize
+            // the control.
+            if ((sender == Segment) && (propertyName == "Size")) { DoAutoSize(); }
+
             base.PropertyChangedHook(sender, propertyName);
         }
 
-        private Boolean ShouldSerializeValue() { return ((ISubClassBase)Value).ShouldSerialize(); }
-        private void ResetValue() { ((ISubClassBase)Value).ResetToDefault(); }
+        private bool ShouldSerializeValue() { return Value.ShouldSerialize(); }
+        private void ResetValue() { Value.ResetToDefault(); }
         /// <summary>Gets or sets the value.</summary>
         [Category("Solvonex")]
         [Description("")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [RefreshProperties(RefreshProperties.All)]
-        public Solvonex.Classes.ValueDateTime Value
+        public ValueDateTime Value
         {
-            get { return m_Value; }
-            // Only the date and time are copied into the existing instance. This keeps the
-            // Changing and Changed subscriptions made in CreateObjects attached.
-            set { m_Value.AsDateTime = value.AsDateTime; }
+            get
+            {
+                return m_Value;
+            }
+            set
+            {
+                // Copies the time into the existing instance instead of replacing it, so the
+                // Changing and Changed handlers attached in CreateObjects stay connected.
+                m_Value.AsDateTime = (value).AsDateTime;
+            }
         }
 
-        /// <summary>Gets or sets the value as a date and time. Intended for DataBindings use only.</summary>
+        /// <summary>
+        /// Hidden from serialization, so the time is persisted only through Value's content. This
+        /// gives data binding a plain DateTime.
+        /// </summary>
         [Category("Solvonex")]
         [Description("")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public DateTime ValueDataBind
         {
-            get { return Value.AsDateTime; }
-            set { Value.AsDateTime = value; }
+            get
+            {
+                return Value.AsDateTime;
+            }
+            set
+            {
+                Value.AsDateTime = (DateTime)value;
+            }
         }
 
-        private Boolean ShouldSerializeValueField() { return PropertyShouldSerialize("ValueField"); }
-        private void ResetValueField() { PropertyReset("ValueField"); }
+        private bool ShouldSerializeValueField() { return base.PropertyShouldSerialize("ValueField"); }
+        private void ResetValueField() { base.PropertyReset("ValueField"); }
         /// <summary>Specifies the field value.</summary>
         [Category("Solvonex")]
         [Description("Specifies the field value.")]
@@ -188,18 +193,16 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ValueField; }
             set
             {
-                PropertyUpdateDefault("ValueField", value);
-                if (ValueField != value)
-                {
-                    m_ValueField = value;
-                    DoPropertyChange(this, "ValueField");
-                }
+                base.PropertyUpdateDefault("ValueField", value);
+                if (ValueField != value) { m_ValueField = value; DoPropertyChange(this, "ValueField"); }
             }
         }
 
-        private Boolean ShouldSerializeValueFrame() { return PropertyShouldSerialize("ValueFrame"); }
-        private void ResetValueFrame() { PropertyReset("ValueFrame"); }
-        /// <summary>Specifies the frame value.</summary>
+        private bool ShouldSerializeValueFrame() { return base.PropertyShouldSerialize("ValueFrame"); }
+        private void ResetValueFrame() { base.PropertyReset("ValueFrame"); }
+        /// <summary>
+        /// No range is enforced, and only the last two digits are drawn.
+        /// </summary>
         [Category("Solvonex")]
         [Description("Specifies the frame value.")]
         [RefreshProperties(RefreshProperties.All)]
@@ -208,17 +211,13 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ValueFrame; }
             set
             {
-                PropertyUpdateDefault("ValueFrame", value);
-                if (ValueFrame != value)
-                {
-                    m_ValueFrame = value;
-                    DoPropertyChange(this, "ValueFrame");
-                }
+                base.PropertyUpdateDefault("ValueFrame", value);
+                if (ValueFrame != value) { m_ValueFrame = value; DoPropertyChange(this, "ValueFrame"); }
             }
         }
 
-        private Boolean ShouldSerializeShowHours() { return PropertyShouldSerialize("ShowHours"); }
-        private void ResetShowHours() { PropertyReset("ShowHours"); }
+        private bool ShouldSerializeShowHours() { return base.PropertyShouldSerialize("ShowHours"); }
+        private void ResetShowHours() { base.PropertyReset("ShowHours"); }
         /// <summary>Specifies if the hours will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the hours will be shown.")]
@@ -228,17 +227,13 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowHours; }
             set
             {
-                PropertyUpdateDefault("ShowHours", value);
-                if (ShowHours != value)
-                {
-                    m_ShowHours = value;
-                    DoPropertyChange(this, "ShowHours");
-                }
+                base.PropertyUpdateDefault("ShowHours", value);
+                if (ShowHours != value) { m_ShowHours = value; DoPropertyChange(this, "ShowHours"); }
             }
         }
 
-        private Boolean ShouldSerializeShowMinutes() { return PropertyShouldSerialize("ShowMinutes"); }
-        private void ResetShowMinutes() { PropertyReset("ShowMinutes"); }
+        private bool ShouldSerializeShowMinutes() { return base.PropertyShouldSerialize("ShowMinutes"); }
+        private void ResetShowMinutes() { base.PropertyReset("ShowMinutes"); }
         /// <summary>Specifies if the minutes will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the minutes will be shown.")]
@@ -248,17 +243,13 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowMinutes; }
             set
             {
-                PropertyUpdateDefault("ShowMinutes", value);
-                if (ShowMinutes != value)
-                {
-                    m_ShowMinutes = value;
-                    DoPropertyChange(this, "ShowMinutes");
-                }
+                base.PropertyUpdateDefault("ShowMinutes", value);
+                if (ShowMinutes != value) { m_ShowMinutes = value; DoPropertyChange(this, "ShowMinutes"); }
             }
         }
 
-        private Boolean ShouldSerializeShowSeconds() { return PropertyShouldSerialize("ShowSeconds"); }
-        private void ResetShowSeconds() { PropertyReset("ShowSeconds"); }
+        private bool ShouldSerializeShowSeconds() { return base.PropertyShouldSerialize("ShowSeconds"); }
+        private void ResetShowSeconds() { base.PropertyReset("ShowSeconds"); }
         /// <summary>Specifies if the seconds will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the seconds will be shown.")]
@@ -268,17 +259,13 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowSeconds; }
             set
             {
-                PropertyUpdateDefault("ShowSeconds", value);
-                if (ShowSeconds != value)
-                {
-                    m_ShowSeconds = value;
-                    DoPropertyChange(this, "ShowSeconds");
-                }
+                base.PropertyUpdateDefault("ShowSeconds", value);
+                if (ShowSeconds != value) { m_ShowSeconds = value; DoPropertyChange(this, "ShowSeconds"); }
             }
         }
 
-        private Boolean ShouldSerializeShowField() { return PropertyShouldSerialize("ShowField"); }
-        private void ResetShowField() { PropertyReset("ShowField"); }
+        private bool ShouldSerializeShowField() { return base.PropertyShouldSerialize("ShowField"); }
+        private void ResetShowField() { base.PropertyReset("ShowField"); }
         /// <summary>Specifies if the field value will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the field value will be shown.")]
@@ -288,18 +275,13 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowField; }
             set
             {
-                PropertyUpdateDefault("ShowField", value);
-                if (ShowField != value)
-                {
-                    m_ShowField = value;
-                    DoPropertyChange(this, "ShowField");
-                }
+                base.PropertyUpdateDefault("ShowField", value);
+                if (ShowField != value) { m_ShowField = value; DoPropertyChange(this, "ShowField"); }
             }
         }
 
-        private Boolean ShouldSerializeShowFrame() { return PropertyShouldSerialize("ShowFrame"); }
-        private void ResetShowFrame() { PropertyReset("ShowFrame"); }
-
+        private bool ShouldSerializeShowFrame() { return base.PropertyShouldSerialize("ShowFrame"); }
+        private void ResetShowFrame() { base.PropertyReset("ShowFrame"); }
         /// <summary>Specifies if the frame value will be shown.</summary>
         [Category("Solvonex")]
         [Description("Specifies if the frame value will be shown.")]
@@ -309,52 +291,40 @@ namespace Solvonex.Instrumentation.Professional
             get { return m_ShowFrame; }
             set
             {
-                PropertyUpdateDefault("ShowFrame", value);
-                if (ShowFrame != value)
-                {
-                    m_ShowFrame = value;
-                    DoPropertyChange(this, "ShowFrame");
-                }
+                base.PropertyUpdateDefault("ShowFrame", value);
+                if (ShowFrame != value) { m_ShowFrame = value; DoPropertyChange(this, "ShowFrame"); }
             }
         }
-        private Boolean ShouldSerializeHourStyle() { return PropertyShouldSerialize("HourStyle"); }
-        private void ResetHourStyle() { PropertyReset("HourStyle"); }
 
+        private bool ShouldSerializeHourStyle() { return base.PropertyShouldSerialize("HourStyle"); }
+        private void ResetHourStyle() { base.PropertyReset("HourStyle"); }
         /// <summary>Specifies the hour style.</summary>
         [Category("Solvonex")]
         [Description("Specifies the hour style.")]
         [RefreshProperties(RefreshProperties.All)]
-        public Solvonex.Types.ClockHourStyle HourStyle
+        public ClockHourStyle HourStyle
         {
             get { return m_HourStyle; }
             set
             {
-                PropertyUpdateDefault("HourStyle", value);
-                if (HourStyle != value)
-                {
-                    m_HourStyle = value;
-                    DoPropertyChange(this, "HourStyle");
-                }
+                base.PropertyUpdateDefault("HourStyle", value);
+                if (HourStyle != value) { m_HourStyle = value; DoPropertyChange(this, "HourStyle"); }
             }
         }
-        private Boolean ShouldSerializeFrameStyle() { return PropertyShouldSerialize("FrameStyle"); }
-        private void ResetFrameStyle() { PropertyReset("FrameStyle"); }
 
+        private bool ShouldSerializeFrameStyle() { return base.PropertyShouldSerialize("FrameStyle"); }
+        private void ResetFrameStyle() { base.PropertyReset("FrameStyle"); }
         /// <summary>Specifies the frame style.</summary>
         [Category("Solvonex")]
         [Description("Specifies the frame style.")]
         [RefreshProperties(RefreshProperties.All)]
-        public Solvonex.Types.SmpteFrameStyle FrameStyle
+        public SmpteFrameStyle FrameStyle
         {
             get { return m_FrameStyle; }
             set
             {
-                PropertyUpdateDefault("FrameStyle", value);
-                if (FrameStyle != value)
-                {
-                    m_FrameStyle = value;
-                    DoPropertyChange(this, "FrameStyle");
-                }
+                base.PropertyUpdateDefault("FrameStyle", value);
+                if (FrameStyle != value) { m_FrameStyle = value; DoPropertyChange(this, "FrameStyle"); }
             }
         }
 
@@ -477,6 +447,8 @@ namespace Solvonex.Instrumentation.Professional
             NeedsColon = true;
         }
 
+        /// <summary>Called internally to draw and paint to the client area.</summary>
+        /// <param name="p">The paint arguments to use when drawing and painting.</param>
         protected override void DoPaint(PaintArgs p)
         {
             p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
