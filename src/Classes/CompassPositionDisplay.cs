@@ -258,6 +258,10 @@ namespace Solvonex.Classes
             Draw(p, centerPoint, value);
         }
 
+        /// <summary>
+        /// Fills a disc of Radius around centerPoint, then optionally centers the formatted value on
+        /// it.
+        /// </summary>
         private void Draw(PaintArgs p, Point centerPoint, double value)
         {
             Size textSize;

@@ -228,6 +228,10 @@ namespace Solvonex.Classes {
             }
         }
         
+        /// <summary>
+        /// Draws one marker into r. When HideWhenOff is true and flow is off, nothing is drawn. A
+        /// Style value not listed below also draws nothing.
+        /// </summary>
         private void DrawIndicator(PaintArgs p, Rectangle r, Direction direction, bool flowing, Color tubeColor) {
             // With HideWhenOff, markers are skipped only while the animation reports off.
             // Otherwise they are still drawn, standing still, when off.

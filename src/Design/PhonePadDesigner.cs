@@ -15,6 +15,7 @@ namespace Solvonex.Design
     using System.Security.Cryptography;
     //
     using Solvonex.Classes;
+    using Solvonex.Design.Plugin;
     //
     using Solvonex.Instrumentation.Professional;
     //

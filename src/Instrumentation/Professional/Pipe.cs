@@ -124,6 +124,10 @@ namespace Solvonex.Instrumentation.Professional
             base.PropertyChangedHook(sender, propertyName);
         }
 
+        /// <summary>
+        /// The designer finds ShouldSerializeX and ResetX methods by name, so they must match the
+        /// property name.
+        /// </summary>
         bool ShouldSerializeAnimation()
         {
             return Animation.ShouldSerialize();
@@ -176,6 +180,10 @@ namespace Solvonex.Instrumentation.Professional
         }
 
 
+        /// <summary>
+        /// Hidden from designer serialization; it only exposes Animation.On so data binding can
+        /// start and stop the flow.
+        /// </summary>
         [Category("Solvonex"), Description(""), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool ValueDataBind
         {
