@@ -12,11 +12,18 @@ namespace Solvonex.Classes
     {
         #region PlugIn Information
 
+        /// <summary>
+        /// This title string is supplied to the base class. It is not drawn on the dial.
+        /// </summary>
         protected override string GetPlugInTitle()
         {
             return "Compass Tick";
         }
 
+        /// <summary>
+        /// The class name is held as plain text, so renaming or moving that class does not update it
+        /// here.
+        /// </summary>
         protected override string GetPlugInClassName()
         {
             return "Solvonex.Design.CompassTickEditorPlugIn";
@@ -53,6 +60,10 @@ namespace Solvonex.Classes
             PropertyReset("Visible");
         }
 
+        /// <summary>
+        /// The value is stored by the base class, not in this class. The setter has no equality check,
+        /// so it forwards every assignment.
+        /// </summary>
         [Description("")]
         [RefreshProperties(RefreshProperties.All)]
         public bool Visible
@@ -68,11 +79,17 @@ namespace Solvonex.Classes
 
         private double m_Angle;
 
+        /// <summary>
+        /// Found by name through the designer's ShouldSerialize convention.
+        /// </summary>
         private bool ShouldSerializeAngle()
         {
             return PropertyShouldSerialize("Angle");
         }
 
+        /// <summary>
+        /// Found by name through the designer's Reset command.
+        /// </summary>
         private void ResetAngle()
         {
             PropertyReset("Angle");
@@ -102,6 +119,9 @@ namespace Solvonex.Classes
 
         private string m_Text;
 
+        /// <summary>
+        /// Found by name through the designer's ShouldSerialize convention.
+        /// </summary>
         private bool ShouldSerializeText()
         {
             return PropertyShouldSerialize("Text");
@@ -112,6 +132,10 @@ namespace Solvonex.Classes
             PropertyReset("Text");
         }
 
+        /// <summary>
+        /// Null is accepted. String equality here is ordinal and case-sensitive, so changing "n" to "N"
+        /// counts as a change.
+        /// </summary>
         [Category("Solvonex")]
         [Description("")]
         [RefreshProperties(RefreshProperties.All)]
@@ -132,6 +156,9 @@ namespace Solvonex.Classes
         }
         #endregion
 
+        /// <summary>
+        /// Gives the label shown in collection editors. A null Text yields "Tick - ".
+        /// </summary>
         public override string ToString()
         {
             return "Tick - " + Text;

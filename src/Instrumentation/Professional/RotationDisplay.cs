@@ -50,6 +50,9 @@ namespace Solvonex.Instrumentation.Professional
             this.DoCreate();            
         }
 
+        /// <summary>
+        /// The finalizer calls Dispose, so cleanup also happens when Dispose was never called.
+        /// </summary>
         ~RotationDisplay()
         {
             this.Dispose();
