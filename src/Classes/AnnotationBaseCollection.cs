@@ -37,11 +37,6 @@ namespace Solvonex.Classes
 			List.Remove(value);
 		}
 
-		public int IndexOf(AnnotationBase value)
-		{
-			return List.IndexOf(value);
-		}
-
 		#endregion
 
 		#region Change Notice

@@ -13,7 +13,6 @@ namespace Solvonex.Classes
 
 		private GraphicsAPI		m_Graphics;
 		private Rectangle		m_DrawRectangle;
-		private Color			m_BackColor;
 		private RotationQuad	m_Rotation;
 
 		#endregion
@@ -22,11 +21,13 @@ namespace Solvonex.Classes
 		{
 		}
 
+		/// <summary>
+		/// The back colour is taken as the callers give it; nothing draws with it.
+		/// </summary>
 		public PaintArgs(GraphicsAPI graphics, Rectangle drawRectangle, Color backColor, RotationQuad rotation)
 		{
 			m_Graphics		= graphics;
 			m_DrawRectangle	= drawRectangle;
-			m_BackColor		= backColor;
 			m_Rotation		= rotation;
 		}
 
@@ -34,8 +35,12 @@ namespace Solvonex.Classes
 
 		public GraphicsAPI Graphics			{ get { return m_Graphics; } }
 		public Rectangle DrawRectangle		{ get { return m_DrawRectangle; } }
-		public Color BackColor				{ get { return m_BackColor; } }
 		public RotationQuad Rotation		{ get { return m_Rotation; } }
+
+		/// <summary>
+		/// The rotation in degrees, clockwise.
+		/// </summary>
+		public int RotationAngle			{ get { return 90 * (int)m_Rotation; } }
 
 		#endregion
 
@@ -47,6 +52,9 @@ namespace Solvonex.Classes
 		public int Height					{ get { return m_DrawRectangle.Height; } }
 		public int CenterX					{ get { return m_DrawRectangle.Left + m_DrawRectangle.Width / 2; } }
 		public int CenterY					{ get { return m_DrawRectangle.Top + m_DrawRectangle.Height / 2; } }
+		public int WidthHalf				{ get { return m_DrawRectangle.Width / 2; } }
+		public int HeightHalf				{ get { return m_DrawRectangle.Height / 2; } }
+		public Point CenterPoint			{ get { return new Point(CenterX, CenterY); } }
 
 		// Right and Bottom lie just outside DrawRectangle, as in Rectangle.
 		public int Right					{ get { return m_DrawRectangle.Right; } }
@@ -56,19 +64,6 @@ namespace Solvonex.Classes
 		/// The draw rectangle as a pen draws it: its outline runs along the last pixels inside.
 		/// </summary>
 		public Rectangle PenRectangle		{ get { return iRectangle.ToPenRectangle(m_DrawRectangle); } }
-
-		#endregion
-
-		#region More Draw Rectangle Edges
-
-		public int WidthHalf		{ get { return m_DrawRectangle.Width / 2; } }
-		public int HeightHalf		{ get { return m_DrawRectangle.Height / 2; } }
-		public Point CenterPoint	{ get { return new Point(CenterX, CenterY); } }
-
-		/// <summary>
-		/// The rotation in degrees, clockwise.
-		/// </summary>
-		public int RotationAngle		{ get { return 90 * (int)m_Rotation; } }
 
 		#endregion
 	}

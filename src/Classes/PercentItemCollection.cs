@@ -30,16 +30,6 @@ namespace Solvonex.Classes
 			List.Insert(index, value);
 		}
 
-		public void Remove(PercentItem value)
-		{
-			List.Remove(value);
-		}
-
-		public int IndexOf(PercentItem value)
-		{
-			return List.IndexOf(value);
-		}
-
 		private void Add(string title, double value, Color color)
 		{
 			PercentItem item = new PercentItem();

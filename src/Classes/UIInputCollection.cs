@@ -28,14 +28,6 @@ namespace Solvonex.Classes
 		#region Properties
 
 		/// <summary>
-		/// The control the input comes from.
-		/// </summary>
-		public ControlBase Control
-		{
-			get { return m_Control; }
-		}
-
-		/// <summary>
 		/// The item that takes the keys, or null.
 		/// </summary>
 		public IUIInput Focused
@@ -51,11 +43,6 @@ namespace Solvonex.Classes
 					m_Control.Invalidate();
 				}
 			}
-		}
-
-		public int Count
-		{
-			get { return m_Items.Count; }
 		}
 
 		#endregion
