@@ -1,7 +1,7 @@
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// General purpose helpers.
+	/// General purpose functions.
 	/// </summary>
 	public static class GPFunctions
 	{

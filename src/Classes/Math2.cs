@@ -4,7 +4,7 @@ using System.Drawing;
 namespace Solvonex.Classes
 {
 	/// <summary>
-	/// Small arithmetic helpers of the painting and layout code.
+	/// Small arithmetic of the painting and layout code.
 	/// </summary>
 	public static class Math2
 	{
@@ -39,7 +39,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		public static Point ToRotatedPoint(double angle, double radius, Point center)
 		{
-			double radians = angle * Math.PI / 180;
+			double radians = Radians(angle);
 
 			return new Point((int)Math.Round(center.X + radius * Math.Cos(radians)), (int)Math.Round(center.Y + radius * Math.Sin(radians)));
 		}
@@ -68,7 +68,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		public static double Radians(double degrees)
 		{
-			return degrees * System.Math.PI / 180;
+			return degrees * Math.PI / 180;
 		}
 	}
 }

@@ -12,7 +12,6 @@ namespace Solvonex.Classes
 		#region Member Variables
 
 		private Font	m_Font;
-		private Color	m_ForeColor;
 		private bool	m_TextVisible;
 		private int		m_TextMargin;
 
@@ -67,23 +66,10 @@ namespace Solvonex.Classes
 
 		[Description("Specifies the color of the labels; empty takes the control's.")]
 		[RefreshProperties(RefreshProperties.All)]
-		public Color ForeColor
+		public new Color ForeColor
 		{
-			get
-			{
-				if (!GettingDefault && m_ForeColor.IsEmpty && ControlBase != null)
-					return ControlBase.ForeColor;
-				return m_ForeColor;
-			}
-			set
-			{
-				PropertyUpdateDefault("ForeColor", value);
-				if (ForeColor != value)
-				{
-					m_ForeColor = value;
-					DoPropertyChange(this, "ForeColor");
-				}
-			}
+			get { return base.ForeColor; }
+			set { base.ForeColor = value; }
 		}
 
 		#endregion
