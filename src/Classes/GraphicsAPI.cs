@@ -13,8 +13,9 @@ namespace Solvonex.Classes
 		#region Member Variables
 
 		private Graphics						m_Graphics;
-		private Dictionary<Color, Pen>			m_Pens		= new Dictionary<Color, Pen>();
-		private Dictionary<Color, SolidBrush>	m_Brushes	= new Dictionary<Color, SolidBrush>();
+		private Dictionary<Color, Pen>			m_Pens			= new Dictionary<Color, Pen>();
+		private Dictionary<Color, SolidBrush>	m_Brushes		= new Dictionary<Color, SolidBrush>();
+		private Dictionary<string, Pen>			m_StyledPens	= new Dictionary<string, Pen>();
 
 		#endregion
 
@@ -73,6 +74,42 @@ namespace Solvonex.Classes
 			return brush;
 		}
 
+		/// <summary>
+		/// Returns a pen of the colour and width.
+		/// </summary>
+		public Pen Pen(Color color, float width)
+		{
+			Pen		pen;
+			string	key = color.ToArgb() + "/" + width;
+
+			if (!m_StyledPens.TryGetValue(key, out pen))
+			{
+				pen = new Pen(color, width);
+				m_StyledPens.Add(key, pen);
+			}
+			return pen;
+		}
+
+		/// <summary>
+		/// Returns a one pixel dashed pen of the colour; a Custom style draws dashes of dashLength
+		/// pixels with gaps of spaceLength pixels.
+		/// </summary>
+		public Pen Pen(Color color, DashStyle style, int dashLength, int spaceLength)
+		{
+			Pen		pen;
+			string	key = color.ToArgb() + "/" + style + "/" + dashLength + "/" + spaceLength;
+
+			if (!m_StyledPens.TryGetValue(key, out pen))
+			{
+				pen = new Pen(color);
+				pen.DashStyle = style;
+				if (style == DashStyle.Custom)
+					pen.DashPattern = new float[] { dashLength, spaceLength };
+				m_StyledPens.Add(key, pen);
+			}
+			return pen;
+		}
+
 		#endregion
 
 		#region Drawing
@@ -82,9 +119,19 @@ namespace Solvonex.Classes
 			m_Graphics.DrawLine(pen, p1, p2);
 		}
 
-		public void FillPolygon(Brush brush, Point[] points)
+		public void DrawLine(Pen pen, int x1, int y1, int x2, int y2)
 		{
-			m_Graphics.FillPolygon(brush, points);
+			m_Graphics.DrawLine(pen, x1, y1, x2, y2);
+		}
+
+		public void DrawRectangle(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawRectangle(pen, rectangle);
+		}
+
+		public void DrawEllipse(Pen pen, Rectangle rectangle)
+		{
+			m_Graphics.DrawEllipse(pen, rectangle);
 		}
 
 		public void FillRectangle(Brush brush, Rectangle rectangle)
@@ -92,12 +139,34 @@ namespace Solvonex.Classes
 			m_Graphics.FillRectangle(brush, rectangle);
 		}
 
-		/// <summary>
-		/// Draws the string in the rectangle, laid out by the format.
-		/// </summary>
-		public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, DrawStringFormat format)
+		public void FillRectangle(Brush brush, int x, int y, int width, int height)
 		{
-			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
+			m_Graphics.FillRectangle(brush, x, y, width, height);
+		}
+
+		public void FillEllipse(Brush brush, Rectangle rectangle)
+		{
+			m_Graphics.FillEllipse(brush, rectangle);
+		}
+
+		public void FillPie(Brush brush, Rectangle rectangle, float startAngle, float sweepAngle)
+		{
+			m_Graphics.FillPie(brush, rectangle, startAngle, sweepAngle);
+		}
+
+		public void FillPolygon(Brush brush, Point[] points)
+		{
+			m_Graphics.FillPolygon(brush, points);
+		}
+
+		public void FillPath(Brush brush, GraphicsPath path)
+		{
+			m_Graphics.FillPath(brush, path);
+		}
+
+		public void SetClip(Rectangle rectangle)
+		{
+			m_Graphics.SetClip(rectangle);
 		}
 
 		#endregion
@@ -113,39 +182,18 @@ namespace Solvonex.Classes
 			m_Graphics.DrawImage(image, rectangle);
 		}
 
+		/// <summary>
+		/// Draws the bitmap stretched into the rectangle; its transparent pixels leave what is
+		/// below.
+		/// </summary>
+		public void DrawBitmapTransparent(Bitmap bitmap, Rectangle rectangle)
+		{
+			DrawImageTransparent(bitmap, rectangle);
+		}
+
 		#endregion
 
-		#region Shapes and Shading
-
-		public void SetClip(Rectangle rectangle)
-		{
-			m_Graphics.SetClip(rectangle);
-		}
-
-		public void DrawLine(Pen pen, int x1, int y1, int x2, int y2)
-		{
-			m_Graphics.DrawLine(pen, x1, y1, x2, y2);
-		}
-
-		public void FillEllipse(Brush brush, Rectangle rectangle)
-		{
-			m_Graphics.FillEllipse(brush, rectangle);
-		}
-
-		public void FillPie(Brush brush, Rectangle rectangle, float startAngle, float sweepAngle)
-		{
-			m_Graphics.FillPie(brush, rectangle, startAngle, sweepAngle);
-		}
-
-		public void FillPath(Brush brush, GraphicsPath path)
-		{
-			m_Graphics.FillPath(brush, path);
-		}
-
-		public void DrawEllipse(Pen pen, Rectangle rectangle)
-		{
-			m_Graphics.DrawEllipse(pen, rectangle);
-		}
+		#region Shading
 
 		/// <summary>
 		/// Draws an upright tank in the rectangle: a shaded cylinder with a rounded top and bottom
@@ -223,15 +271,6 @@ namespace Solvonex.Classes
 			}
 		}
 
-		#endregion
-
-		#region Drawing for the switches
-
-		public void FillRectangle(Brush brush, int x, int y, int width, int height)
-		{
-			m_Graphics.FillRectangle(brush, x, y, width, height);
-		}
-
 		/// <summary>
 		/// Draws the dotted focus rectangle along r, seen against backColor.
 		/// </summary>
@@ -264,67 +303,6 @@ namespace Solvonex.Classes
 					m_Graphics.FillEllipse(brush, r);
 			}
 			m_Graphics.DrawEllipse(Pen(iColors.Darken2(backColor)), r);
-		}
-
-		#endregion
-
-		#region Pens of Width and Dashes
-
-		private Dictionary<string, Pen> m_StyledPens = new Dictionary<string, Pen>();
-
-		/// <summary>
-		/// Returns a pen of the colour and width.
-		/// </summary>
-		public Pen Pen(Color color, float width)
-		{
-			Pen		pen;
-			string	key = color.ToArgb() + "/" + width;
-
-			if (!m_StyledPens.TryGetValue(key, out pen))
-			{
-				pen = new Pen(color, width);
-				m_StyledPens.Add(key, pen);
-			}
-			return pen;
-		}
-
-		/// <summary>
-		/// Returns a one pixel dashed pen of the colour; a Custom style draws dashes of dashLength
-		/// pixels with gaps of spaceLength pixels.
-		/// </summary>
-		public Pen Pen(Color color, DashStyle style, int dashLength, int spaceLength)
-		{
-			Pen		pen;
-			string	key = color.ToArgb() + "/" + style + "/" + dashLength + "/" + spaceLength;
-
-			if (!m_StyledPens.TryGetValue(key, out pen))
-			{
-				pen = new Pen(color);
-				pen.DashStyle = style;
-				if (style == DashStyle.Custom)
-					pen.DashPattern = new float[] { dashLength, spaceLength };
-				m_StyledPens.Add(key, pen);
-			}
-			return pen;
-		}
-
-		#endregion
-
-		#region Shapes, Paths and Images
-
-		public void DrawRectangle(Pen pen, Rectangle rectangle)
-		{
-			m_Graphics.DrawRectangle(pen, rectangle);
-		}
-
-
-		/// <summary>
-		/// Draws the bitmap stretched into the rectangle; its transparent pixels leave what is
-		/// below.
-		/// </summary>
-		public void DrawBitmapTransparent(Bitmap bitmap, Rectangle rectangle)
-		{
-			m_Graphics.DrawImage(bitmap, rectangle);
 		}
 
 		#endregion
@@ -370,6 +348,14 @@ namespace Solvonex.Classes
 		public Size MeasureString(Font font)
 		{
 			return MeasureString("00", font);
+		}
+
+		/// <summary>
+		/// Draws the string in the rectangle, laid out by the format.
+		/// </summary>
+		public void DrawString(string text, Font font, Brush brush, Rectangle rectangle, DrawStringFormat format)
+		{
+			m_Graphics.DrawString(text, font, brush, rectangle, format.StringFormat);
 		}
 
 		/// <summary>
