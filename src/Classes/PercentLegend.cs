@@ -293,16 +293,6 @@ namespace Solvonex.Classes
 			}
 		}
 
-		private static int TextWidth(PaintArgs p, string text, Font font)
-		{
-			return (int)Math.Ceiling(p.Graphics.Graphics.MeasureString(text, font).Width);
-		}
-
-		private static string GetText(PercentLegendColumn column, double value)
-		{
-			return column.Format.GetText(value);
-		}
-
 		/// <summary>
 		/// Returns the left edges (from the legend's left) and widths of the square, the title and
 		/// the value and percent columns; a hidden column has width 0 and no margin.
@@ -310,7 +300,7 @@ namespace Solvonex.Classes
 		private void GetLayout(PaintArgs p, PercentItemCollection items, int[] lefts, int[] widths)
 		{
 			Font	font		= ActualFont;
-			int		charWidth	= Math.Max(1, (int)Math.Ceiling(p.Graphics.Graphics.MeasureString("0", font, PointF.Empty, StringFormat.GenericTypographic).Width));
+			int		charWidth	= Math.Max(1, p.Graphics.MeasureString("0", font, true).Width);
 			int		x			= (int)(Margin * charWidth);
 
 			widths[0] = font.Height;
@@ -319,11 +309,11 @@ namespace Solvonex.Classes
 			widths[3] = ColumnPercent.Visible ? (int)(ColumnPercent.WidthMin * charWidth) : 0;
 			foreach (PercentItem item in items)
 			{
-				widths[1] = Math.Max(widths[1], TextWidth(p, item.Title, font));
+				widths[1] = Math.Max(widths[1], p.Graphics.MeasureString(item.Title, font).Width);
 				if (ColumnValue.Visible)
-					widths[2] = Math.Max(widths[2], TextWidth(p, GetText(ColumnValue, item.Value), font));
+					widths[2] = Math.Max(widths[2], p.Graphics.MeasureString(ColumnValue.Format.GetText(item.Value), font).Width);
 				if (ColumnPercent.Visible)
-					widths[3] = Math.Max(widths[3], TextWidth(p, GetText(ColumnPercent, items.GetItemPercent(item) * 100), font));
+					widths[3] = Math.Max(widths[3], p.Graphics.MeasureString(ColumnPercent.Format.GetText(items.GetItemPercent(item) * 100), font).Width);
 			}
 
 			lefts[0] = x;
@@ -380,16 +370,16 @@ namespace Solvonex.Classes
 			foreach (PercentItem item in items)
 			{
 				p.Graphics.FillRectangle(p.Graphics.Brush(item.Color), new Rectangle(r.Left + lefts[0] + 1, y + 1, widths[0] - 2, rowHeight - 2));
-				p.Graphics.Graphics.DrawString(item.Title, font, brush, r.Left + lefts[1], y);
+				p.Graphics.DrawString(item.Title, font, brush, r.Left + lefts[1], y);
 				if (ColumnValue.Visible)
 				{
-					text = GetText(ColumnValue, item.Value);
-					p.Graphics.Graphics.DrawString(text, font, brush, r.Left + lefts[2] + widths[2] - TextWidth(p, text, font), y);
+					text = ColumnValue.Format.GetText(item.Value);
+					p.Graphics.DrawString(text, font, brush, r.Left + lefts[2] + widths[2] - p.Graphics.MeasureString(text, font).Width, y);
 				}
 				if (ColumnPercent.Visible)
 				{
-					text = GetText(ColumnPercent, items.GetItemPercent(item) * 100);
-					p.Graphics.Graphics.DrawString(text, font, brush, r.Left + lefts[3] + widths[3] - TextWidth(p, text, font), y);
+					text = ColumnPercent.Format.GetText(items.GetItemPercent(item) * 100);
+					p.Graphics.DrawString(text, font, brush, r.Left + lefts[3] + widths[3] - p.Graphics.MeasureString(text, font).Width, y);
 				}
 				y += rowHeight + (int)(RowSpacing * rowHeight);
 			}

@@ -327,8 +327,7 @@ namespace Solvonex.Classes
 				else if (tick.Alignment == AlignmentStyle.Far)
 					offset = m_TickDepth - tick.Length;
 
-				using (Pen pen = new Pen(tick.Color, tick.Thickness))
-					g.DrawLine(pen, m_EdgeRef + sign * offset, point.Pixels, m_EdgeRef + sign * (offset + tick.Length), point.Pixels);
+				g.DrawLine(p.Graphics.Pen(tick.Color, tick.Thickness), m_EdgeRef + sign * offset, point.Pixels, m_EdgeRef + sign * (offset + tick.Length), point.Pixels);
 
 				if (point.Text != null)
 					DrawLabel(g, point, (ScaleTickLabel)tick);
