@@ -127,7 +127,7 @@ namespace Solvonex.Classes
 			ImageList list = LargeImage ? m_ImageListLarge : m_ImageListSmall;
 
 			if (list != null && ImageIndex >= 0 && ImageIndex < list.Images.Count)
-				p.Graphics.Graphics.DrawImage(list.Images[ImageIndex], r);
+				p.Graphics.DrawImageTransparent(list.Images[ImageIndex], r);
 		}
 	}
 }

@@ -64,10 +64,5 @@ namespace Solvonex.Classes
 			r.Height	-= Margin;
 			Draw(p, r, color, orientation);
 		}
-
-		void IBevel.DrawRange(PaintArgs p, Rectangle r, Color color, Orientation orientation)
-		{
-			DrawRange(p, r, color, orientation);
-		}
 	}
 }
