@@ -10,9 +10,7 @@ namespace Solvonex.Classes
 		/// </summary>
 		public static new bool Equals(object a, object b)
 		{
-			if (a == null)
-				return b == null;
-			return a.Equals(b);
+			return object.Equals(a, b);
 		}
 	}
 }
