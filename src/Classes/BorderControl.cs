@@ -28,7 +28,7 @@ namespace Solvonex.Classes
 
 		#region Member Variables
 
-		private BevelStyle	m_Style;
+		private BorderStyleControl	m_Style;
 		private int			m_ThicknessDesired;
 
 		#endregion
@@ -40,7 +40,7 @@ namespace Solvonex.Classes
 
 		protected override void SetDefaults()
 		{
-			Style				= BevelStyle.None;
+			Style				= BorderStyleControl.None;
 			ThicknessDesired	= 2;
 		}
 
@@ -58,7 +58,7 @@ namespace Solvonex.Classes
 
 		[Description("Specifies the style of the border.")]
 		[RefreshProperties(RefreshProperties.All)]
-		public BevelStyle Style
+		public BorderStyleControl Style
 		{
 			get { return m_Style; }
 			set
@@ -145,32 +145,22 @@ namespace Solvonex.Classes
 		[Browsable(false)]
 		public int ActualThickness
 		{
-			get { return (Style == BevelStyle.None) ? 0 : ThicknessDesired; }
+			get { return (Style == BorderStyleControl.None) ? 0 : ThicknessDesired; }
 		}
 
 		/// <summary>
-		/// Draws the border inside the rectangle: lit top and left edges and shaded bottom and
-		/// right edges, swapped for a lowered or sunken style; one flat colour for Flat.
+		/// Draws the control's border inside the rectangle.
 		/// </summary>
-		internal void Draw(Graphics g, Rectangle r)
+		internal void Draw(GraphicsAPI g, Rectangle r)
 		{
-			bool	sunken		= (Style == BevelStyle.Lowered || Style == BevelStyle.Sunken);
+			bool	sunken		= (Style == BorderStyleControl.Lowered || Style == BorderStyleControl.FrameSunken || Style == BorderStyleControl.RecessedShadow || Style == BorderStyleControl.Down);
 			Color	topLeft		= iColors.ToFaceColor(FaceReference.Outside_TopLeft, RotationQuad.Deg0, sunken);
 			Color	bottomRight	= iColors.ToFaceColor(FaceReference.Outside_BottomRight, RotationQuad.Deg0, sunken);
 
-			if (Style == BevelStyle.Flat)
+			if (Style == BorderStyleControl.Flat)
 				topLeft = bottomRight = iColors.FaceColorDark;
 
-			for (int i = 0; i < ActualThickness; i++)
-			{
-				using (Pen light = new Pen(topLeft), dark = new Pen(bottomRight))
-				{
-					g.DrawLine(light, r.Left + i, r.Top + i, r.Right - 1 - i, r.Top + i);
-					g.DrawLine(light, r.Left + i, r.Top + i, r.Left + i, r.Bottom - 1 - i);
-					g.DrawLine(dark, r.Left + i, r.Bottom - 1 - i, r.Right - 1 - i, r.Bottom - 1 - i);
-					g.DrawLine(dark, r.Right - 1 - i, r.Top + i, r.Right - 1 - i, r.Bottom - 1 - i);
-				}
-			}
+			DrawEdges(g, r, ActualThickness, topLeft, bottomRight);
 		}
 
 		/// <summary>
@@ -183,18 +173,23 @@ namespace Solvonex.Classes
 			Color dark	= System.Windows.Forms.ControlPaint.DarkDark(backColor);
 
 			if (style == BorderStyleControl.Down)
-			{
-				Color swap = light;
-				light	= dark;
-				dark	= swap;
-			}
+				DrawEdges(p.Graphics, r, thickness, dark, light);
+			else
+				DrawEdges(p.Graphics, r, thickness, light, dark);
+		}
 
+		/// <summary>
+		/// Draws thickness rings inside r: the top and left edges in topLeft, the others in
+		/// bottomRight.
+		/// </summary>
+		private static void DrawEdges(GraphicsAPI g, Rectangle r, int thickness, Color topLeft, Color bottomRight)
+		{
 			for (int i = 0; i < thickness; i++)
 			{
-				p.Graphics.DrawLine(p.Graphics.Pen(light), new Point(r.Left + i, r.Top + i), new Point(r.Right - 1 - i, r.Top + i));
-				p.Graphics.DrawLine(p.Graphics.Pen(light), new Point(r.Left + i, r.Top + i), new Point(r.Left + i, r.Bottom - 1 - i));
-				p.Graphics.DrawLine(p.Graphics.Pen(dark), new Point(r.Left + i, r.Bottom - 1 - i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
-				p.Graphics.DrawLine(p.Graphics.Pen(dark), new Point(r.Right - 1 - i, r.Top + i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
+				g.DrawLine(g.Pen(topLeft), new Point(r.Left + i, r.Top + i), new Point(r.Right - 1 - i, r.Top + i));
+				g.DrawLine(g.Pen(topLeft), new Point(r.Left + i, r.Top + i), new Point(r.Left + i, r.Bottom - 1 - i));
+				g.DrawLine(g.Pen(bottomRight), new Point(r.Left + i, r.Bottom - 1 - i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
+				g.DrawLine(g.Pen(bottomRight), new Point(r.Right - 1 - i, r.Top + i), new Point(r.Right - 1 - i, r.Bottom - 1 - i));
 			}
 		}
 	}

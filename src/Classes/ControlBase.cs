@@ -749,10 +749,11 @@ namespace Solvonex.Classes
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Graphics	g		= e.Graphics;
+			GraphicsAPI	api		= new GraphicsAPI(g);
 			Rectangle	inner	= InnerRectangle;
 
 			g.Clear(BackColor);
-			m_Border.Draw(g, ClientRectangle);
+			m_Border.Draw(api, ClientRectangle);
 
 			// The drawing is turned about the inside's centre, so DoPaint sees the unrotated
 			// rectangle at the same centre.
@@ -765,7 +766,7 @@ namespace Solvonex.Classes
 			g.RotateTransform(90 * (int)m_Rotation);
 			g.TranslateTransform(-(inner.Left + inner.Width / 2f), -(inner.Top + inner.Height / 2f));
 
-			DoPaint(new PaintArgs(new GraphicsAPI(g), draw, BackColor, m_Rotation));
+			DoPaint(new PaintArgs(api, draw, BackColor, m_Rotation));
 
 			g.Restore(state);
 			base.OnPaint(e);

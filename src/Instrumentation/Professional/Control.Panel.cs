@@ -77,7 +77,7 @@ namespace Solvonex.Instrumentation.Professional
 
             // Defaults give a flat outer border with a thin raised bevel inset 5 pixels from the
             // edge.
-            Border.Style = BevelStyle.Flat;
+            Border.Style = BorderStyleControl.Flat;
 
             ((Solvonex.Classes.Bevel)Bevel).Style      = BevelStyle.Raised;
             ((Solvonex.Classes.Bevel)Bevel).Thickness  = BevelThickness.Thin;

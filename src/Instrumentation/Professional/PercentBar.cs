@@ -75,7 +75,7 @@ namespace Solvonex.Instrumentation.Professional
 			base.SetDefaults();
 			BarWidth = 40;
 			DrawStyle = PercentDisplayDrawStyle.Gradient;
-			Border.Style = BevelStyle.Raised;
+			Border.Style = BorderStyleControl.Outdent;
 			Border.ThicknessDesired = 15;
 			Border.Margin = 10;
 			Legend.ColumnValue.Format.PrecisionStyle = PrecisionStyle.Decimals;

@@ -76,7 +76,7 @@ namespace Solvonex.Instrumentation.Professional
 
             this.DrawStyle = PercentDisplayDrawStyle.Gradient;
 
-            this.Border.Style = BevelStyle.Out;
+            this.Border.Style = BorderStyleControl.Square3D;
             this.Border.ThicknessDesired = 15;
             this.Border.Margin = 10;
 

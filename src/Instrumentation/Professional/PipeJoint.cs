@@ -75,7 +75,7 @@ namespace Solvonex.Instrumentation.Professional
 			base.SetDefaults();
 
 			// A sunken frame around a milled surface with no outline gives the joint look.
-			base.Border.Style = BevelStyle.Sunken;
+			base.Border.Style = BorderStyleControl.RecessedShadow;
 			Surface.Style = SurfaceStyle.Milled;
 			Surface.Color = Color.Empty;
 			Surface.OutlineVisible = false;

@@ -138,7 +138,7 @@ namespace Solvonex.Instrumentation.Professional
         {
             base.SetDefaults();
 
-            Border.Style = BevelStyle.Lowered;
+            Border.Style = BorderStyleControl.Lowered;
             BackColor = System.Drawing.Color.Black;
 
             Bars.Count = 32;
