@@ -153,6 +153,19 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void GrowsWithItsFont()
+		{
+			var compass = MakeCompass();
+			using (var form = Make.OnForm(compass))
+			{
+				int width = compass.Width;
+				compass.Font = new Font(compass.Font.FontFamily, 16);
+				Assert.True(compass.Width > width);
+				Assert.Equal(compass.Width, compass.Height);
+			}
+		}
+
+		[Fact]
 		public void StaysSquareAndAResizeSetsTheReadoutRadius()
 		{
 			var compass = MakeCompass();

@@ -97,6 +97,45 @@ namespace Solvonex.Tests
 			Assert.Equal(0, designChanges);
 		}
 
+		/// <summary>
+		/// Flips the value every 20 ms for a second, then waits; returns the repaints counted
+		/// while flipping, after checking that the last change was painted.
+		/// </summary>
+		private static int RepaintsOfABurst(int frameRate)
+		{
+			var arrow = Make.Control<LedArrow>();
+			arrow.UpdateFrameRate = frameRate;
+			using (var form = Make.OnForm(arrow))
+			{
+				int changes = 0, painted = 0, repaints = 0;
+				arrow.Paint += (s, e) => { painted = changes; repaints++; };
+				DateTime end = DateTime.Now.AddSeconds(1);
+				while (DateTime.Now < end)
+				{
+					arrow.Value.AsBoolean = !arrow.Value.AsBoolean;
+					changes++;
+					System.Threading.Thread.Sleep(20);
+					Application.DoEvents();
+				}
+				int counted = repaints;
+				end = DateTime.Now.AddMilliseconds(500);
+				while (DateTime.Now < end)
+					Application.DoEvents();
+				Assert.Equal(changes, painted);
+				return counted;
+			}
+		}
+
+		[Fact]
+		public void UpdateFrameRateLimitsRepaintsAndIsHeldAt50()
+		{
+			Assert.True(RepaintsOfABurst(5) * 3 < RepaintsOfABurst(50));
+
+			var arrow = Make.Control<LedArrow>();
+			arrow.UpdateFrameRate = 99;
+			Assert.Equal(50, arrow.UpdateFrameRate);
+		}
+
 		[Fact]
 		public void DefaultsAreNotSerializedUntilChangedAndResetRestoresThem()
 		{

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Solvonex.Instrumentation.Professional;
+using Solvonex.Types;
 using Xunit;
 
 namespace Solvonex.Tests
@@ -93,6 +94,17 @@ namespace Solvonex.Tests
 			Assert.Equal(new Size(150, 150), q.Size);
 			q.Switch.Size = 20;
 			Assert.Equal(new Size(60, 60), q.Size);
+		}
+
+		[Fact]
+		public void TheBorderAddsToTheAutoSize()
+		{
+			var q = Make.Control<SwitchQuad>();
+			q.Switch.Size = 40;
+			Assert.Equal(new Size(120, 120), q.Size);
+			q.Border.Style = BorderStyleControl.Lowered;
+			q.Border.ThicknessDesired = 3;
+			Assert.Equal(new Size(126, 126), q.Size);
 		}
 	}
 }

@@ -35,6 +35,30 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void ATurnedSwitchStepsTheWayTheEndPressedIsDrawn()
+		{
+			var s = Make.Control<SwitchRocker3Way>();
+			using (var form = Make.OnForm(s))
+			{
+				s.Stepper.RepeaterEnabled = false;
+				s.Rotation = RotationQuad.Deg90;
+				Assert.Equal(new Size(52, 28), s.Size);
+				Make.Paint(s);
+
+				// The top half, which steps up, is drawn at the right.
+				Mouse(s, "OnMouseDown", 44, 14);
+				Assert.Equal(DirectionState.Increasing, s.State);
+				Assert.Equal(s.BackColor.ToArgb(), Pixel(s, 44, 14));
+				Mouse(s, "OnMouseUp", 44, 14);
+
+				Mouse(s, "OnMouseDown", 8, 14);
+				Assert.Equal(DirectionState.Decreasing, s.State);
+				Assert.Equal(s.BackColor.ToArgb(), Pixel(s, 8, 14));
+				Mouse(s, "OnMouseUp", 8, 14);
+			}
+		}
+
+		[Fact]
 		public void MouseStepsTheHalfPressedDrawsItAndReturnsToCentre()
 		{
 			var s = Make.Control<SwitchRocker3Way>();

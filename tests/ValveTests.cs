@@ -125,6 +125,24 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void AClickActsOnTheHeadWhereTheTurnedValveDrawsIt()
+		{
+			var valve = Make.Control<Valve>();
+			using (Make.OnForm(valve))
+			{
+				valve.UIControl.MouseControlStyle = MouseControlStyleValve.ClickHead;
+				valve.Rotation = RotationQuad.Deg180;
+				Assert.Equal(Color.Red.ToArgb(), Pixel(valve, 17, 37));
+
+				// The head was drawn at (27, 8) unturned; turned, it is at (28, 39).
+				Click(valve, 27, 8);
+				Assert.False(valve.Value.AsBoolean);
+				Click(valve, 28, 39);
+				Assert.True(valve.Value.AsBoolean);
+			}
+		}
+
+		[Fact]
 		public void PortColoursFollowTheBodyUntilSetAndResetToIt()
 		{
 			var valve = Make.Control<Valve>();

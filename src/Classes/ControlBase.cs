@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Solvonex.Interfaces;
 using Solvonex.Types;
@@ -10,9 +11,10 @@ namespace Solvonex.Classes
 	/// <summary>
 	/// Base of the instrumentation controls. A derived constructor validates its licence, then
 	/// calls DoCreate, which builds the sub-objects (CreateObjects) and sets the defaults
-	/// (SetDefaults). A property change repaints the control and reaches PropertyChangedHook.
-	/// With AutoSize the control takes the size CalculateAutoSize gives, and a manual resize is
-	/// passed to ManualSizeFixup. DoPaint draws inside the border in unrotated coordinates.
+	/// (SetDefaults). A property change repaints the control, at most UpdateFrameRate times a
+	/// second, and reaches PropertyChangedHook. With AutoSize the control takes the size
+	/// CalculateAutoSize gives, and a manual resize is passed to ManualSizeFixup. DoPaint draws
+	/// inside the border in unrotated coordinates, and the mouse reaches the control in them.
 	/// </summary>
 	[ToolboxItem(false)]
 	[Editor(typeof(Solvonex.Design.PlugInComponentEditor), typeof(ComponentEditor))]
@@ -36,6 +38,8 @@ namespace Solvonex.Classes
 		private int					m_UpdateFrameRate;
 		private BorderControl		m_Border;
 		private Timer				m_AnimationTimer;
+		private Timer				m_UpdateTimer;
+		private DateTime			m_LastUpdate;
 		private Color				m_Color;
 
 		#endregion
@@ -147,6 +151,8 @@ namespace Solvonex.Classes
 		protected override void Dispose(bool disposing)
 		{
 			AnimationTimerDestroy();
+			if (m_UpdateTimer != null)
+				m_UpdateTimer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -235,12 +241,46 @@ namespace Solvonex.Classes
 		#region Property Changes
 
 		/// <summary>
-		/// Called when a property of the control or of one of its sub-objects changed; repaints.
+		/// Called when a property of the control or of one of its sub-objects changed; a change
+		/// of the border re-sizes the control. Repaints at most UpdateFrameRate times a second: a
+		/// change that comes sooner is painted when the time is up.
 		/// </summary>
 		protected internal void DoPropertyChange(object sender, string propertyName)
 		{
 			PropertyChangedHook(sender, propertyName);
+			if (sender == m_Border)
+				DoAutoSize();
+
+			if (m_UpdateTimer != null && m_UpdateTimer.Enabled)
+				return;
+			// No rate set (while the control is made): no limit.
+			double wait = 1000.0 / UpdateFrameRate - (DateTime.Now - m_LastUpdate).TotalMilliseconds;
+			if (UpdateFrameRate <= 0 || wait <= 0)
+			{
+				UpdateTimer_Tick(this, EventArgs.Empty);
+				return;
+			}
+			if (m_UpdateTimer == null)
+			{
+				m_UpdateTimer		= new Timer();
+				m_UpdateTimer.Tick	+= new EventHandler(UpdateTimer_Tick);
+			}
+			m_UpdateTimer.Interval = (int)Math.Ceiling(wait);
+			m_UpdateTimer.Start();
+		}
+
+		private void UpdateTimer_Tick(object sender, EventArgs e)
+		{
+			if (m_UpdateTimer != null)
+				m_UpdateTimer.Stop();
+			m_LastUpdate = DateTime.Now;
 			Invalidate();
+		}
+
+		protected override void OnFontChanged(EventArgs e)
+		{
+			base.OnFontChanged(e);
+			DoPropertyChange(this, "Font");
 		}
 
 		protected virtual void PropertyChangedHook(object sender, string propertyName)
@@ -407,8 +447,7 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
-		/// The repaint rate set for the control, kept for the designer and the editor; a property
-		/// change repaints through Invalidate, whose repaints Windows Forms joins.
+		/// The most repaints a second that property changes cause; a value above 50 is held at 50.
 		/// </summary>
 		[Category("Solvonex")]
 		[Description("Specifies the most repaints a second.")]
@@ -417,6 +456,7 @@ namespace Solvonex.Classes
 			get { return m_UpdateFrameRate; }
 			set
 			{
+				value = Math.Min(value, 50);
 				PropertyUpdateDefault("UpdateFrameRate", value);
 				if (UpdateFrameRate != value)
 				{
@@ -628,37 +668,54 @@ namespace Solvonex.Classes
 
 		#region Input
 
-		// Mouse, key and focus input reach the controls through these.
+		// Mouse, key and focus input reach the controls through these; the mouse in the
+		// coordinates DoPaint draws in.
+
+		/// <summary>
+		/// The mouse point turned back by the control's rotation, into DoPaint's coordinates.
+		/// </summary>
+		private MouseEventArgs ToDrawPoint(MouseEventArgs e)
+		{
+			// The middle of the pixel is turned, so that each pixel lands on the one drawn there.
+			PointF[] points = { new PointF(e.X + 0.5f, e.Y + 0.5f) };
+
+			using (Matrix matrix = RotationMatrix())
+			{
+				matrix.Invert();
+				matrix.TransformPoints(points);
+			}
+			return new MouseEventArgs(e.Button, e.Clicks, (int)Math.Floor(points[0].X), (int)Math.Floor(points[0].Y), e.Delta);
+		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
 			if (e.Button == MouseButtons.Left)
-				InternalOnMouseLeft(e);
+				InternalOnMouseLeft(ToDrawPoint(e));
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
-			InternalOnMouseUp(e);
+			InternalOnMouseUp(ToDrawPoint(e));
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			InternalOnMouseMove(e);
+			InternalOnMouseMove(ToDrawPoint(e));
 		}
 
 		protected override void OnMouseWheel(MouseEventArgs e)
 		{
 			base.OnMouseWheel(e);
-			InternalOnMouseWheel(e);
+			InternalOnMouseWheel(ToDrawPoint(e));
 		}
 
 		protected override void OnMouseDoubleClick(MouseEventArgs e)
 		{
 			base.OnMouseDoubleClick(e);
-			InternalOnDoubleClick(e);
+			InternalOnDoubleClick(ToDrawPoint(e));
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
@@ -746,6 +803,18 @@ namespace Solvonex.Classes
 
 		#region Painting
 
+		/// <summary>
+		/// The turn by Rotation about the inside's centre that OnPaint draws through.
+		/// </summary>
+		private Matrix RotationMatrix()
+		{
+			Rectangle	inner	= InnerRectangle;
+			Matrix		matrix	= new Matrix();
+
+			matrix.RotateAt(90 * (int)m_Rotation, new PointF(inner.Left + inner.Width / 2f, inner.Top + inner.Height / 2f));
+			return matrix;
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Graphics	g		= e.Graphics;
@@ -761,10 +830,9 @@ namespace Solvonex.Classes
 			if (Turned)
 				draw = new Rectangle(inner.Left + (inner.Width - inner.Height) / 2, inner.Top + (inner.Height - inner.Width) / 2, inner.Height, inner.Width);
 
-			System.Drawing.Drawing2D.GraphicsState state = g.Save();
-			g.TranslateTransform(inner.Left + inner.Width / 2f, inner.Top + inner.Height / 2f);
-			g.RotateTransform(90 * (int)m_Rotation);
-			g.TranslateTransform(-(inner.Left + inner.Width / 2f), -(inner.Top + inner.Height / 2f));
+			GraphicsState state = g.Save();
+			using (Matrix matrix = RotationMatrix())
+				g.MultiplyTransform(matrix);
 
 			DoPaint(new PaintArgs(api, draw, BackColor, m_Rotation));
 
