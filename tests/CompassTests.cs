@@ -119,6 +119,24 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void ABeforeChangeHandlerThatCancelsKeepsTheValue()
+		{
+			var compass = MakeCompass();
+			bool cancel = true, changed = false;
+			compass.ValueBeforeChange += (s, e) => e.Cancel = cancel;
+			compass.ValueChanged += (s, e) => changed = true;
+
+			compass.Value.AsDouble = 45;
+			Assert.Equal(0, compass.Value.AsDouble);
+			Assert.False(changed);
+
+			cancel = false;
+			compass.Value.AsDouble = 45;
+			Assert.Equal(45, compass.Value.AsDouble);
+			Assert.True(changed);
+		}
+
+		[Fact]
 		public void TicksAreAddedAndRemovedThroughTheCollection()
 		{
 			var compass = MakeCompass();

@@ -27,7 +27,7 @@ namespace Solvonex.Classes
 		private double m_AsDouble;
 
 		/// <summary>
-		/// Raised before a new value is stored.
+		/// Raised before a new value is stored; a handler that sets Cancel keeps the old value.
 		/// </summary>
 		public event ValueDoubleEventHandler Changing;
 
@@ -72,6 +72,8 @@ namespace Solvonex.Classes
 
 					if (Changing != null)
 						Changing(this, args);
+					if (args.Cancel)
+						return;
 					m_AsDouble = value;
 					DoPropertyChange(this, "AsDouble");
 					if (Changed != null)

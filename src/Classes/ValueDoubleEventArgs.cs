@@ -8,6 +8,7 @@ namespace Solvonex.Classes
 	public class ValueDoubleEventArgs : EventArgs
 	{
 		private double m_Value;
+		private bool m_Cancel;
 
 		public ValueDoubleEventArgs(double value)
 		{
@@ -17,6 +18,15 @@ namespace Solvonex.Classes
 		public double Value
 		{
 			get { return m_Value; }
+		}
+
+		/// <summary>
+		/// Set before the change to keep the old value.
+		/// </summary>
+		public bool Cancel
+		{
+			get { return m_Cancel; }
+			set { m_Cancel = value; }
 		}
 	}
 }
