@@ -49,8 +49,9 @@ namespace Solvonex.Tests
 
 				display.Value.AsDouble = 90;
 				Assert.Equal(new[] { "before", "changed 90" }, events);
-				Assert.Equal(Color.Red.ToArgb(), Argb(display, 22, 12));
-				Assert.Equal(Color.Blue.ToArgb(), Argb(display, 22, 32));
+				// Counter-clockwise: the right side comes to the top.
+				Assert.Equal(Color.Blue.ToArgb(), Argb(display, 22, 12));
+				Assert.Equal(Color.Red.ToArgb(), Argb(display, 22, 32));
 			}
 		}
 

@@ -314,9 +314,12 @@ namespace Solvonex.Classes
 			m_Graphics.TranslateTransform(dx, dy);
 		}
 
+		/// <summary>
+		/// Turns the drawing counter-clockwise by the angle in degrees.
+		/// </summary>
 		public void RotateTransform(float angle)
 		{
-			m_Graphics.RotateTransform(angle);
+			m_Graphics.RotateTransform(-angle);
 		}
 
 		#endregion
