@@ -83,6 +83,22 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void TrianglesPointTheWayTheFlowRuns()
+		{
+			var pipe = RedMarkerPipe(IndicatorPipeStyle.Triangle);
+			using (var form = Make.OnForm(pipe))
+			{
+				// Frame 0 puts a marker on columns 0 to 9: flowing forward, its base is on the left.
+				using (var b = Make.Paint(pipe))
+					Assert.True(RedInColumn(b, 1) > RedInColumn(b, 8) + 4);
+
+				pipe.Animation.Direction = FrameDirection.Reverse;
+				using (var b = Make.Paint(pipe))
+					Assert.True(RedInColumn(b, 8) > RedInColumn(b, 1) + 4);
+			}
+		}
+
+		[Fact]
 		public void MarksMoveOnEachTickInTheFlowDirection()
 		{
 			var pipe = RedMarkerPipe(IndicatorPipeStyle.Square);

@@ -65,6 +65,11 @@ namespace Solvonex.Tests
 				valve.Value.AsBoolean = true;
 				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 28, 16));
 				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 5, 33));
+				// The side ports narrow to tips that meet beside the centre.
+				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 24, 34));
+				Assert.Equal(Color.Lime.ToArgb(), Pixel(valve, 32, 34));
+				Assert.NotEqual(Color.Lime.ToArgb(), Pixel(valve, 24, 28));
+				Assert.NotEqual(Color.Lime.ToArgb(), Pixel(valve, 32, 28));
 
 				// Only three ports draw the bottom port.
 				valve.Body.ColorFollowHead = false;

@@ -249,7 +249,7 @@ namespace Solvonex.Classes {
             }
             else if ((this.Style == IndicatorPipeStyle.Triangle)) {
                 p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                p.Graphics.FillPolygon(b, Shapes.GetTrianglePoints(r, direction));
+                p.Graphics.FillPolygon(b, Shapes.GetArrowPoints(r, direction));
                 p.Graphics.SmoothingMode = SmoothingMode.None;
             }
             else if ((this.Style == IndicatorPipeStyle.Square)) {

@@ -32,6 +32,21 @@ namespace Solvonex.Classes
 		}
 
 		/// <summary>
+		/// Returns the triangle that points towards direction, its tip at the middle of that side
+		/// of r, as a flow marker points the way it moves: the triangle that opens the other way.
+		/// </summary>
+		public static Point[] GetArrowPoints(Rectangle r, Direction direction)
+		{
+			switch (direction)
+			{
+				case Direction.Left:	return GetTrianglePoints(r, Direction.Right);
+				case Direction.Right:	return GetTrianglePoints(r, Direction.Left);
+				case Direction.Down:	return GetTrianglePoints(r, Direction.Up);
+				default:				return GetTrianglePoints(r, Direction.Down);
+			}
+		}
+
+		/// <summary>
 		/// Returns a diamond touching the middle of each side of r; it looks the same in every
 		/// direction.
 		/// </summary>
