@@ -56,6 +56,25 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void TheLegendWritesEachShareWithAtMostTwoDecimals()
+		{
+			var pie = Make.Control<PercentPie>();
+			using (Make.OnForm(pie))
+			{
+				pie.Items.Clear();
+				for (int i = 0; i < 3; i++)
+					pie.Items.Add(new PercentItem { Value = 1 });
+				pie.Legend.ColumnPercent.WidthMin = 0;
+				pie.Legend.ColumnPercent.Visible = true;
+				int width = pie.Width;
+
+				// A third reads 33.33% in the pie's Standard format as in the Fixed one.
+				pie.Legend.ColumnPercent.Format.PrecisionStyle = PrecisionStyle.Fixed;
+				Assert.Equal(width, pie.Width);
+			}
+		}
+
+		[Fact]
 		public void AutoSizeSetsThePieBesideTheLegendAndHidingTheLegendLeavesThePie()
 		{
 			var pie = Make.Control<PercentPie>();

@@ -185,7 +185,7 @@ namespace Solvonex.Classes
 				return DateTime.FromOADate(value).ToString(DateTimeFormat);
 
 			if (PrecisionStyle == PrecisionStyle.Standard)
-				return value.ToString() + UnitsText;
+				return value.ToString("0." + new string('#', Math.Max(0, Precision))) + UnitsText;
 
 			return value.ToString("F" + Math.Max(0, Precision)) + UnitsText;
 		}

@@ -1,7 +1,8 @@
 namespace Solvonex.Types {
     /// <summary>
     /// How TextFormatDouble applies its Precision: DecimalPlaces (the default), Fixed and
-    /// Decimals show Precision digits after the point; Standard shows the number as it is.
+    /// Decimals show Precision digits after the point; Standard rounds to Precision digits after
+    /// the point and leaves out trailing zeros.
     /// </summary>
     public enum PrecisionStyle {
         DecimalPlaces,
