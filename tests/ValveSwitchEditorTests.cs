@@ -54,6 +54,20 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void ValveValuePanelShowsTheValueCheckedOnTheMainPanel()
+		{
+			var valve = Make.Control<Valve>();
+			using (Make.OnForm(valve))
+			using (var editor = EditorTests.Open(valve))
+			{
+				Find<EditorControls.CheckBox>(editor.PlugIn, "Value").Checked = true;
+				var tree = editor.Controls.OfType<TreeView>().Single();
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				Assert.True(Find<EditorControls.CheckBox>(editor.PlugIn.SubPlugIns[0], "AsBoolean").Checked);
+			}
+		}
+
+		[Fact]
 		public void SwitchRockerEditorOpensWithItsSubPanelsAndEditsReachTheRocker()
 		{
 			var rocker = Make.Control<SwitchRocker>();

@@ -9,7 +9,8 @@ namespace Solvonex.Design
 	/// <summary>
 	/// The editor dialog of a control or sub-object: makes the plug-in named by the object's
 	/// plug-in class name, gives it the object, makes its sub plug-ins (and theirs), and lists them
-	/// all in a tree; the selected one is shown. Edits go to the object at once.
+	/// all in a tree; the selected one is shown, loaded from its object as it is then. Edits go to
+	/// the object at once.
 	/// </summary>
 	[DesignerCategory("code"), ToolboxItem(false)]
 	public class PlugInEditorForm : Form
@@ -120,6 +121,7 @@ namespace Solvonex.Design
 
 		private void ShowPlugIn(PlugInStandard shown)
 		{
+			shown.LoadEditors();
 			foreach (Control plugIn in m_Host.Controls)
 				plugIn.Visible = plugIn == shown;
 		}
