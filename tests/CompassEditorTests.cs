@@ -81,6 +81,22 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void CompassTicksListShowsEachTicksLabelAndFollowsItsText()
+		{
+			var compass = CompassTests.MakeCompass();
+			using (Make.OnForm(compass))
+			using (var editor = EditorTests.Open(compass))
+			{
+				var ticks = editor.PlugIn.SubPlugIns[2];
+				var list = All(ticks).OfType<ListBox>().Single();
+				Assert.Equal(new[] { "0: Tick - N", "1: Tick - NE", "2: Tick - E" }, list.Items.Cast<string>().Take(3));
+				list.SelectedIndex = 2;
+				Enter(EditorTests.Editor<EditorControls.EditBox>(All(ticks).OfType<CompassTickEditorPlugIn>().Single(), "Text"), "East");
+				Assert.Equal("2: Tick - East", list.Items[2]);
+			}
+		}
+
+		[Fact]
 		public void RotationDisplayAndClockEditorsOpenWithTheirValuePanels()
 		{
 			var display = Make.Control<RotationDisplay>();

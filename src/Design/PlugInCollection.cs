@@ -119,7 +119,7 @@ namespace Solvonex.Design
 
 			m_List.Items.Clear();
 			for (int i = 0; items != null && i < items.Count; i++)
-				m_List.Items.Add(i + ": " + (items[i] == null ? "" : items[i].GetType().Name));
+				m_List.Items.Add(i + ": " + items[i]);
 
 			Solvonex.Classes.CollectionBase collection = items as Solvonex.Classes.CollectionBase;
 			bool editable = collection != null && collection.AllowEdit;

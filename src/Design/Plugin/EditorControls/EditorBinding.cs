@@ -119,8 +119,9 @@ namespace Solvonex.Design.Plugin.EditorControls
 
 		/// <summary>
 		/// Writes value to the bound property, converted to its type (a string through the
-		/// property's TypeConverter), then reloads the panel's editors. A value that does not
-		/// convert, or that the property refuses, is dropped: the reload shows what the object kept.
+		/// property's TypeConverter), then reloads the panel's editors and those of each plug-in
+		/// around it (a collection's list). A value that does not convert, or that the property
+		/// refuses, is dropped: the reload shows what the object kept.
 		/// </summary>
 		internal void Write(object value)
 		{
@@ -143,10 +144,7 @@ namespace Solvonex.Design.Plugin.EditorControls
 			{
 				PlugInStandard plugIn = parent as PlugInStandard;
 				if (plugIn != null)
-				{
 					plugIn.LoadEditors();
-					return;
-				}
 			}
 		}
 
