@@ -150,9 +150,12 @@ namespace Solvonex.Classes
 
 		protected override void Dispose(bool disposing)
 		{
-			AnimationTimerDestroy();
-			if (m_UpdateTimer != null)
-				m_UpdateTimer.Dispose();
+			if (disposing)
+			{
+				AnimationTimerDestroy();
+				if (m_UpdateTimer != null)
+					m_UpdateTimer.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

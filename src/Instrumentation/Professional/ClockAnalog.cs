@@ -77,7 +77,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~ClockAnalog()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		~Compass()
 			{
-			Dispose();
+			Dispose(false);
 			}
 
 		//--------------------------------- Enod of constructors ------------------------------------

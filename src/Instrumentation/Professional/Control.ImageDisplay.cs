@@ -43,7 +43,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~ImageDisplay()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         protected override void Dispose(bool disposing) 
         {
-            if (m_Animation != null) { m_Animation.Dispose(); m_Animation = null; }
+            if (disposing && m_Animation != null) { m_Animation.Dispose(); m_Animation = null; }
 
             base.Dispose(disposing);
         }

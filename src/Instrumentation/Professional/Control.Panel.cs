@@ -46,7 +46,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~Panel()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace Solvonex.Instrumentation.Professional
 
 		~GaugeTube()
 		{
-			base.Dispose();
+			Dispose(false);
 		}
 
 		protected override void CreateObjects()

@@ -69,7 +69,7 @@ namespace Solvonex.Instrumentation.Professional
 
 		~LcdMatrix()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		/// <summary>

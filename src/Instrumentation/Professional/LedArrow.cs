@@ -65,7 +65,7 @@ namespace Solvonex.Instrumentation.Professional
 		~LedArrow()
 		{
 			// Dispose of the base class.
-			Dispose();
+			Dispose(false);
 		}
 
 		protected override void CreateObjects()

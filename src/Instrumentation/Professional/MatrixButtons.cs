@@ -131,7 +131,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~MatrixButtons()
         {
-            Dispose();
+            Dispose(false);
         }
 
         protected override void CreateObjects()

@@ -76,7 +76,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~MatrixLeds()
         {
-            Dispose();
+            Dispose(false);
         }
 
         protected override void CreateObjects()

@@ -56,15 +56,14 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~Motor()
         {
-            // The finalizer calls Dispose, so Dispose(bool) can also run from the finalizer
-            // thread.
-            Dispose();
+            // The finalizer thread may touch no managed objects: only Dispose(true) frees them.
+            Dispose(false);
         }
         protected override void Dispose(bool disposing)
         {
             // The field is set to null after disposal, so a repeated Dispose skips the animation
             // instead of disposing it twice.
-            if (m_Animation != null)
+            if (disposing && m_Animation != null)
             {
                 m_Animation.Dispose();
                 m_Animation = null;

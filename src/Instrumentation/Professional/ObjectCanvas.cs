@@ -44,7 +44,7 @@ namespace Solvonex.Instrumentation.Professional{
 			this.DoCreate();
 		}
 		~ObjectCanvas(){
-			this.Dispose();
+			this.Dispose(false);
 		}
 		
 		/// <summary>

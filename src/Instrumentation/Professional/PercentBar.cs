@@ -51,7 +51,7 @@ namespace Solvonex.Instrumentation.Professional
 
 		~PercentBar()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		/// <summary>Creates sub-components and other objects.</summary>

@@ -51,7 +51,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~PercentPie()
         {
-            Dispose();
+            Dispose(false);
         }
 
         protected override void CreateObjects()

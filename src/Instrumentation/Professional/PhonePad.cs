@@ -123,7 +123,7 @@ namespace Solvonex.Instrumentation.Professional
         //-------------------------------------------------------------------------
         ~PhonePad()
         {
-            Dispose();
+            Dispose(false);
         }
         #endregion
 

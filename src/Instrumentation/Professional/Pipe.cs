@@ -38,13 +38,13 @@ namespace Solvonex.Instrumentation.Professional
 
         ~Pipe()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
 
         protected override void Dispose(bool disposing)
         {
-            if (m_Animation != null)
+            if (disposing && m_Animation != null)
             {
                 m_Animation.Dispose();
                 m_Animation = null;

@@ -49,7 +49,7 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		~PipeJoint()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion 

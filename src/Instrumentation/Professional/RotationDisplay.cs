@@ -55,7 +55,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~RotationDisplay()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
 

@@ -66,7 +66,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~SevenSegmentClockSmpte()
         {
-            base.Dispose();
+            Dispose(false);
         }
 
         /// <summary>Creates sub-components and other objects.</summary>

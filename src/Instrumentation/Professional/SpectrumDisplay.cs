@@ -67,7 +67,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~SpectrumDisplay()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (m_Timer != null)
+            if (disposing && m_Timer != null)
             {
                 m_Timer.Enabled = false;
                 m_Timer.Dispose();

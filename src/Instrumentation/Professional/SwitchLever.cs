@@ -83,7 +83,7 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		~SwitchLever()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion

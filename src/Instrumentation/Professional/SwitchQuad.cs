@@ -106,19 +106,19 @@ namespace Solvonex.Instrumentation.Professional
 
         ~SwitchQuad()
         {
-            Dispose();
+            Dispose(false);
         }
 
         protected override void Dispose(bool disposing)
         {
-            // Steppers are set to null after disposal so a second call, such as from the
-            // finalizer, does not dispose them again.
-            if (m_StepperX != null)
+            // Steppers are set to null after disposal so a second call does not dispose them
+            // again; the finalizer (disposing false) leaves them alone.
+            if (disposing && m_StepperX != null)
             {
                 m_StepperX.Dispose();
                 m_StepperX = null;
             }
-            if (m_StepperY != null)
+            if (disposing && m_StepperY != null)
             {
                 m_StepperY.Dispose();
                 m_StepperY = null;

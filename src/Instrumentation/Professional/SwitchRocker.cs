@@ -79,9 +79,8 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         ~SwitchRocker()
         {
-            // The finalizer calls Dispose, so cleanup also runs when the control was never
-            // disposed explicitly.
-            Dispose();
+            // The finalizer thread may touch no managed objects: only Dispose(true) frees them.
+            Dispose(false);
         }
 
         #endregion

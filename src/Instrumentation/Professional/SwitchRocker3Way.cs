@@ -79,7 +79,7 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		~SwitchRocker3Way()
         {
-            base.Dispose();
+            Dispose(false);
         }
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace Solvonex.Instrumentation.Professional
 		{
 			// Release the managed resources you added in
 			// this derived class here.
-			if (m_Stepper != null)
+			if (disposing && m_Stepper != null)
 			{
 				// The field is set to null after disposal so that a second Dispose call skips the
 				// stepper.

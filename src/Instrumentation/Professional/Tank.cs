@@ -174,7 +174,7 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		~Tank()
 		{
-			base.Dispose();
+			Dispose(false);
 		}
 
 		//Methods//////////////////////////////////////////////////////////////////////////

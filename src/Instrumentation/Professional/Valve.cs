@@ -46,7 +46,7 @@ namespace Solvonex.Instrumentation.Professional
 
         ~Valve()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         override protected void CreateObjects()
