@@ -105,6 +105,19 @@ namespace Solvonex.Tests
 			Assert.InRange(held, 4, 40);
 			Wait(150);
 			Assert.Equal(held, s.Value.AsDouble);
+
+			// Another key pressed and released while the arrow is held leaves the step running,
+			// and the arrow's release still stops it.
+			s.Value.AsDouble = 0;
+			Key(s, "OnKeyDown", Keys.Right);
+			Key(s, "OnKeyDown", Keys.ShiftKey);
+			Key(s, "OnKeyUp", Keys.ShiftKey);
+			Wait(200);
+			Key(s, "OnKeyUp", Keys.Right);
+			held = s.Value.AsDouble;
+			Assert.InRange(held, 2, 40);
+			Wait(150);
+			Assert.Equal(held, s.Value.AsDouble);
 		}
 
 		[Fact]

@@ -675,7 +675,8 @@ namespace Solvonex.Instrumentation.Professional
             }
 
             // A key other than the four arrows gives None, which starts nothing but still sets
-            // IsKeyDown and so blocks further key presses until a key is released.
+            // IsKeyDown and so blocks further key presses until a key other than an arrow is
+            // released.
             UpdateDirectionAndQuadrant(e);
 
             switch (m_SwitchQuadrant)
@@ -701,6 +702,13 @@ namespace Solvonex.Instrumentation.Professional
 
         protected override void InternalOnKeyUp(KeyEventArgs e)
         {
+            // While a key is held, the release of another key changes nothing: only the held
+            // key's release stops its stepper.
+            if (IsKeyDown && GetSwitchQuadrant(e.KeyCode) != m_SwitchQuadrant)
+            {
+                return;
+            }
+
             // KeyUp runs even when the keyboard is disabled; without IsKeyDown it only resets the
             // stored quadrant.
             UpdateDirectionAndQuadrant(e);
@@ -724,8 +732,6 @@ namespace Solvonex.Instrumentation.Professional
                 }
             }
 
-            // Releasing any key clears IsKeyDown, even one other than the arrow that started the
-            // step.
             IsKeyDown = false;
         }
 

@@ -554,13 +554,12 @@ namespace Solvonex.Instrumentation.Professional
             if (!IsKeyDown)
                 return;
 
-            // The key-down flag is cleared on any key release. StopStep is called only for the
-            // arrow keys.
-            IsKeyDown = false;
-
+            // Only an arrow key's release clears the key-down flag and stops the stepping; the
+            // release of another key pressed meanwhile leaves both.
             if ((e.KeyCode == Keys.Left) ||
                 (e.KeyCode == Keys.Down))
             {
+                IsKeyDown = false;
                 I_Stepper.StopStep(DirectionState.Decreasing);
                 m_State = DirectionState.Released;
                 return;
@@ -568,6 +567,7 @@ namespace Solvonex.Instrumentation.Professional
             if ((e.KeyCode == Keys.Right) ||
                 (e.KeyCode == Keys.Up))
             {
+                IsKeyDown = false;
                 I_Stepper.StopStep(DirectionState.Increasing);
                 m_State = DirectionState.Released;
                 return;
