@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -77,6 +78,22 @@ namespace Solvonex.Tests
 				Assert.Equal(Color.Red.ToArgb(), Argb(display, 25, 35));
 				Assert.Equal(Color.Lime.ToArgb(), Argb(display, 75, 35));
 			}
+		}
+
+		[Fact]
+		public void APaintFreesItsCopyOfTheImageAndKeepsTheUsersImage()
+		{
+			// Each paint copies the 1500 by 1500 image (9 MB): kept, forty paints would hold 360 MB.
+			var display = Make.Control<RotationDisplay>();
+			display.Image = new Bitmap(1500, 1500);
+			display.AutoSize = false;
+			display.Size = new Size(40, 40);
+			display.Stretched = true;
+			long before = Process.GetCurrentProcess().WorkingSet64;
+			for (int i = 0; i < 40; i++)
+				Make.Paint(display).Dispose();
+			Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 100000000);
+			Assert.Equal(1500, display.Image.Width);
 		}
 
 		[Fact]

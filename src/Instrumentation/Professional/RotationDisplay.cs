@@ -365,10 +365,12 @@ namespace Solvonex.Instrumentation.Professional
             int size;
 
             // A valid list image takes precedence over Image; an out-of-range index falls back to
-            // Image. A new Bitmap copy is made on every paint.
+            // Image. A new Bitmap copy is made on every paint and freed once drawn; the list
+            // hands out a copy of its image too, freed once copied.
             if (ImageList != null && ImageIndex != -1 && ImageIndex < ImageList.Images.Count)
             {
-                b = new Bitmap(ImageList.Images[ImageIndex]);
+                using (Image listImage = ImageList.Images[ImageIndex])
+                    b = new Bitmap(listImage);
             }
             else if (Image != null)
             {
@@ -398,6 +400,7 @@ namespace Solvonex.Instrumentation.Professional
                 p.Graphics.RotateTransform((float)this.Value.AsDouble);
                 p.Graphics.TranslateTransform(-p.CenterX, -p.CenterY);               
                 p.Graphics.DrawBitmapTransparent(b, drawRect);
+                b.Dispose();
             }
             else
             {
