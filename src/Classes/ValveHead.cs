@@ -159,7 +159,7 @@ namespace Solvonex.Classes
 
             // The stem starts just under the head's centre line and runs down, centred on cy.
             s = new iRectangle(cy - stemWidth / 2, stemRadius - 1, stemWidth, r.Bottom);
-            e = new Rectangle(cy - stemRadius - 1, r.Top, headDiameter, headDiameter);
+            e = new Rectangle(cy - stemRadius, r.Top, headDiameter, headDiameter);
 
             p.Graphics.FillRectangle(p.Graphics.Brush(color), s.Rectangle);
             // Drawing a dark left edge and a light right edge makes the stem look cylindrical.
@@ -190,6 +190,7 @@ namespace Solvonex.Classes
 
             p.Graphics.FillPath(pgb, gp);
             pgb.Dispose();
+            gp.Dispose();
         }
         #endregion
     }

@@ -419,6 +419,7 @@ namespace Solvonex.Instrumentation.Professional
 			Color dark = iColors.Darken2(Tube.WallColor);
 			Color bright = iColors.ToBright(Tube.WallColor);
 			p.Graphics.FillTube3D(rec, gp, dark, bright, Orientation.Vertical, .25f, false);
+			gp.Dispose();
 
 			p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			// draw cap outlines.
@@ -453,6 +454,7 @@ namespace Solvonex.Instrumentation.Professional
 			dark = iColors.Darken2(Tube.FillColor);
 			bright = iColors.ToBright(Tube.FillColor);
 			p.Graphics.FillTube3D(rec, gp2, dark, bright, Orientation.Vertical, .25f, false);
+			gp2.Dispose();
 
 			// The surface uses the plain fill colour as its dark end, so it looks lighter than the
 			// body of the liquid.
@@ -465,6 +467,7 @@ namespace Solvonex.Instrumentation.Professional
 			gp3.AddEllipse(inner.Left, yValue - Tube.Tilt, inner.Width, 2 * Tube.Tilt);
 
 			p.Graphics.FillTube3D(rec, gp3, dark, bright, Orientation.Vertical, .25f, false);
+			gp3.Dispose();
 
 			((IScaleDisplay)I_Display).Draw(p);
 		}

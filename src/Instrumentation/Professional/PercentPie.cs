@@ -328,6 +328,7 @@ namespace Solvonex.Instrumentation.Professional
                         p.Graphics.FillPie(b, boundsP, currentPos, angle);
 
                         b.Dispose();
+                        gp.Dispose();
 
                         // The start angle of the next slice moves on by this slice's sweep. GDI+
                         // measures angles clockwise from the positive x-axis.

@@ -306,13 +306,15 @@ namespace Solvonex.Instrumentation.Professional
                     p.Graphics.DrawFocusRectangle(p.PenRectangle, this.BackColor);
                 }
             }
-            var rPath = new System.Drawing.Drawing2D.GraphicsPath();
+            using var rPath = new System.Drawing.Drawing2D.GraphicsPath();
 
             rPath.AddRectangle(rHead);
             rPath.AddRectangle(rBody);
 
             // The click region is rebuilt on every paint from the current size and mouse style. A
-            // style change takes effect only after the next repaint.
+            // style change takes effect only after the next repaint. The previous paint's region
+            // is freed first.
+            if (m_ClickRegion != null) { m_ClickRegion.Dispose(); m_ClickRegion = null; }
             if (UIControl.MouseControlStyle == MouseControlStyleValve.ClickAnywhere)
             {
                 m_ClickRegion = new Region(p.DrawRectangle);
@@ -358,11 +360,12 @@ namespace Solvonex.Instrumentation.Professional
                 }
             }
 
-            var rPath = new System.Drawing.Drawing2D.GraphicsPath();
+            using var rPath = new System.Drawing.Drawing2D.GraphicsPath();
 
             rPath.AddRectangle(rHead);
             rPath.AddRectangle(rBody);
 
+            if (m_ClickRegion != null) { m_ClickRegion.Dispose(); m_ClickRegion = null; }
             if (UIControl.MouseControlStyle == MouseControlStyleValve.ClickAnywhere)
             {
                 m_ClickRegion = new Region(p.DrawRectangle);
