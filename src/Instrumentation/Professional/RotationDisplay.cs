@@ -344,16 +344,18 @@ namespace Solvonex.Instrumentation.Professional
 
         private void OnValueChanged(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueChanged != null)
+            ValueDoubleEventHandler handler = ValueChanged;
+            if (handler != null)
             {
-                ValueChanged(this, e);
+                handler(this, e);
             }
         }
         private void OnValueBeforeChange(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueBeforeChange != null)
+            ValueDoubleEventHandler handler = ValueBeforeChange;
+            if (handler != null)
             {
-                ValueBeforeChange(this, e);
+                handler(this, e);
             }
         }
 

@@ -375,14 +375,16 @@ namespace Solvonex.Instrumentation.Professional
 		/// </summary>
 		private void OnValueChanged(object sender, ValueBooleanEventArgs e)
 		{
-			if (ValueChangedEvent != null)
-				ValueChangedEvent(this, e);			// Call a subscribing event.
+			ValueBooleanEventHandler handler = ValueChangedEvent;
+			if (handler != null)
+				handler(this, e);			// Call a subscribing event.
 		}
 
 		private void OnValueBeforeChange(object sender, ValueBooleanEventArgs e)
 		{
-			if (ValueBeforeChangeEvent != null)
-				ValueBeforeChangeEvent(this, e);
+			ValueBooleanEventHandler handler = ValueBeforeChangeEvent;
+			if (handler != null)
+				handler(this, e);
 		}
 
 		#endregion

@@ -458,33 +458,37 @@ namespace Solvonex.Instrumentation.Professional
 
         private void OnValueXChanged(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueXChanged != null)
+            ValueDoubleEventHandler handler = ValueXChanged;
+            if (handler != null)
             {
-                ValueXChanged(this, e);
+                handler(this, e);
             }
         }
 
         private void OnValueXBeforeChange(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueXBeforeChange != null)
+            ValueDoubleEventHandler handler = ValueXBeforeChange;
+            if (handler != null)
             {
-                ValueXBeforeChange(this, e);
+                handler(this, e);
             }
         }
 
         private void OnValueYChanged(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueYChanged != null)
+            ValueDoubleEventHandler handler = ValueYChanged;
+            if (handler != null)
             {
-                ValueYChanged(this, e);
+                handler(this, e);
             }
         }
 
         private void OnValueYBeforeChange(object sender, ValueDoubleEventArgs e)
         {
-            if (ValueYBeforeChange != null)
+            ValueDoubleEventHandler handler = ValueYBeforeChange;
+            if (handler != null)
             {
-                ValueYBeforeChange(this, e);
+                handler(this, e);
             }
         }
 

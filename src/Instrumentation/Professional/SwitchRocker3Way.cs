@@ -395,7 +395,8 @@ namespace Solvonex.Instrumentation.Professional
 		/// <param name="e">Parameters</param>
 		private void OnValueChanged(object sender, ValueDoubleEventArgs e)
 		{
-			if (ValueChanged != null) ValueChanged(this, e);
+			ValueDoubleEventHandler handler = ValueChanged;
+			if (handler != null) handler(this, e);
 		}
 		/// <summary>
 		/// Raises the ValueBeforeChange event
@@ -404,7 +405,8 @@ namespace Solvonex.Instrumentation.Professional
 		/// <param name="e">Parameters</param>
 		private void OnValueBeforeChange(object sender, ValueDoubleEventArgs e)
 		{
-			if (ValueBeforeChange != null) ValueBeforeChange(this, e);
+			ValueDoubleEventHandler handler = ValueBeforeChange;
+			if (handler != null) handler(this, e);
 		}
 		#endregion
 

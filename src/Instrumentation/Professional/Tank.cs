@@ -417,12 +417,14 @@ namespace Solvonex.Instrumentation.Professional
 		private void OnValueChanged( object sender, ValueDoubleEventArgs e )
 		{
 			// With no subscriber the notification is dropped silently.
-			if ( m_ValueChangedHandler != null ) m_ValueChangedHandler(this, e );
+			ValueDoubleEventHandler handler = m_ValueChangedHandler;
+			if ( handler != null ) handler(this, e );
 		}
 
 		private void OnValueBeforeChange( object sender, ValueDoubleEventArgs e )
 		{
-			if ( m_ValueBeforeChangeHandler != null ) m_ValueBeforeChangeHandler(this, e );
+			ValueDoubleEventHandler handler = m_ValueBeforeChangeHandler;
+			if ( handler != null ) handler(this, e );
 		}
 
 		/// <summary>

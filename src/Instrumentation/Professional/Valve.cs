@@ -187,11 +187,13 @@ namespace Solvonex.Instrumentation.Professional
         /// </summary>
         private void OnValueChanged(object sender, ValueBooleanEventArgs e)
         {  
-            if (ValueChanged != null) { ValueChanged(this, e); }
+            ValueBooleanEventHandler handler = ValueChanged;
+            if (handler != null) { handler(this, e); }
         }
         private void OnValueBeforeChange(object sender, ValueBooleanEventArgs e)
         {  
-            if (ValueBeforeChange != null) { ValueBeforeChange(this, e); }
+            ValueBooleanEventHandler handler = ValueBeforeChange;
+            if (handler != null) { handler(this, e); }
         }
 
         override protected void InternalOnKeyDown(KeyEventArgs e)
