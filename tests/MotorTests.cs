@@ -81,6 +81,24 @@ namespace Solvonex.Tests
 			Assert.True((bool)Make.Call(motor, "ShouldSerializeFan"));
 			Make.Call(motor, "ResetFan");
 			Assert.Equal(Color.Orange, motor.Fan.BezelColor);
+
+			// A fan of its own keeps the empty bezel colour as its default too.
+			var fan = new MotorFan();
+			Assert.False((bool)Make.Call(fan, "ShouldSerializeBezelColor"));
+			fan.BezelColor = Color.Black;
+			fan.ResetToDefault();
+			Assert.Equal(Color.Empty, fan.BezelColor);
+		}
+
+		[Fact]
+		public void AMotorUnderTenPixelsWidePaintsWithoutItsFeet()
+		{
+			var motor = Make.Control<Motor>();
+			using (var form = Make.OnForm(motor))
+			{
+				motor.Size = new Size(5, 40);
+				Make.Paint(motor).Dispose();
+			}
 		}
 	}
 }

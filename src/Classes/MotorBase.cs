@@ -163,6 +163,9 @@ namespace Solvonex.Classes
 				feetWidth = (int)(r.Width * 0.2);
 				feetHeight = (int)(r.Width * 0.05);
 				feetDepth = (int)(r.Width * 0.10);
+				// Under ten pixels wide the legs have no depth and their gradient no length, so
+				// the feet are not drawn.
+				if (feetDepth == 0) return;
 				// rcLeft and rcRight cover the lower half of the bounds minus the foot height, and
 				// only their heights are read to angle the legs.
 				rcLeft = new Rectangle(r.Left, r.CenterY, r.Width / 2, r.Height / 2 - feetHeight);
@@ -192,6 +195,7 @@ namespace Solvonex.Classes
 				p.Graphics.DrawLine(Pens.White, points[0], points[3]);
 
 				feetLeftBrush.Dispose();
+				path.Dispose();
 
 				// Right leg mirrors the left one; the angle subtracts 90 degrees so its shading
 				// faces the other way.
@@ -215,6 +219,7 @@ namespace Solvonex.Classes
 				p.Graphics.DrawLine(Pens.White, points[0], points[3]);
 
 				feetRightBrush.Dispose();
+				path.Dispose();
 
 
 				// Feet are drawn after the legs so they cover the bottoms of the legs; black lines
@@ -252,6 +257,7 @@ namespace Solvonex.Classes
 				GraphicsPath path = new GraphicsPath();
 				path.AddPolygon(points);
 				p.Graphics.FillTube3D(rcBase, path, lightColor, darkColor, Orientation.Vertical, 1, false);
+				path.Dispose();
 				p.Graphics.DrawLine(Pens.White, points[0], points[1]);
 				p.Graphics.DrawLine(Pens.Black, points[2], points[3]);
 				p.Graphics.DrawLine(Pens.Black, rcBase.Left, rcBase.Bottom, rcBase.Right, rcBase.Bottom);

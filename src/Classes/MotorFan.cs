@@ -64,7 +64,7 @@ namespace Solvonex.Classes
 
 			// An empty bezel color makes BezelColor fall back to the owning control's BackColor
 			// whenever a control is attached.
-			m_Bezel.Color = Color.Empty;
+			BezelColor = Color.Empty;
 
 			// Holds three colors; Draw indexes it modulo 3, so blade colors repeat every three
 			// blades.
