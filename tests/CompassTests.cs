@@ -116,6 +116,8 @@ namespace Solvonex.Tests
 			Assert.Equal(4, events.Count);
 			Assert.Null(compass.Value);
 			Assert.Equal(0, compass.ValueDataBind);
+			Assert.False((bool)Make.Call(compass, "ShouldSerializeValue"));
+			Make.Call(compass, "ResetValue");
 		}
 
 		[Fact]

@@ -284,6 +284,7 @@ namespace Solvonex.Classes
             brush.CenterPoint = Math2.ToRotatedPoint(angle, Radius*0.67f, centerPoint);
             p.Graphics.FillPath(brush, path);
             brush.Dispose();
+            path.Dispose();
 
             // Darken the edge
             p.Graphics.DrawEllipse(p.Graphics.Pen(darkBorderColor), r);
@@ -304,6 +305,7 @@ namespace Solvonex.Classes
 
             // Draw value
             p.Graphics.DrawString(text, TextFont, p.Graphics.Brush(TextForeColor), centerPoint.X - textSize.Width/2, centerPoint.Y - textSize.Height/2);
+            drawFormat.Dispose();
         }
     }
 }

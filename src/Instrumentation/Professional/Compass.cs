@@ -185,8 +185,8 @@ namespace Solvonex.Instrumentation.Professional
 		/// <summary> ShouldSerialize[*] doesn't seem to function properly for user controls.
 		/// Forcing all existing properties to serialize fixes this.
 		/// </summary>
-		private bool ShouldSerializeValue()							{return Value.ShouldSerialize();}
-		private void ResetValue()									{Value.ResetToDefault();}
+		private bool ShouldSerializeValue()							{return (Value != null) && Value.ShouldSerialize();}
+		private void ResetValue()									{if (Value != null) Value.ResetToDefault();}
 		/// <summary> Value of the first pointer.
 		/// </summary>
 		[Category("Solvonex")]
