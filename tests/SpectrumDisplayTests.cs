@@ -79,6 +79,27 @@ namespace Solvonex.Tests
 		}
 
 		[Fact]
+		public void TheTimerThreadDecaysTheBarsWhileTheCountChanges()
+		{
+			var display = Make.Control<SpectrumDisplay>();
+			display.Peaks.DecayEnabled = false;
+			System.Exception error = null;
+			bool done = false;
+			var thread = new System.Threading.Thread(() =>
+			{
+				try { while (!System.Threading.Volatile.Read(ref done)) Make.Call(display, "TimerElapsed", null, null); }
+				catch (System.Exception e) { error = e; }
+			});
+			thread.Start();
+			for (int i = 0; i < 1000 && error == null; i++)
+				display.Bars.Count = 32 + i % 2 * 8;
+			System.Threading.Volatile.Write(ref done, true);
+			thread.Join();
+			Assert.Null(error);
+			display.Dispose();
+		}
+
+		[Fact]
 		public void EditorOpensWithItsSubPanelsAndEditsReachTheDisplay()
 		{
 			var display = Make.Control<SpectrumDisplay>();

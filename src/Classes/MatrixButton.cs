@@ -341,9 +341,9 @@ namespace Solvonex.Classes {
                         return;
                     }
                 }
-                // This is reached for a momentary button, or when a standard or push button is
-                // released outside its bounds. The value is cleared and PushedChanged is raised in
-                // each of these cases.
+                // A standard or push button released outside its bounds is left as it was; a
+                // momentary button is cleared and PushedChanged is raised.
+                if (Style != MatrixButtonStyle.MomentaryButton) return;
                 Value.AsBoolean = false;
                 OnPushedChanged();
             }

@@ -260,6 +260,7 @@ namespace Solvonex.Classes {
                 p.Graphics.FillPolygon(b, Shapes.GetDiamondPoints(r, direction));
                 p.Graphics.SmoothingMode = SmoothingMode.None;
             }
+            b.Dispose();
         }
         
         /// <summary>

@@ -627,13 +627,15 @@ namespace Solvonex.Instrumentation.Professional
             path2.AddLine(p1, p2);
             path2.CloseFigure();
 
-            // The path brush is not disposed here.
+            // The path brush and its path are disposed after the fill.
             Drawing2D.PathGradientBrush brush2 = new Drawing2D.PathGradientBrush(path2);
             brush2.CenterColor = color;
             brush2.SurroundColors = new Color[] { iColors.Darken2(color) };
             brush2.CenterPoint = centerPoint;
 
             p.Graphics.FillPath(brush2, path2);
+            brush2.Dispose();
+            path2.Dispose();
         }
 
         #region AnimationTimerHandler
@@ -678,6 +680,8 @@ namespace Solvonex.Instrumentation.Professional
             brush.CenterPoint = new Point(rect.Left,rect.Top);
             p.Graphics.FillPath(brush, gp);
             brush.Dispose();
+            gp1.Dispose();
+            gp.Dispose();
 
             // BEZEL || OUTTER BEZEL || FACE
             Point cp = p.CenterPoint;
@@ -700,6 +704,8 @@ namespace Solvonex.Instrumentation.Professional
 
             p.Graphics.FillPath(brush, gp);
             brush.Dispose();
+            gp1.Dispose();
+            gp.Dispose();
 
             rect.Inflate(-BezelInnerThickness, -BezelInnerThickness);
             rect2.Inflate(-BezelInnerThickness, -BezelInnerThickness);
@@ -718,6 +724,8 @@ namespace Solvonex.Instrumentation.Professional
 
             p.Graphics.FillPath(brush, gp);
             brush.Dispose();
+            gp1.Dispose();
+            gp.Dispose();
 
             // FONT
             Size s = p.Graphics.MeasureString(Font);
@@ -741,6 +749,7 @@ namespace Solvonex.Instrumentation.Professional
 
                 p.Graphics.DrawString(binding, Font, p.Graphics.Brush(ForeColor), cp2, f);
             }
+            f.StringFormat.Dispose();
 
             int h = Value.AsDateTime.Hour % 12;
             int m = Value.AsDateTime.Minute;

@@ -355,11 +355,11 @@ namespace Solvonex.Instrumentation.Professional
             if (m_ColonCount < 0)
                 m_ColonCount = 0;
 
-            // The frame always counts one separator, even when no hours, minutes or seconds are
-            // shown, because a drop-frame semicolon is drawn before it whatever NeedsColon holds.
+            // The frame counts one separator when a block is shown before it, and always with drop
+            // frame, whose semicolon is drawn before it whatever NeedsColon holds.
             if (ShowFrame)
             {
-                m_CharCount += 2; m_ColonCount++;
+                m_CharCount += 2; if ((numShow > 0) || (FrameStyle == SmpteFrameStyle.DropFrame)) m_ColonCount++;
             }
             // The field adds digits only, since its period sits in the existing spacing.
             if (ShowField)

@@ -243,17 +243,22 @@ namespace Solvonex.Instrumentation.Professional
         {
             Random Gen = new Random();
 
-            m_Items.Clear();
-
-            for (int Index = 0; Index < Bars.Count; Index++)
+            // The timer's thread reads the bars under the same lock, so it never sees them half
+            // rebuilt.
+            lock (m_Items)
             {
-                m_Items.Add(new SpectrumDisplayBar());
-                m_Items[Index].Color = Bars.Color;
+                m_Items.Clear();
 
-                if (Designing)
+                for (int Index = 0; Index < Bars.Count; Index++)
                 {
-                    // Designer preview values lie between Min and Min plus 75% of Span.
-                    m_Items[Index].Value = Gen.NextDouble() * ScaleRange.Span * 0.75 + ScaleRange.Min;
+                    m_Items.Add(new SpectrumDisplayBar());
+                    m_Items[Index].Color = Bars.Color;
+
+                    if (Designing)
+                    {
+                        // Designer preview values lie between Min and Min plus 75% of Span.
+                        m_Items[Index].Value = Gen.NextDouble() * ScaleRange.Span * 0.75 + ScaleRange.Min;
+                    }
                 }
             }
         }
@@ -351,9 +356,14 @@ namespace Solvonex.Instrumentation.Professional
             // 1.0.
             double ValueSpan = ScaleRange.Span / 100;
 
-            for (int Index = 0; Index < Bars.Count; Index++)
+            // The bars are read under the lock RegenerateArray holds, and counted as they stand,
+            // since Bars.Count changes before they are rebuilt.
+            lock (m_Items)
             {
-                this[Index].DoDecay(Peaks.DecayInitialDelay, ValueSpan);
+                for (int Index = 0; Index < m_Items.Count; Index++)
+                {
+                    this[Index].DoDecay(Peaks.DecayInitialDelay, ValueSpan);
+                }
             }
 
             CodeInvalidate(this);
