@@ -159,7 +159,7 @@ namespace Solvonex.Classes
 			// frame 1 starts slice 0 at 60 degrees.
 			for (int i = 0; i < 6; i++)
 			{
-				p.Graphics.FillPie(p.Graphics.Brush(m_ColorArray[i % 3]), rc, i * 60 + animation.FrameNumber * 60, (int)60);
+				p.Graphics.FillPie(p.Graphics.Brush(m_ColorArray[i % 3]), rc, i * 60 + animation.FrameNumber * 60, 60);
 			}
 		}
 		#endregion

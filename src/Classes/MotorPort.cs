@@ -258,8 +258,8 @@ namespace Solvonex.Classes
             // Stub depth is a quarter of the width and pipe thickness three tenths, truncated: for
             // a width of 50, tinyDiam is 12 and pipeDiam is 15. Both use the width, so a tall
             // narrow rectangle gets thin side pipes.
-            Int32 tinyDiam = (int)((float)r.Width * .25f);
-            Int32 pipeDiam = (int)((float)r.Width * .3f);
+            Int32 tinyDiam = (int)(r.Width * .25f);
+            Int32 pipeDiam = (int)(r.Width * .3f);
 
 
             // Draw the sides   

@@ -241,26 +241,26 @@ namespace Solvonex.Classes {
                 // The circle's centre lies Margin + Size beyond the radius, so its edge starts
                 // Margin out from the dial. With radius 50, Margin 2 and Size 5, the centre is at
                 // 57 and the circle spans 52 to 62.
-                actPoint = Math2.ToRotatedPoint(valueAngle, ((double)((radius + (this.Margin + this.Size)))), centerPoint);
+                actPoint = Math2.ToRotatedPoint(valueAngle, (radius + (this.Margin + this.Size)), centerPoint);
                 r = new Rectangle((actPoint.X - this.Size), (actPoint.Y - this.Size), (2 * this.Size), (2 * this.Size));
                 p.Graphics.FillEllipse(p.Graphics.Brush(this.Color), r);
             }
             else if ((this.Style == PointerStyleCompass.Line)) {
                 // The line runs outward from radius + Margin to radius + Margin + Size, drawn
                 // LineThickness wide.
-                refPoint = Math2.ToRotatedPoint(valueAngle, ((double)((radius + this.Margin))), centerPoint);
-                radiusPoint = Math2.ToRotatedPoint(valueAngle, ((double)((radius + (this.Margin + this.Size)))), centerPoint);
-                p.Graphics.DrawLine(p.Graphics.Pen(this.Color, ((float)(this.LineThickness))), refPoint, radiusPoint);
+                refPoint = Math2.ToRotatedPoint(valueAngle, (radius + this.Margin), centerPoint);
+                radiusPoint = Math2.ToRotatedPoint(valueAngle, (radius + (this.Margin + this.Size)), centerPoint);
+                p.Graphics.DrawLine(p.Graphics.Pen(this.Color, this.LineThickness), refPoint, radiusPoint);
             }
             else if ((this.Style == PointerStyleCompass.Triangle)) {
                 triPoints = new Point[3];
                 // The tip lies at radius + Margin + 2 * Size. The base is centred at radius +
                 // Margin, with corners Size to each side across the pointer. With defaults and
                 // radius 50, the tip is at 62 and the base at 52, 10 wide.
-                triPoints[0] = Math2.ToRotatedPoint(valueAngle, ((double)((radius + (this.Margin + (2 * this.Size))))), centerPoint);
-                actPoint = Math2.ToRotatedPoint(valueAngle, ((double)((radius + this.Margin))), centerPoint);
-                triPoints[1] = Math2.ToRotatedPoint((valueAngle + 90), ((double)(this.Size)), actPoint);
-                triPoints[2] = Math2.ToRotatedPoint((valueAngle - 90), ((double)(this.Size)), actPoint);
+                triPoints[0] = Math2.ToRotatedPoint(valueAngle, (radius + (this.Margin + (2 * this.Size))), centerPoint);
+                actPoint = Math2.ToRotatedPoint(valueAngle, (radius + this.Margin), centerPoint);
+                triPoints[1] = Math2.ToRotatedPoint((valueAngle + 90), this.Size, actPoint);
+                triPoints[2] = Math2.ToRotatedPoint((valueAngle - 90), this.Size, actPoint);
                 p.Graphics.FillPolygon(p.Graphics.Brush(this.Color), triPoints);
             }
         }
