@@ -269,7 +269,7 @@ namespace Solvonex.Classes {
         /// opens at the leading end.
         /// </summary>
         private void Draw(PaintArgs p, Direction direction, Color tubeColor, IAnimation animation) {
-            int num;
+            int markerCount;
             double step;
             iRectangle markerRect = new iRectangle();
             // The double division keeps a fractional step. With Size 6, Spacing 4 and 4 steps, the
@@ -280,7 +280,7 @@ namespace Solvonex.Classes {
                 // Size + Spacing must not be zero, or this integer division throws. Two extra
                 // markers cover the one placed before the edge and the partial one at the far end.
                 // Width 100, Spacing 4 and pitch 10 give 104 / 10 + 2 = 12.
-                num = (((p.Width + this.Spacing) 
+                markerCount = (((p.Width + this.Spacing) 
                             / (this.Size + this.Spacing)) + 2);
                 // This centres the marker on the pipe axis. Size / 2 is integer division, so Size
                 // 5 puts Top at CenterY - 2.
@@ -293,7 +293,7 @@ namespace Solvonex.Classes {
                             + ((int)((step * animation.FrameNumber))));
             }
             else {
-                num = (((p.Height + this.Spacing) 
+                markerCount = (((p.Height + this.Spacing) 
                             / (this.Size + this.Spacing)) + 2);
                 markerRect.Left = (p.CenterX - (this.Size / 2));
                 markerRect.Top = ((p.Top + -((this.Size + this.Spacing)))
@@ -303,7 +303,7 @@ namespace Solvonex.Classes {
             }
             // Each pass moves the marker one pitch along the flow axis only; the cross position
             // stays fixed.
-            for (int i = 0; (i < num); i++) {
+            for (int i = 0; (i < markerCount); i++) {
                 this.DrawIndicator(p, markerRect.Rectangle, direction, animation.On, tubeColor);
                 if ((direction == Direction.Left || direction == Direction.Right)) {
                     markerRect.OffsetX((this.Size + this.Spacing));
