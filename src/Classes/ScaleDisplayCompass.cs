@@ -162,14 +162,14 @@ namespace Solvonex.Classes
 					String st = t.Text;
 					// Ticks start just outside the readout radius plus the inner margin, matching
 					// the order in Compass.CalculateAutoSize.
-					Double xPos = radius + MarginInner;
-					Point p1 = Math2.ToRotatedPoint(a, xPos , centerPoint);
-					Point p2 = Math2.ToRotatedPoint(a, xPos + TickLength, centerPoint);
+					Double distance = radius + MarginInner;
+					Point p1 = Math2.ToRotatedPoint(a, distance , centerPoint);
+					Point p2 = Math2.ToRotatedPoint(a, distance + TickLength, centerPoint);
 					p.Graphics.DrawLine(p.Graphics.Pen(TickColor, TickThickness), p1, p2);
 					// Labels are centred half the widest label beyond the tick end, so every label
 					// shares one ring. The integer division drops odd pixels.
-					xPos = xPos + TickLength + TextMargin + maxWidth / 2;
-					Point pt = Math2.ToRotatedPoint(a, xPos, centerPoint );
+					distance = distance + TickLength + TextMargin + maxWidth / 2;
+					Point pt = Math2.ToRotatedPoint(a, distance, centerPoint );
 					p.Graphics.DrawString(st, TextFont, p.Graphics.Brush(TextForeColor), pt, sf);
 					}
 				}
