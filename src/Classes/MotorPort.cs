@@ -256,19 +256,19 @@ namespace Solvonex.Classes
             Rectangle bT, bB, bR, bL;
 
             // Stub depth is a quarter of the width and pipe thickness three tenths, truncated: for
-            // a width of 50, tinyDiam is 12 and pipeDiam is 15. Both use the width, so a tall
+            // a width of 50, stubDepth is 12 and pipeDiam is 15. Both use the width, so a tall
             // narrow rectangle gets thin side pipes.
-            Int32 tinyDiam = (int)(r.Width * .25f);
+            Int32 stubDepth = (int)(r.Width * .25f);
             Int32 pipeDiam = (int)(r.Width * .3f);
 
 
             // Draw the sides   
-            bT = new Rectangle(r.CenterX - pipeDiam / 2, r.Top, pipeDiam, tinyDiam);
+            bT = new Rectangle(r.CenterX - pipeDiam / 2, r.Top, pipeDiam, stubDepth);
             // Stubs are centred on the rectangle centre and flush against each edge, so the four
             // pipes line up across the motor.
-            bB = new Rectangle(r.CenterX - pipeDiam / 2, r.Bottom - tinyDiam, pipeDiam, tinyDiam);
-            bR = new Rectangle(r.Right - tinyDiam, r.CenterY - pipeDiam / 2, tinyDiam, pipeDiam);
-            bL = new Rectangle(r.Left, r.CenterY - pipeDiam / 2, tinyDiam, pipeDiam);
+            bB = new Rectangle(r.CenterX - pipeDiam / 2, r.Bottom - stubDepth, pipeDiam, stubDepth);
+            bR = new Rectangle(r.Right - stubDepth, r.CenterY - pipeDiam / 2, stubDepth, pipeDiam);
+            bL = new Rectangle(r.Left, r.CenterY - pipeDiam / 2, stubDepth, pipeDiam);
 
             if (this.ShowTop == true)
             {
