@@ -201,8 +201,7 @@ namespace Solvonex.Classes {
         /// </summary>
         private int GetTextHeight(PaintArgs p) {
             if ((this.Text.Length == 0)) {
-                Size s = this.TextLayout.GetRequiredSize("0", this.Font, p.Graphics);
-                return (s.Height);
+                return (this.TextLayout.GetRequiredSize("0", this.Font, p.Graphics).Height);
             }
             else {
                 return (this.TextLayout.GetRequiredSize(this.Text, this.Font, p.Graphics).Height);
