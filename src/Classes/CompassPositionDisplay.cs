@@ -280,8 +280,7 @@ namespace Solvonex.Classes
             brush.SurroundColors = new[] { darkBorderColor };
             // The gradient's bright centre sits 0.67*Radius from the middle, at 225 degrees less
             // the paint rotation. Radius 30 puts it about 20 pixels out.
-            float angle = (225f - p.RotationAngle);
-            brush.CenterPoint = Math2.ToRotatedPoint(angle, Radius*0.67f, centerPoint);
+            brush.CenterPoint = Math2.ToRotatedPoint(225f - p.RotationAngle, Radius*0.67f, centerPoint);
             p.Graphics.FillPath(brush, path);
             brush.Dispose();
             path.Dispose();
