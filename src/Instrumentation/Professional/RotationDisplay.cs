@@ -73,10 +73,10 @@ namespace Solvonex.Instrumentation.Professional
             m_TextLayout.NoWrap = false;
             m_TextLayout.Trimming = StringTrimming.None;
             
-            ((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Style = StringAlignment.Center;
-            ((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Margin = 0.5;
-            ((TextLayoutBase)m_TextLayout).AlignmentVertical.Style = StringAlignment.Center;
-            ((TextLayoutBase)m_TextLayout).AlignmentVertical.Margin = 0.5;
+            m_TextLayout.AlignmentHorizontal.Style = StringAlignment.Center;
+            m_TextLayout.AlignmentHorizontal.Margin = 0.5;
+            m_TextLayout.AlignmentVertical.Style = StringAlignment.Center;
+            m_TextLayout.AlignmentVertical.Margin = 0.5;
   
             // Re-raise the value's events with this control as sender, so handlers do not need the
             // ValueDouble instance.
@@ -415,7 +415,7 @@ namespace Solvonex.Instrumentation.Professional
                     message = "Rotation Display" + "\n\n" + "No Image" + "\n" + "Loaded";
                     // Dashed frame inset by 2 pixels, so it stays inside the draw rectangle.
                     p.Graphics.DrawRectangle(p.Graphics.Pen(Color.Black, DashStyle.Custom, 10, 10), Rectangle.Inflate(p.DrawRectangle, -2, -2));
-                    ((ITextLayoutBase)m_TextLayout).Draw(p.Graphics, this.Font, p.Graphics.Brush(this.ForeColor), message, p.DrawRectangle);
+                    m_TextLayout.Draw(p.Graphics, this.Font, p.Graphics.Brush(this.ForeColor), message, p.DrawRectangle);
                 }
             }
         }        
