@@ -60,7 +60,7 @@ namespace Solvonex.Instrumentation.Professional
         public SevenSegmentClockSmpte()
             : base()
         {
-            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), (SevenSegmentClockSmpte)this);
+            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), this);
             base.DoCreate();
         }
 
@@ -178,7 +178,7 @@ namespace Solvonex.Instrumentation.Professional
             }
             set
             {
-                Value.AsDateTime = (DateTime)value;
+                Value.AsDateTime = value;
             }
         }
 
