@@ -112,13 +112,13 @@ namespace Solvonex.Instrumentation.Professional
             // computed.
             UpdateCharacterCounts();
 
-            Size Size1 = Segment.GetRequiredSize(Segment7Character.Zero);
-            Size Size2 = Segment.GetRequiredSize(Segment7Character.Colon);
+            Size digitSize = Segment.GetRequiredSize(Segment7Character.Zero);
+            Size colonSize = Segment.GetRequiredSize(Segment7Character.Colon);
 
             // Each digit and separator takes its required width plus DigitSpacing plus one pixel,
             // and the spacing after the last slot is dropped. With digits 16 wide, separators 3,
             // spacing 2, ten digits and three separators: 19*10 + 6*3 - 2 = 206.
-            return new Size((Size1.Width + DigitSpacing + 1) * m_CharCount + (Size2.Width + DigitSpacing + 1) * m_ColonCount - DigitSpacing, Size1.Height + 1);
+            return new Size((digitSize.Width + DigitSpacing + 1) * m_CharCount + (colonSize.Width + DigitSpacing + 1) * m_ColonCount - DigitSpacing, digitSize.Height + 1);
         }
 
         /// <summary>Called before any component or object property has changed to provide a hook into the property change operation.</summary>
