@@ -492,23 +492,23 @@ namespace Solvonex.Instrumentation.Professional
             // last slot has no spacing after it. Same example: (203 - 180 - 15 + 2) / 2 = 5.
             int xOff = ((p.Width - m_CharCount * (m_DigitWidth + DigitSpacing) - m_ColonCount * (m_ColonWidth + DigitSpacing) + DigitSpacing) / 2);
 
-            iRectangle r9 = new iRectangle(p.DrawRectangle);
-            r9.Left = p.Left + xOff;
+            iRectangle r = new iRectangle(p.DrawRectangle);
+            r.Left = p.Left + xOff;
 
             if (ShowHours)
-                DrawBlock(p, r9, H, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, H, 2, ref NeedsColon, false, false);
 
             if (ShowMinutes)
-                DrawBlock(p, r9, Value.AsDateTime.Minute, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, Value.AsDateTime.Minute, 2, ref NeedsColon, false, false);
 
             if (ShowSeconds)
-                DrawBlock(p, r9, Value.AsDateTime.Second, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, Value.AsDateTime.Second, 2, ref NeedsColon, false, false);
 
             if (ShowFrame)
-                DrawBlock(p, r9, ValueFrame, 2, ref NeedsColon, FrameStyle == SmpteFrameStyle.DropFrame, false);
+                DrawBlock(p, r, ValueFrame, 2, ref NeedsColon, FrameStyle == SmpteFrameStyle.DropFrame, false);
 
             if (ShowField)
-                DrawBlock(p, r9, ValueField, 2, ref NeedsColon, false, true);
+                DrawBlock(p, r, ValueField, 2, ref NeedsColon, false, true);
         }
     }
 }
