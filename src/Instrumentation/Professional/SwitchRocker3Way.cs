@@ -475,14 +475,14 @@ namespace Solvonex.Instrumentation.Professional
                 I_Stepper.StartStep(DirectionState.Increasing);
                 I_Stepper.StopStep(DirectionState.Increasing);
                 m_KeepState = DirectionState.Increasing;
-                AnimationTimerCreate((int)(50));
+                AnimationTimerCreate(50);
             }
             else
             {
                 I_Stepper.StartStep(DirectionState.Decreasing);
                 I_Stepper.StopStep(DirectionState.Decreasing);
                 m_KeepState = DirectionState.Decreasing;
-                AnimationTimerCreate((int)(50));
+                AnimationTimerCreate(50);
             }
         }
         /// <summary>
