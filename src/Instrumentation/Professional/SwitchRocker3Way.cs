@@ -623,15 +623,15 @@ namespace Solvonex.Instrumentation.Professional
 			iColors.FaceColorDark = iColors.Darken2(Switch.Color);
 			iColors.FaceColorFlat = Switch.Color;
 
-            DirectionState ckState;
+            DirectionState shownState;
             // A wheel step has no button held, so m_KeepState holds the pressed look until the
             // animation timer fires. Once it is cleared, painting falls back to the live m_State.
             if (m_KeepState != DirectionState.Released)
-                ckState = m_KeepState;
+                shownState = m_KeepState;
             else
-                ckState = m_State;
+                shownState = m_State;
 
-			if (ckState == DirectionState.Released)
+			if (shownState == DirectionState.Released)
 			{
 				// Hit-test rectangles are rebuilt on every paint, so GetCursorState always works
 				// from the layout of the last paint. With ShadowSize 3, Top 0, CenterY 25 and
@@ -651,7 +651,7 @@ namespace Solvonex.Instrumentation.Professional
             // When the upper half is pressed it fills down to the center with the flat face, and
             // the lower shadow doubles to 6 pixels. With Bottom 49 that shadow covers rows 44-49,
             // so the rocker looks tilted toward the top.
-            if (ckState == DirectionState.Increasing)
+            if (shownState == DirectionState.Increasing)
             {
                 m_IncShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, 0);
                 m_IncRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, p.CenterY);
@@ -664,7 +664,7 @@ namespace Solvonex.Instrumentation.Professional
             }
             // This is the mirror of the increasing layout: the upper shadow grows to 6 pixels
             // (rows 0-5 with Top 0) and the lower half is drawn flat down to the bottom edge.
-            if (ckState == DirectionState.Decreasing)
+            if (shownState == DirectionState.Decreasing)
             {
                 m_IncShadowRect = Rectangle.FromLTRB(p.Left, p.Top, p.Right + 1, p.Top + ShadowSize * 2);
                 m_IncRect = Rectangle.FromLTRB(p.Left, p.Top + ShadowSize * 2, p.Right + 1, p.CenterY);
