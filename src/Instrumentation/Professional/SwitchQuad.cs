@@ -852,10 +852,10 @@ namespace Solvonex.Instrumentation.Professional
 
         private void CalculatePaint(PaintArgs p, Rectangle r)
         {
-            int sixth = (p.Width / 3);
-            // sixth and fifth are one third and two thirds of the width, the inner corners of the
-            // centre square; with the default 99 pixels they are 33 and 66.
-            int fifth = (p.Width * 2) / 3;
+            int oneThird = (p.Width / 3);
+            // oneThird and twoThirds of the width are the inner corners of the centre square; with
+            // the default 99 pixels they are 33 and 66.
+            int twoThirds = (p.Width * 2) / 3;
 
             // This the middle rectangle
             //
@@ -871,22 +871,22 @@ namespace Solvonex.Instrumentation.Professional
             // Each arrow is a triangle from the outer edge midpoint to two inner corners of the
             // centre square, so the four triangles meet at those corners and share edges with
             // their neighbours.
-            m_PointArrayTop[1] = new Point(r.Left + sixth, r.Top + sixth);
-            m_PointArrayTop[2] = new Point(r.Left + fifth, r.Top + sixth);
+            m_PointArrayTop[1] = new Point(r.Left + oneThird, r.Top + oneThird);
+            m_PointArrayTop[2] = new Point(r.Left + twoThirds, r.Top + oneThird);
 
             // The outer points use Right - 1 and Bottom - 1 so the tip lies on the last drawn
             // pixel rather than one past the paint area.
             m_PointArrayRight[0] = new Point(p.Right - 1, p.CenterY);
-            m_PointArrayRight[1] = new Point(r.Left + fifth, r.Top + sixth);
-            m_PointArrayRight[2] = new Point(r.Left + fifth, r.Top + fifth);
+            m_PointArrayRight[1] = new Point(r.Left + twoThirds, r.Top + oneThird);
+            m_PointArrayRight[2] = new Point(r.Left + twoThirds, r.Top + twoThirds);
 
             m_PointArrayBottom[0] = new Point(p.CenterX, p.Bottom - 1);
-            m_PointArrayBottom[1] = new Point(r.Left + fifth, r.Top + fifth);
-            m_PointArrayBottom[2] = new Point(r.Left + sixth, r.Top + fifth);
+            m_PointArrayBottom[1] = new Point(r.Left + twoThirds, r.Top + twoThirds);
+            m_PointArrayBottom[2] = new Point(r.Left + oneThird, r.Top + twoThirds);
 
             m_PointArrayLeft[0] = new Point(p.Left, p.CenterY);
-            m_PointArrayLeft[1] = new Point(r.Left + sixth, r.Top + fifth);
-            m_PointArrayLeft[2] = new Point(r.Left + sixth, r.Top + sixth);
+            m_PointArrayLeft[1] = new Point(r.Left + oneThird, r.Top + twoThirds);
+            m_PointArrayLeft[2] = new Point(r.Left + oneThird, r.Top + oneThird);
         }
 
         protected override void DoPaint(PaintArgs p)
