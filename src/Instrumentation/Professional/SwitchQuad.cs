@@ -896,10 +896,10 @@ namespace Solvonex.Instrumentation.Professional
 
             // Determine  if buttons should be up or down
             // 
-            bool upLeft = (m_SwitchQuadrant == QuadSide.Left) && IsDown;
-            bool upTop = (m_SwitchQuadrant == QuadSide.Top) && IsDown;
-            bool upRight = (m_SwitchQuadrant == QuadSide.Right) && IsDown;
-            bool upBottom = (m_SwitchQuadrant == QuadSide.Bottom) && IsDown;
+            bool downLeft = (m_SwitchQuadrant == QuadSide.Left) && IsDown;
+            bool downTop = (m_SwitchQuadrant == QuadSide.Top) && IsDown;
+            bool downRight = (m_SwitchQuadrant == QuadSide.Right) && IsDown;
+            bool downBottom = (m_SwitchQuadrant == QuadSide.Bottom) && IsDown;
 
             p.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
@@ -920,27 +920,27 @@ namespace Solvonex.Instrumentation.Professional
             //
             // Top
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upTop)), m_PointArrayTop[0], m_PointArrayTop[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upTop)), m_PointArrayTop[1], m_PointArrayTop[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upTop)), m_PointArrayTop[2], m_PointArrayTop[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downTop)), m_PointArrayTop[0], m_PointArrayTop[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downTop)), m_PointArrayTop[1], m_PointArrayTop[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downTop)), m_PointArrayTop[2], m_PointArrayTop[0]);
 
             // Right 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upRight)), m_PointArrayRight[0], m_PointArrayRight[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upRight)), m_PointArrayRight[1], m_PointArrayRight[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upRight)), m_PointArrayRight[2], m_PointArrayRight[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downRight)), m_PointArrayRight[0], m_PointArrayRight[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downRight)), m_PointArrayRight[1], m_PointArrayRight[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downRight)), m_PointArrayRight[2], m_PointArrayRight[0]);
 
             // Bottom 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upBottom)), m_PointArrayBottom[0], m_PointArrayBottom[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upBottom)), m_PointArrayBottom[1], m_PointArrayBottom[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upBottom)), m_PointArrayBottom[2], m_PointArrayBottom[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downBottom)), m_PointArrayBottom[0], m_PointArrayBottom[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downBottom)), m_PointArrayBottom[1], m_PointArrayBottom[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downBottom)), m_PointArrayBottom[2], m_PointArrayBottom[0]);
 
             // Left 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upLeft)), m_PointArrayLeft[0], m_PointArrayLeft[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upLeft)), m_PointArrayLeft[1], m_PointArrayLeft[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upLeft)), m_PointArrayLeft[2], m_PointArrayLeft[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downLeft)), m_PointArrayLeft[0], m_PointArrayLeft[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downLeft)), m_PointArrayLeft[1], m_PointArrayLeft[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downLeft)), m_PointArrayLeft[2], m_PointArrayLeft[0]);
 
             // The focus rectangle is drawn last so no segment paints over it.
             if (UIControl.FocusRectangleShow && Focused)
