@@ -458,7 +458,7 @@ namespace Solvonex.Instrumentation.Professional
 			if(Body.Visible)
 				p.Graphics.DrawTankBody(Body.Color, p.DrawRectangle);
 
-			Point[] Temp;
+			Point[] pixelPoints;
 			Point[] DrawPoints;
 			
 			// Any style other than CutOut1 falls back to the plain bar outline.
@@ -467,9 +467,9 @@ namespace Solvonex.Instrumentation.Professional
 			else
 				DrawPoints = m_Bar;
 
-			Temp = new Point[DrawPoints.Length];
-			for(int i = 0; i < Temp.Length; i++)
-				Temp[i] = GetPercentPoint(p, DrawPoints[i]);
+			pixelPoints = new Point[DrawPoints.Length];
+			for(int i = 0; i < pixelPoints.Length; i++)
+				pixelPoints[i] = GetPercentPoint(p, DrawPoints[i]);
 
 			I_Range.SetBounds(ScaleDraw.Rectangle.Bottom, ScaleDraw.Rectangle.Top);
 			// Shrinks both ends of the fill rectangle by a tenth of the span in pixels before the
@@ -479,9 +479,9 @@ namespace Solvonex.Instrumentation.Professional
 			// The same polygon is drawn twice under complementary clips: the part above the value
 			// in BackColor and the part below in ForeColor, so a single shape shows the level.
 			p.Graphics.SetClip(ScaleDraw.GetNonFillRectangle(Value.AsDouble));
-			p.Graphics.FillPolygon(p.Graphics.Brush(Pointer.BackColor), Temp);
+			p.Graphics.FillPolygon(p.Graphics.Brush(Pointer.BackColor), pixelPoints);
 			p.Graphics.SetClip(ScaleDraw.GetFillRectangle(Value.AsDouble));
-			p.Graphics.FillPolygon(p.Graphics.Brush(Pointer.ForeColor), Temp);
+			p.Graphics.FillPolygon(p.Graphics.Brush(Pointer.ForeColor), pixelPoints);
 		}
 	}
 }
