@@ -435,12 +435,12 @@ namespace Solvonex.Instrumentation.Professional
 			if (m_Value.AsBoolean)
 			{
 				// Draw a lever on top by default
-				Point[] v3 = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
+				Point[] lever = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
 					new Point(p.CenterX+p.Width/2, p.Top+p.Width/4), new Point(p.CenterX-p.Width/2, p.Top+p.Width/4)};
 
 				// In the up position the slanted lever uses the mid face and the cap strip the
 				// dark face. The down position swaps these two shades.
-				p.Graphics.FillPolygon(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Mid0, p.Rotation, false)), v3);
+				p.Graphics.FillPolygon(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Mid0, p.Rotation, false)), lever);
 				// The cap strip is a quarter of the width tall. For example, with a width of 28 it
 				// is 7 pixels high.
 				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), 
@@ -456,10 +456,10 @@ namespace Solvonex.Instrumentation.Professional
 			else
 			{
 				// Draw a lever on bottom
-				Point[] v3 = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
+				Point[] lever = { new Point(p.CenterX-p.Width/4, p.CenterY), new Point(p.CenterX+p.Width/4, p.CenterY),
 					new Point(p.CenterX+p.Width/2, p.Bottom-p.Width/4), new Point(p.CenterX-p.Width/2, p.Bottom-p.Width/4)};
 
-				p.Graphics.FillPolygon(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), v3);
+				p.Graphics.FillPolygon(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, false)), lever);
 				p.Graphics.FillRectangle(p.Graphics.Brush(iColors.ToFaceColor(FaceReference.Mid0, p.Rotation, false)), 
 					p.Left, p.Bottom - p.Width/4, p.Width, p.Width/4);
 
