@@ -505,11 +505,11 @@ namespace Solvonex.Instrumentation.Professional
             }
 
             // Indicator Box
-            int HeightOffset = (int)Math.Round((p.HeightHalf * Indicator.Height) / 100.0);
+            int indicatorHeight = (int)Math.Round((p.HeightHalf * Indicator.Height) / 100.0);
             // Margins are taken off both sides, so a narrow control with wide margins yields zero
             // or negative width.
-            int WidthOffset = m_IncRect.Width - (2 * Indicator.MarginSides);
-            m_IndicatorRect = new Rectangle(m_IncRect.Left + Indicator.MarginSides, m_IncRect.Top + Indicator.MarginOffset, WidthOffset, HeightOffset);
+            int indicatorWidth = m_IncRect.Width - (2 * Indicator.MarginSides);
+            m_IndicatorRect = new Rectangle(m_IncRect.Left + Indicator.MarginSides, m_IncRect.Top + Indicator.MarginOffset, indicatorWidth, indicatorHeight);
 
             // Indicator Face
             Color StateColor = m_Indicator.GetStateColor(Value.AsBoolean);
