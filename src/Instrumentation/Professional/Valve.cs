@@ -288,8 +288,6 @@ namespace Solvonex.Instrumentation.Professional
             Rectangle rBody;
             Rectangle rHead;
 
-            Int32 iHeadHalf;
-
             // Body height follows the half width. For example, with a half width of 28 the 2-port
             // body is the bottom 28 pixels. The head ends one pixel above the body's top, leaving
             // a 1-pixel gap.
@@ -297,8 +295,7 @@ namespace Solvonex.Instrumentation.Professional
             rBody = iRectangle.FromLTRB(p.Left, p.Bottom - iBodyIntHeight, p.Right, p.Bottom);
             rHead = iRectangle.FromLTRB(p.Left, p.Top, p.Right, rBody.Top - 1);
 
-            iHeadHalf = p.WidthHalf;
-            ((IValveHead)Head).Draw(p, Value.AsBoolean, iHeadHalf, IsDown, rHead);
+            ((IValveHead)Head).Draw(p, Value.AsBoolean, p.WidthHalf, IsDown, rHead);
             ((IValveBody)Body).Draw(p, this, IsDown, rBody);
 
             if (UIControl.FocusRectangleShow)
@@ -342,16 +339,13 @@ namespace Solvonex.Instrumentation.Professional
             Rectangle rBody;
             Rectangle rHead;
 
-            Int32 iHeadHalf;
-
             iBodyIntHeight = p.WidthHalf;
             // The 3-port body is one and a half half-widths tall to leave room for the bottom
             // port. The cast truncates, so a half width of 27 gives 40 pixels, not 40.5.
             rBody = iRectangle.FromLTRB(p.Left, p.Bottom - (Int32)(1.5 * iBodyIntHeight), p.Right, p.Bottom);
             rHead = iRectangle.FromLTRB(p.Left, p.Top, p.Right, rBody.Top - 1);
 
-            iHeadHalf = p.WidthHalf;
-            ((IValveHead)Head).Draw(p, Value.AsBoolean, iHeadHalf, IsDown, rHead);
+            ((IValveHead)Head).Draw(p, Value.AsBoolean, p.WidthHalf, IsDown, rHead);
             ((IValveBody)Body).Draw(p, this, IsDown, rBody);
 
             if (UIControl.FocusRectangleShow)
