@@ -60,7 +60,7 @@ namespace Solvonex.Instrumentation.Professional
         public SevenSegmentClockSmpte()
             : base()
         {
-            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), (SevenSegmentClockSmpte)this);
+            m_License = LicenseManager.Validate(typeof(SevenSegmentClockSmpte), this);
             base.DoCreate();
         }
 
@@ -112,13 +112,13 @@ namespace Solvonex.Instrumentation.Professional
             // computed.
             UpdateCharacterCounts();
 
-            Size Size1 = Segment.GetRequiredSize(Segment7Character.Zero);
-            Size Size2 = Segment.GetRequiredSize(Segment7Character.Colon);
+            Size digitSize = Segment.GetRequiredSize(Segment7Character.Zero);
+            Size colonSize = Segment.GetRequiredSize(Segment7Character.Colon);
 
             // Each digit and separator takes its required width plus DigitSpacing plus one pixel,
             // and the spacing after the last slot is dropped. With digits 16 wide, separators 3,
             // spacing 2, ten digits and three separators: 19*10 + 6*3 - 2 = 206.
-            return new Size((Size1.Width + DigitSpacing + 1) * m_CharCount + (Size2.Width + DigitSpacing + 1) * m_ColonCount - DigitSpacing, Size1.Height + 1);
+            return new Size((digitSize.Width + DigitSpacing + 1) * m_CharCount + (colonSize.Width + DigitSpacing + 1) * m_ColonCount - DigitSpacing, digitSize.Height + 1);
         }
 
         /// <summary>Called before any component or object property has changed to provide a hook into the property change operation.</summary>
@@ -178,7 +178,7 @@ namespace Solvonex.Instrumentation.Professional
             }
             set
             {
-                Value.AsDateTime = (DateTime)value;
+                Value.AsDateTime = value;
             }
         }
 
@@ -492,23 +492,23 @@ namespace Solvonex.Instrumentation.Professional
             // last slot has no spacing after it. Same example: (203 - 180 - 15 + 2) / 2 = 5.
             int xOff = ((p.Width - m_CharCount * (m_DigitWidth + DigitSpacing) - m_ColonCount * (m_ColonWidth + DigitSpacing) + DigitSpacing) / 2);
 
-            iRectangle r9 = new iRectangle(p.DrawRectangle);
-            r9.Left = p.Left + xOff;
+            iRectangle r = new iRectangle(p.DrawRectangle);
+            r.Left = p.Left + xOff;
 
             if (ShowHours)
-                DrawBlock(p, r9, H, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, H, 2, ref NeedsColon, false, false);
 
             if (ShowMinutes)
-                DrawBlock(p, r9, Value.AsDateTime.Minute, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, Value.AsDateTime.Minute, 2, ref NeedsColon, false, false);
 
             if (ShowSeconds)
-                DrawBlock(p, r9, Value.AsDateTime.Second, 2, ref NeedsColon, false, false);
+                DrawBlock(p, r, Value.AsDateTime.Second, 2, ref NeedsColon, false, false);
 
             if (ShowFrame)
-                DrawBlock(p, r9, ValueFrame, 2, ref NeedsColon, FrameStyle == SmpteFrameStyle.DropFrame, false);
+                DrawBlock(p, r, ValueFrame, 2, ref NeedsColon, FrameStyle == SmpteFrameStyle.DropFrame, false);
 
             if (ShowField)
-                DrawBlock(p, r9, ValueField, 2, ref NeedsColon, false, true);
+                DrawBlock(p, r, ValueField, 2, ref NeedsColon, false, true);
         }
     }
 }

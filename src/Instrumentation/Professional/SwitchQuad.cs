@@ -852,10 +852,10 @@ namespace Solvonex.Instrumentation.Professional
 
         private void CalculatePaint(PaintArgs p, Rectangle r)
         {
-            int sixth = (p.Width / 3);
-            // sixth and fifth are one third and two thirds of the width, the inner corners of the
-            // centre square; with the default 99 pixels they are 33 and 66.
-            int fifth = (p.Width * 2) / 3;
+            int oneThird = (p.Width / 3);
+            // oneThird and twoThirds of the width are the inner corners of the centre square; with
+            // the default 99 pixels they are 33 and 66.
+            int twoThirds = (p.Width * 2) / 3;
 
             // This the middle rectangle
             //
@@ -871,22 +871,22 @@ namespace Solvonex.Instrumentation.Professional
             // Each arrow is a triangle from the outer edge midpoint to two inner corners of the
             // centre square, so the four triangles meet at those corners and share edges with
             // their neighbours.
-            m_PointArrayTop[1] = new Point(r.Left + sixth, r.Top + sixth);
-            m_PointArrayTop[2] = new Point(r.Left + fifth, r.Top + sixth);
+            m_PointArrayTop[1] = new Point(r.Left + oneThird, r.Top + oneThird);
+            m_PointArrayTop[2] = new Point(r.Left + twoThirds, r.Top + oneThird);
 
             // The outer points use Right - 1 and Bottom - 1 so the tip lies on the last drawn
             // pixel rather than one past the paint area.
             m_PointArrayRight[0] = new Point(p.Right - 1, p.CenterY);
-            m_PointArrayRight[1] = new Point(r.Left + fifth, r.Top + sixth);
-            m_PointArrayRight[2] = new Point(r.Left + fifth, r.Top + fifth);
+            m_PointArrayRight[1] = new Point(r.Left + twoThirds, r.Top + oneThird);
+            m_PointArrayRight[2] = new Point(r.Left + twoThirds, r.Top + twoThirds);
 
             m_PointArrayBottom[0] = new Point(p.CenterX, p.Bottom - 1);
-            m_PointArrayBottom[1] = new Point(r.Left + fifth, r.Top + fifth);
-            m_PointArrayBottom[2] = new Point(r.Left + sixth, r.Top + fifth);
+            m_PointArrayBottom[1] = new Point(r.Left + twoThirds, r.Top + twoThirds);
+            m_PointArrayBottom[2] = new Point(r.Left + oneThird, r.Top + twoThirds);
 
             m_PointArrayLeft[0] = new Point(p.Left, p.CenterY);
-            m_PointArrayLeft[1] = new Point(r.Left + sixth, r.Top + fifth);
-            m_PointArrayLeft[2] = new Point(r.Left + sixth, r.Top + sixth);
+            m_PointArrayLeft[1] = new Point(r.Left + oneThird, r.Top + twoThirds);
+            m_PointArrayLeft[2] = new Point(r.Left + oneThird, r.Top + oneThird);
         }
 
         protected override void DoPaint(PaintArgs p)
@@ -896,10 +896,10 @@ namespace Solvonex.Instrumentation.Professional
 
             // Determine  if buttons should be up or down
             // 
-            bool upLeft = (m_SwitchQuadrant == QuadSide.Left) && IsDown;
-            bool upTop = (m_SwitchQuadrant == QuadSide.Top) && IsDown;
-            bool upRight = (m_SwitchQuadrant == QuadSide.Right) && IsDown;
-            bool upBottom = (m_SwitchQuadrant == QuadSide.Bottom) && IsDown;
+            bool downLeft = (m_SwitchQuadrant == QuadSide.Left) && IsDown;
+            bool downTop = (m_SwitchQuadrant == QuadSide.Top) && IsDown;
+            bool downRight = (m_SwitchQuadrant == QuadSide.Right) && IsDown;
+            bool downBottom = (m_SwitchQuadrant == QuadSide.Bottom) && IsDown;
 
             p.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
@@ -920,27 +920,27 @@ namespace Solvonex.Instrumentation.Professional
             //
             // Top
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upTop)), m_PointArrayTop[0], m_PointArrayTop[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upTop)), m_PointArrayTop[1], m_PointArrayTop[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upTop)), m_PointArrayTop[2], m_PointArrayTop[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downTop)), m_PointArrayTop[0], m_PointArrayTop[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downTop)), m_PointArrayTop[1], m_PointArrayTop[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downTop)), m_PointArrayTop[2], m_PointArrayTop[0]);
 
             // Right 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upRight)), m_PointArrayRight[0], m_PointArrayRight[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upRight)), m_PointArrayRight[1], m_PointArrayRight[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upRight)), m_PointArrayRight[2], m_PointArrayRight[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downRight)), m_PointArrayRight[0], m_PointArrayRight[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downRight)), m_PointArrayRight[1], m_PointArrayRight[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downRight)), m_PointArrayRight[2], m_PointArrayRight[0]);
 
             // Bottom 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upBottom)), m_PointArrayBottom[0], m_PointArrayBottom[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upBottom)), m_PointArrayBottom[1], m_PointArrayBottom[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, upBottom)), m_PointArrayBottom[2], m_PointArrayBottom[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downBottom)), m_PointArrayBottom[0], m_PointArrayBottom[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downBottom)), m_PointArrayBottom[1], m_PointArrayBottom[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Shadow, p.Rotation, downBottom)), m_PointArrayBottom[2], m_PointArrayBottom[0]);
 
             // Left 
             // 
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, upLeft)), m_PointArrayLeft[0], m_PointArrayLeft[1]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, upLeft)), m_PointArrayLeft[1], m_PointArrayLeft[2]);
-            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, upLeft)), m_PointArrayLeft[2], m_PointArrayLeft[0]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Light, p.Rotation, downLeft)), m_PointArrayLeft[0], m_PointArrayLeft[1]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Dark, p.Rotation, downLeft)), m_PointArrayLeft[1], m_PointArrayLeft[2]);
+            p.Graphics.DrawLine(p.Graphics.Pen(iColors.ToFaceColor(FaceReference.Highlight, p.Rotation, downLeft)), m_PointArrayLeft[2], m_PointArrayLeft[0]);
 
             // The focus rectangle is drawn last so no segment paints over it.
             if (UIControl.FocusRectangleShow && Focused)
