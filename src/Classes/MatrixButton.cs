@@ -97,7 +97,7 @@ namespace Solvonex.Classes {
             // With no owning collection, the index is reported as 0, the same as the first row.
             get {
                 if (Collection == null) return 0;
-                return (int)((Collection as IMatrixCollection).GetRowIndex(this));
+                return (Collection as IMatrixCollection).GetRowIndex(this);
             }
         }
         [Browsable(false)]
@@ -106,7 +106,7 @@ namespace Solvonex.Classes {
             // With no owning collection, the index is reported as 0, the same as the first column.
             get {
                 if (Collection == null) return 0;
-                return (int)((Collection as IMatrixCollection).GetColIndex(this));
+                return (Collection as IMatrixCollection).GetColIndex(this);
             }
         }
         //Visible
@@ -335,7 +335,7 @@ namespace Solvonex.Classes {
                 }
                 if (Style == MatrixButtonStyle.PushButton) {
                     // A push button toggles only when released inside its bounds.
-                    if (((Rectangle)Bounds).Contains(e.X, e.Y)) {
+                    if (Bounds.Contains(e.X, e.Y)) {
                         Pushed = !Pushed;
                         OnPushedChanged();
                         return;
