@@ -2577,7 +2577,6 @@ namespace Solvonex.Classes
     {
       // Returns the row bits for one glyph row. Any out-of-range input returns 0, which cannot be
       // told apart from an empty row.
-      int characterIndexValid = characterIndex;
       // Stays null until both indexes pass their range checks.
       ArrayList charData = null;
 
@@ -2586,7 +2585,7 @@ namespace Solvonex.Classes
       int maxInx = m_CharArray.Count - 1;
 
       //lower limit
-      if (characterIndexValid < 0)
+      if (characterIndex < 0)
         return 0;
 
       // A negative row returns 0 instead of throwing.
@@ -2594,12 +2593,12 @@ namespace Solvonex.Classes
         return 0;
 
       //upper limit
-      if (characterIndexValid > maxInx)
+      if (characterIndex > maxInx)
         return 0;
 
       // The explicit cast throws if an entry is not an ArrayList. LoadDefault only ever stores
       // ArrayLists.
-      charData = (ArrayList)m_CharArray[characterIndexValid];
+      charData = (ArrayList)m_CharArray[characterIndex];
 
       // Entries are never null after LoadDefault. This check covers a table filled some other way.
       if (charData == null)
