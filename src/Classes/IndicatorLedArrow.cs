@@ -253,7 +253,7 @@ namespace Solvonex.Classes
 
             p.Graphics.FillPolygon(brush, points);
             // With BevelStyle None the arrow is filled only, with no outline.
-            if ((BevelStyle != BevelStyle.None))
+            if (BevelStyle != BevelStyle.None)
             {
                 // Edge i joins point i to point i+1. The last edge closes back to point 0, so
                 // colours needs one entry per point.
@@ -314,7 +314,7 @@ namespace Solvonex.Classes
 
 
             p.Graphics.FillPolygon(brush, points);
-            if ((BevelStyle != BevelStyle.None))
+            if (BevelStyle != BevelStyle.None)
             {
                 for (int i = 0; i < points.Length; i++)
                 {

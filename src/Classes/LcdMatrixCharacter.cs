@@ -188,14 +188,14 @@ public sealed class LcdMatrixCharacter : SubClassBase {
 	
 	private void OnClick()
 	{
-		if ((Click != null)) {
+		if (Click != null) {
 			Click(this, new LcdMatrixCharacterEventArgs(this));
 		}
 	}
 	
 	private void OnDoubleClick()
 	{
-		if ((DoubleClick != null)) {
+		if (DoubleClick != null) {
 			DoubleClick(this, new LcdMatrixCharacterEventArgs(this));
 		}
 	}
