@@ -16,7 +16,7 @@ namespace Solvonex.Design
         private ColorPicker BackColorPicker;
         private ColorPicker FaceColorPicker;
         private FocusLabel focusLabel1;
-        private EditBox NameTextBox;
+        private EditBox ValueTextBox;
         private FocusLabel focusLabel2;
         private FocusLabel focusLabel3;
         private EditBox UpdateFrameRateTextBox;
@@ -50,7 +50,7 @@ namespace Solvonex.Design
             label1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             FaceColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-            NameTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
+            ValueTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
             focusLabel2 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             focusLabel3 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             UpdateFrameRateTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
@@ -144,20 +144,20 @@ namespace Solvonex.Design
             this.focusLabel1.Text = "Face Color";
             this.focusLabel1.LoadingEnd();
             // 
-            // NameTextBox
+            // ValueTextBox
             // 
-            this.NameTextBox.LoadingBegin();
-            this.NameTextBox.Location = new System.Drawing.Point(112, 16);
-            this.NameTextBox.Name = "NameTextBox";
-            this.NameTextBox.PropertyName = "Value";
-            this.NameTextBox.Size = new System.Drawing.Size(144, 20);
-            this.NameTextBox.TabIndex = 0;
-            this.NameTextBox.LoadingEnd();
+            this.ValueTextBox.LoadingBegin();
+            this.ValueTextBox.Location = new System.Drawing.Point(112, 16);
+            this.ValueTextBox.Name = "ValueTextBox";
+            this.ValueTextBox.PropertyName = "Value";
+            this.ValueTextBox.Size = new System.Drawing.Size(144, 20);
+            this.ValueTextBox.TabIndex = 0;
+            this.ValueTextBox.LoadingEnd();
             // 
             // focusLabel2
             // 
             this.focusLabel2.LoadingBegin();
-            focusLabel2.FocusControl = this.NameTextBox;
+            focusLabel2.FocusControl = this.ValueTextBox;
             this.focusLabel2.Location = new System.Drawing.Point(76, 18);
             this.focusLabel2.Name = "focusLabel2";
             this.focusLabel2.Size = new System.Drawing.Size(36, 15);
@@ -200,7 +200,7 @@ namespace Solvonex.Design
             Controls.Add(this.focusLabel3);
             Controls.Add(this.UpdateFrameRateTextBox);
             Controls.Add(this.focusLabel4);
-            Controls.Add(this.NameTextBox);
+            Controls.Add(this.ValueTextBox);
             Controls.Add(this.focusLabel2);
             Controls.Add(this.FaceColorPicker);
             Controls.Add(this.focusLabel1);
