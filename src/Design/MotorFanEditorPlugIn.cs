@@ -9,7 +9,7 @@ using Solvonex.Classes;
 public class MotorFanEditorPlugIn : Solvonex.Design.PlugInStandard {
 	
 	private Solvonex.Design.Plugin.EditorControls.FocusLabel label4;
-	private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
+	private Solvonex.Design.Plugin.EditorControls.ColorPicker BezelColorPicker;
 	private System.ComponentModel.Container components;
 	
 	public MotorFanEditorPlugIn()
@@ -36,21 +36,21 @@ public class MotorFanEditorPlugIn : Solvonex.Design.PlugInStandard {
 	/// </summary>
 	private void InitializeComponent()
 	{
-		ColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+		BezelColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
 		label4 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 		SuspendLayout();
 		//
-		//ColorPicker
+		//BezelColorPicker
 		//
-		ColorPicker.Location = new System.Drawing.Point(80, 8);
-		ColorPicker.Name = "ColorPicker";
-		ColorPicker.PropertyName = "BezelColor";
-		ColorPicker.TabIndex = 0;
+		BezelColorPicker.Location = new System.Drawing.Point(80, 8);
+		BezelColorPicker.Name = "BezelColorPicker";
+		BezelColorPicker.PropertyName = "BezelColor";
+		BezelColorPicker.TabIndex = 0;
 		//
 		//label4
 		//
 		label4.LoadingBegin();
-		label4.FocusControl = ColorPicker;
+		label4.FocusControl = BezelColorPicker;
 						
 		label4.Location = new System.Drawing.Point(16, 11);
 		label4.Name = "label4";
@@ -60,7 +60,7 @@ public class MotorFanEditorPlugIn : Solvonex.Design.PlugInStandard {
 		//
 		//MotorFanEditorPlugIn
 		//
-		Controls.Add(ColorPicker);
+		Controls.Add(BezelColorPicker);
 		Controls.Add(label4);
 		Name = "MotorFanEditorPlugIn";
 		Size = new System.Drawing.Size(328, 88);
