@@ -96,11 +96,9 @@ namespace Solvonex.Design
             this.label9.Text = "Count";
             this.label9.LoadingEnd();
             this.RowCountNumericUpDown.Location = new System.Drawing.Point(80, 16);
-            NumericUpDown rowCountNumericUpDown = this.RowCountNumericUpDown;
             int[] bits = new int[4];
             bits[0] = 1000;
-            Decimal num = new Decimal(bits);
-            rowCountNumericUpDown.Maximum = num;
+            this.RowCountNumericUpDown.Maximum = new Decimal(bits);
             this.RowCountNumericUpDown.Name = "RowCountNumericUpDown";
             this.RowCountNumericUpDown.PropertyName = "RowCount";
             this.RowCountNumericUpDown.Size = new System.Drawing.Size(48, 20);
@@ -144,11 +142,9 @@ namespace Solvonex.Design
             this.label10.Text = "Count";
             this.label10.LoadingEnd();
             this.ColCountNumericUpDown.Location = new System.Drawing.Point(80, 16);
-            NumericUpDown colCountNumericUpDown = this.ColCountNumericUpDown;
             int[] colBits = new int[4];
             colBits[0] = 1000;
-            Decimal colNum = new Decimal(colBits);
-            colCountNumericUpDown.Maximum = colNum;
+            this.ColCountNumericUpDown.Maximum = new Decimal(colBits);
             this.ColCountNumericUpDown.Name = "ColCountNumericUpDown";
             this.ColCountNumericUpDown.PropertyName = "ColCount";
             this.ColCountNumericUpDown.Size = new System.Drawing.Size(48, 20);
