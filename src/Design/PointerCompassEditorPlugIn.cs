@@ -21,7 +21,7 @@ namespace Solvonex.Design
         private Solvonex.Design.Plugin.EditorControls.FocusLabel label6;
         private Solvonex.Design.Plugin.EditorControls.CheckBox VisibleCheckBox;
         private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
-        private Solvonex.Design.Plugin.EditorControls.EditBox NameTextBox;
+        private Solvonex.Design.Plugin.EditorControls.EditBox ValueTextBox;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel1;
 
         private System.ComponentModel.Container components = null;
@@ -62,7 +62,7 @@ namespace Solvonex.Design
             this.label6 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.ColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             this.VisibleCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-            this.NameTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
+            this.ValueTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
             this.focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.SuspendLayout();
             // 
@@ -183,20 +183,20 @@ namespace Solvonex.Design
             this.VisibleCheckBox.TabIndex = 0;
             this.VisibleCheckBox.Text = "Visible";
             // 
-            // NameTextBox
+            // ValueTextBox
             // 
-            this.NameTextBox.LoadingBegin();
-            this.NameTextBox.Location = new System.Drawing.Point(168, 56);
-            this.NameTextBox.Name = "NameTextBox";
-            this.NameTextBox.PropertyName = "Value";
-            this.NameTextBox.Size = new System.Drawing.Size(136, 20);
-            this.NameTextBox.TabIndex = 1;
-            this.NameTextBox.LoadingEnd();
+            this.ValueTextBox.LoadingBegin();
+            this.ValueTextBox.Location = new System.Drawing.Point(168, 56);
+            this.ValueTextBox.Name = "ValueTextBox";
+            this.ValueTextBox.PropertyName = "Value";
+            this.ValueTextBox.Size = new System.Drawing.Size(136, 20);
+            this.ValueTextBox.TabIndex = 1;
+            this.ValueTextBox.LoadingEnd();
             // 
             // focusLabel1
             // 
             this.focusLabel1.LoadingBegin();
-            this.focusLabel1.FocusControl = this.NameTextBox;
+            this.focusLabel1.FocusControl = this.ValueTextBox;
             this.focusLabel1.Location = new System.Drawing.Point(132, 58);
             this.focusLabel1.Name = "focusLabel1";
             this.focusLabel1.Size = new System.Drawing.Size(36, 15);
@@ -205,7 +205,7 @@ namespace Solvonex.Design
             // 
             // PointerCompassEditorPlugIn
             // 
-            this.Controls.Add(this.NameTextBox);
+            this.Controls.Add(this.ValueTextBox);
             this.Controls.Add(this.focusLabel1);
             this.Controls.Add(this.VisibleCheckBox);
             this.Controls.Add(this.label6);

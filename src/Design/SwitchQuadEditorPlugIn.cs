@@ -20,7 +20,7 @@ namespace Solvonex.Design
 		private FocusLabel label1;
 		private Solvonex.Design.Plugin.EditorControls.CheckBox AutoSizeCheckBox;
 		private ColorPicker BackColorPicker;
-		private EditBox NameTextBox;
+		private EditBox ValueXTextBox;
         private FocusLabel focusLabel1;
         private EditBox editBox1;
         private FocusLabel focusLabel2;
@@ -60,7 +60,7 @@ namespace Solvonex.Design
 			this.label1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.BackColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
 			this.AutoSizeCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-			this.NameTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
+			this.ValueXTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.editBox1 = new Solvonex.Design.Plugin.EditorControls.EditBox();
 			this.focusLabel2 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
@@ -114,20 +114,20 @@ namespace Solvonex.Design
 			this.AutoSizeCheckBox.TabIndex = 4;
 			this.AutoSizeCheckBox.Text = "Auto Size";
 			// 
-			// NameTextBox
+			// ValueXTextBox
 			// 
-			this.NameTextBox.LoadingBegin();
-			this.NameTextBox.Location = new System.Drawing.Point(144, 16);
-			this.NameTextBox.Name = "NameTextBox";
-			this.NameTextBox.PropertyName = "ValueX";
-			this.NameTextBox.Size = new System.Drawing.Size(136, 20);
-			this.NameTextBox.TabIndex = 0;
-			this.NameTextBox.LoadingEnd();
+			this.ValueXTextBox.LoadingBegin();
+			this.ValueXTextBox.Location = new System.Drawing.Point(144, 16);
+			this.ValueXTextBox.Name = "ValueXTextBox";
+			this.ValueXTextBox.PropertyName = "ValueX";
+			this.ValueXTextBox.Size = new System.Drawing.Size(136, 20);
+			this.ValueXTextBox.TabIndex = 0;
+			this.ValueXTextBox.LoadingEnd();
 			// 
 			// focusLabel1
 			// 
 			this.focusLabel1.LoadingBegin();
-			this.focusLabel1.FocusControl = this.NameTextBox;
+			this.focusLabel1.FocusControl = this.ValueXTextBox;
 			this.focusLabel1.Location = new System.Drawing.Point(101, 18);
 			this.focusLabel1.Name = "focusLabel1";
 			this.focusLabel1.Size = new System.Drawing.Size(43, 15);
@@ -192,7 +192,7 @@ namespace Solvonex.Design
 			this.Controls.Add(this.focusLabel4);
 			this.Controls.Add(this.editBox1);
 			this.Controls.Add(this.focusLabel2);
-			this.Controls.Add(this.NameTextBox);
+			this.Controls.Add(this.ValueXTextBox);
 			this.Controls.Add(this.focusLabel1);
 			this.Controls.Add(this.AutoSizeCheckBox);
 			this.Controls.Add(this.label1);

@@ -33,7 +33,7 @@ namespace Solvonex.Design
             this.label1 = new Plugin.EditorControls.FocusLabel();
             this.BackColorPicker = new Plugin.EditorControls.ColorPicker();
             this.AutoSizeCheckBox = new Plugin.EditorControls.CheckBox();
-            this.NameTextBox = new Plugin.EditorControls.EditBox();
+            this.ValueTextBox = new Plugin.EditorControls.EditBox();
             this.focusLabel1 = new Plugin.EditorControls.FocusLabel();
             this.focusLabel3 = new Plugin.EditorControls.FocusLabel();
             this.UpdateFrameRateTextBox = new Plugin.EditorControls.EditBox();
@@ -85,20 +85,20 @@ namespace Solvonex.Design
             this.AutoSizeCheckBox.TabIndex = 3;
             this.AutoSizeCheckBox.Text = "Auto Size";
             // 
-            // NameTextBox
+            // ValueTextBox
             // 
-            this.NameTextBox.LoadingBegin();
-            this.NameTextBox.Location = new System.Drawing.Point(128, 8);
-            this.NameTextBox.Name = "NameTextBox";
-            this.NameTextBox.PropertyName = "Value";
-            this.NameTextBox.Size = new System.Drawing.Size(136, 20);
-            this.NameTextBox.TabIndex = 0;
-            this.NameTextBox.LoadingEnd();
+            this.ValueTextBox.LoadingBegin();
+            this.ValueTextBox.Location = new System.Drawing.Point(128, 8);
+            this.ValueTextBox.Name = "ValueTextBox";
+            this.ValueTextBox.PropertyName = "Value";
+            this.ValueTextBox.Size = new System.Drawing.Size(136, 20);
+            this.ValueTextBox.TabIndex = 0;
+            this.ValueTextBox.LoadingEnd();
             // 
             // focusLabel1
             // 
             this.focusLabel1.LoadingBegin();
-            this.focusLabel1.FocusControl = this.NameTextBox;
+            this.focusLabel1.FocusControl = this.ValueTextBox;
             this.focusLabel1.Location = new System.Drawing.Point(92, 10);
             this.focusLabel1.Name = "focusLabel1";
             this.focusLabel1.Size = new System.Drawing.Size(36, 15);
@@ -141,7 +141,7 @@ namespace Solvonex.Design
             this.Controls.Add(this.focusLabel3);
             this.Controls.Add(this.UpdateFrameRateTextBox);
             this.Controls.Add(this.focusLabel2);
-            this.Controls.Add(this.NameTextBox);
+            this.Controls.Add(this.ValueTextBox);
             this.Controls.Add(this.focusLabel1);
             this.Controls.Add(this.AutoSizeCheckBox);
             this.Controls.Add(this.label1);
@@ -161,7 +161,7 @@ namespace Solvonex.Design
         private Solvonex.Design.Plugin.EditorControls.FocusLabel label1;
         private Solvonex.Design.Plugin.EditorControls.CheckBox AutoSizeCheckBox;
         private Solvonex.Design.Plugin.EditorControls.ColorPicker BackColorPicker;
-        private Solvonex.Design.Plugin.EditorControls.EditBox NameTextBox;
+        private Solvonex.Design.Plugin.EditorControls.EditBox ValueTextBox;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel1;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel3;
         private Solvonex.Design.Plugin.EditorControls.EditBox UpdateFrameRateTextBox;

@@ -24,7 +24,7 @@ namespace Solvonex.Design
         private FocusLabel label1;
         private Solvonex.Design.Plugin.EditorControls.CheckBox AutoSizeCheckBox;
         private ColorPicker BackColorPicker;
-        private EditBox NameTextBox;
+        private EditBox ValueTextBox;
         private FocusLabel focusLabel1;
         private FocusLabel focusLabel3;
         private EditBox UpdateFrameRateTextBox;
@@ -71,7 +71,7 @@ namespace Solvonex.Design
             this.label1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.BackColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             this.AutoSizeCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-            this.NameTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
+            this.ValueTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
             this.focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.focusLabel3 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.UpdateFrameRateTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
@@ -125,20 +125,20 @@ namespace Solvonex.Design
             this.AutoSizeCheckBox.TabIndex = 4;
             this.AutoSizeCheckBox.Text = "Auto Size";
             // 
-            // NameTextBox
+            // ValueTextBox
             // 
-            this.NameTextBox.LoadingBegin();
-            this.NameTextBox.Location = new System.Drawing.Point(144, 16);
-            this.NameTextBox.Name = "NameTextBox";
-            this.NameTextBox.PropertyName = "Value";
-            this.NameTextBox.Size = new System.Drawing.Size(136, 20);
-            this.NameTextBox.TabIndex = 0;
-            this.NameTextBox.LoadingEnd();
+            this.ValueTextBox.LoadingBegin();
+            this.ValueTextBox.Location = new System.Drawing.Point(144, 16);
+            this.ValueTextBox.Name = "ValueTextBox";
+            this.ValueTextBox.PropertyName = "Value";
+            this.ValueTextBox.Size = new System.Drawing.Size(136, 20);
+            this.ValueTextBox.TabIndex = 0;
+            this.ValueTextBox.LoadingEnd();
             // 
             // focusLabel1
             // 
             this.focusLabel1.LoadingBegin();
-            this.focusLabel1.FocusControl = this.NameTextBox;
+            this.focusLabel1.FocusControl = this.ValueTextBox;
             this.focusLabel1.Location = new System.Drawing.Point(108, 18);
             this.focusLabel1.Name = "focusLabel1";
             this.focusLabel1.Size = new System.Drawing.Size(36, 15);
@@ -201,7 +201,7 @@ namespace Solvonex.Design
             this.Controls.Add(this.focusLabel3);
             this.Controls.Add(this.UpdateFrameRateTextBox);
             this.Controls.Add(this.focusLabel2);
-            this.Controls.Add(this.NameTextBox);
+            this.Controls.Add(this.ValueTextBox);
             this.Controls.Add(this.focusLabel1);
             this.Controls.Add(this.AutoSizeCheckBox);
             this.Controls.Add(this.label1);
