@@ -3,8 +3,8 @@ using Solvonex.Classes;
 namespace Solvonex.Design
 {
     /// <summary>
-    /// Designer panel for a compass pointer. Its value is edited by a sub-panel rather than by a
-    /// control of its own.
+    /// Designer panel for a compass pointer. Its value is edited by a box of its own and by a
+    /// sub-panel.
     /// </summary>
     [System.ComponentModel.DesignerCategory("Form")]
     [System.ComponentModel.ToolboxItem(false)]
