@@ -32,11 +32,7 @@ namespace Solvonex.Design
         private Plugin.EditorControls.EditBox UpdateFrameRateTextBox;
         private Plugin.EditorControls.FocusLabel focusLabel2;
         private Plugin.EditorControls.FocusLabel RotationLabel;
-        /// <summary>
-        /// The misspelled name is used throughout InitializeComponent, so rename it in every place
-        /// or not at all.
-        /// </summary>
-        private Plugin.EditorControls.ComboBox FrameStyleComboox;
+        private Plugin.EditorControls.ComboBox FrameStyleComboBox;
         private Plugin.EditorControls.FocusLabel focusLabel1;
         /// <summary> 
         /// Required designer variable.
@@ -98,7 +94,7 @@ namespace Solvonex.Design
             this.focusLabel3 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.UpdateFrameRateTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
             this.focusLabel2 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-            this.FrameStyleComboox = new Solvonex.Design.Plugin.EditorControls.ComboBox();
+            this.FrameStyleComboBox = new Solvonex.Design.Plugin.EditorControls.ComboBox();
             this.focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
             this.groupBox4.SuspendLayout();
             this.groupBox3.SuspendLayout();
@@ -329,19 +325,19 @@ namespace Solvonex.Design
             this.focusLabel2.Text = "Update Frame Rate";
             this.focusLabel2.LoadingEnd();
             // 
-            // FrameStyleComboox
+            // FrameStyleComboBox
             // 
-            this.FrameStyleComboox.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.FrameStyleComboox.Location = new System.Drawing.Point(128, 96);
-            this.FrameStyleComboox.Name = "FrameStyleComboox";
-            this.FrameStyleComboox.PropertyName = "FrameStyle";
-            this.FrameStyleComboox.Size = new System.Drawing.Size(121, 21);
-            this.FrameStyleComboox.TabIndex = 3;
+            this.FrameStyleComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.FrameStyleComboBox.Location = new System.Drawing.Point(128, 96);
+            this.FrameStyleComboBox.Name = "FrameStyleComboBox";
+            this.FrameStyleComboBox.PropertyName = "FrameStyle";
+            this.FrameStyleComboBox.Size = new System.Drawing.Size(121, 21);
+            this.FrameStyleComboBox.TabIndex = 3;
             // 
             // focusLabel1
             // 
             this.focusLabel1.LoadingBegin();
-            this.focusLabel1.FocusControl = this.FrameStyleComboox;
+            this.focusLabel1.FocusControl = this.FrameStyleComboBox;
             this.focusLabel1.Location = new System.Drawing.Point(62, 98);
             this.focusLabel1.Name = "focusLabel1";
             this.focusLabel1.Size = new System.Drawing.Size(66, 15);
@@ -350,7 +346,7 @@ namespace Solvonex.Design
             // 
             // SevenSegmentClockSmpteEditorPlugIn
             // 
-            this.Controls.Add(this.FrameStyleComboox);
+            this.Controls.Add(this.FrameStyleComboBox);
             this.Controls.Add(this.focusLabel1);
             this.Controls.Add(this.focusLabel3);
             this.Controls.Add(this.UpdateFrameRateTextBox);
