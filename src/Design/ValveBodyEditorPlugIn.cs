@@ -22,15 +22,11 @@ namespace Solvonex.Design
         private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
         private System.Windows.Forms.GroupBox groupBox1;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel1;
-        /// <summary>
-        /// The "Clor" spelling in these field names is only the field identifier; binding goes
-        /// through PropertyName, so renaming the fields does not affect which property is edited.
-        /// </summary>
-        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortLeftClorPicker;
+        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortLeftColorPicker;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel2;
-        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortRightClorPicker;
+        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortRightColorPicker;
         private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel3;
-        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortBottomClorPicker;
+        private Solvonex.Design.Plugin.EditorControls.ColorPicker PortBottomColorPicker;
         private System.Windows.Forms.Label label1;
         private System.ComponentModel.Container components = null;
 
@@ -64,11 +60,11 @@ namespace Solvonex.Design
             this.ColorFollowHeadCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.focusLabel3 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-            this.PortBottomClorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+            this.PortBottomColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             this.focusLabel2 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-            this.PortRightClorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+            this.PortRightColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             this.focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
-            this.PortLeftClorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
+            this.PortLeftColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -103,11 +99,11 @@ namespace Solvonex.Design
             // 
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.focusLabel3);
-            this.groupBox1.Controls.Add(this.PortBottomClorPicker);
+            this.groupBox1.Controls.Add(this.PortBottomColorPicker);
             this.groupBox1.Controls.Add(this.focusLabel2);
-            this.groupBox1.Controls.Add(this.PortRightClorPicker);
+            this.groupBox1.Controls.Add(this.PortRightColorPicker);
             this.groupBox1.Controls.Add(this.focusLabel1);
-            this.groupBox1.Controls.Add(this.PortLeftClorPicker);
+            this.groupBox1.Controls.Add(this.PortLeftColorPicker);
             this.groupBox1.Location = new System.Drawing.Point(40, 80);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(328, 144);
@@ -118,53 +114,53 @@ namespace Solvonex.Design
             // focusLabel3
             // 
             this.focusLabel3.LoadingBegin();
-            this.focusLabel3.FocusControl = this.PortBottomClorPicker;
+            this.focusLabel3.FocusControl = this.PortBottomColorPicker;
             this.focusLabel3.Location = new System.Drawing.Point(14, 75);
             this.focusLabel3.Name = "focusLabel3";
             this.focusLabel3.Size = new System.Drawing.Size(42, 15);
             this.focusLabel3.Text = "Bottom";
             this.focusLabel3.LoadingEnd();
             // 
-            // PortBottomClorPicker
+            // PortBottomColorPicker
             // 
-            this.PortBottomClorPicker.Location = new System.Drawing.Point(56, 72);
-            this.PortBottomClorPicker.Name = "PortBottomClorPicker";
-            this.PortBottomClorPicker.PropertyName = "PortColorBottom";
-            this.PortBottomClorPicker.TabIndex = 8;
+            this.PortBottomColorPicker.Location = new System.Drawing.Point(56, 72);
+            this.PortBottomColorPicker.Name = "PortBottomColorPicker";
+            this.PortBottomColorPicker.PropertyName = "PortColorBottom";
+            this.PortBottomColorPicker.TabIndex = 8;
             //
             // focusLabel2
             //
             this.focusLabel2.LoadingBegin();
-            this.focusLabel2.FocusControl = this.PortRightClorPicker;
+            this.focusLabel2.FocusControl = this.PortRightColorPicker;
             this.focusLabel2.Location = new System.Drawing.Point(23, 51);
             this.focusLabel2.Name = "focusLabel2";
             this.focusLabel2.Size = new System.Drawing.Size(33, 15);
             this.focusLabel2.Text = "Right";
             this.focusLabel2.LoadingEnd();
             // 
-            // PortRightClorPicker
+            // PortRightColorPicker
             // 
-            this.PortRightClorPicker.Location = new System.Drawing.Point(56, 48);
-            this.PortRightClorPicker.Name = "PortRightClorPicker";
-            this.PortRightClorPicker.PropertyName = "PortColorRight";
-            this.PortRightClorPicker.TabIndex = 5;
+            this.PortRightColorPicker.Location = new System.Drawing.Point(56, 48);
+            this.PortRightColorPicker.Name = "PortRightColorPicker";
+            this.PortRightColorPicker.PropertyName = "PortColorRight";
+            this.PortRightColorPicker.TabIndex = 5;
             // 
             // focusLabel1
             // 
             this.focusLabel1.LoadingBegin();
-            this.focusLabel1.FocusControl = this.PortLeftClorPicker;
+            this.focusLabel1.FocusControl = this.PortLeftColorPicker;
             this.focusLabel1.Location = new System.Drawing.Point(30, 27);
             this.focusLabel1.Name = "focusLabel1";
             this.focusLabel1.Size = new System.Drawing.Size(26, 15);
             this.focusLabel1.Text = "Left";
             this.focusLabel1.LoadingEnd();
             // 
-            // PortLeftClorPicker
+            // PortLeftColorPicker
             // 
-            this.PortLeftClorPicker.Location = new System.Drawing.Point(56, 24);
-            this.PortLeftClorPicker.Name = "PortLeftClorPicker";
-            this.PortLeftClorPicker.PropertyName = "PortColorLeft";
-            this.PortLeftClorPicker.TabIndex = 3;
+            this.PortLeftColorPicker.Location = new System.Drawing.Point(56, 24);
+            this.PortLeftColorPicker.Name = "PortLeftColorPicker";
+            this.PortLeftColorPicker.PropertyName = "PortColorLeft";
+            this.PortLeftColorPicker.TabIndex = 3;
             // 
             // label1
             // 
