@@ -7,7 +7,7 @@ namespace Solvonex.Design
 		private Solvonex.Design.Plugin.EditorControls.FocusLabel label4;
 		private Solvonex.Design.Plugin.EditorControls.FocusLabel label5;
 		private Solvonex.Design.Plugin.EditorControls.ComboBox StyleComboBox;
-		private Solvonex.Design.Plugin.EditorControls.CheckBox OutlineVisibleheckBox;
+		private Solvonex.Design.Plugin.EditorControls.CheckBox OutlineVisibleCheckBox;
 		private Solvonex.Design.Plugin.EditorControls.ColorPicker ColorPicker;
 		
 		/// <summary> 
@@ -51,7 +51,7 @@ namespace Solvonex.Design
 			this.label4 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.label5 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 			this.StyleComboBox = new Solvonex.Design.Plugin.EditorControls.ComboBox();
-			this.OutlineVisibleheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
+			this.OutlineVisibleCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
 			this.SuspendLayout();
 			// 
 			// ColorPicker
@@ -90,17 +90,17 @@ namespace Solvonex.Design
 			this.StyleComboBox.Size = new System.Drawing.Size(141, 21);
 			this.StyleComboBox.TabIndex = 0;
 			// 
-			// OutlineVisibleheckBox
+			// OutlineVisibleCheckBox
 			// 
-			this.OutlineVisibleheckBox.Location = new System.Drawing.Point(72, 64);
-			this.OutlineVisibleheckBox.Name = "OutlineVisibleheckBox";
-			this.OutlineVisibleheckBox.PropertyName = "OutlineVisible";
-			this.OutlineVisibleheckBox.TabIndex = 1;
-			this.OutlineVisibleheckBox.Text = "Outline Visible";
+			this.OutlineVisibleCheckBox.Location = new System.Drawing.Point(72, 64);
+			this.OutlineVisibleCheckBox.Name = "OutlineVisibleCheckBox";
+			this.OutlineVisibleCheckBox.PropertyName = "OutlineVisible";
+			this.OutlineVisibleCheckBox.TabIndex = 1;
+			this.OutlineVisibleCheckBox.Text = "Outline Visible";
 			// 
 			// SurfaceEditorPlugIn
 			// 
-			this.Controls.Add(this.OutlineVisibleheckBox);
+			this.Controls.Add(this.OutlineVisibleCheckBox);
 			this.Controls.Add(this.StyleComboBox);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label4);
