@@ -15,9 +15,9 @@ namespace Solvonex.Design
 			if (destinationType == typeof(string))
 			{
 				// The value is assumed to be a MatrixLed. Any other object makes the as-cast null
-				// and throws. The text is read through the IndicatorText cast.
+				// and throws.
 				return "Row-" + (value as Solvonex.Classes.MatrixLed).RowIndex.ToString(CultureInfo.InvariantCulture) + "  Col-" +
-					(value as Solvonex.Classes.MatrixLed).ColIndex.ToString(CultureInfo.InvariantCulture) + "  (" + ((Solvonex.Classes.IndicatorText)(value as Solvonex.Classes.MatrixLed)).Text + ")";
+					(value as Solvonex.Classes.MatrixLed).ColIndex.ToString(CultureInfo.InvariantCulture) + "  (" + (value as Solvonex.Classes.MatrixLed).Text + ")";
 			}
 			return base.ConvertTo(context, culture, value, destinationType);
 		}
