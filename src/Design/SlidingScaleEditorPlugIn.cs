@@ -20,7 +20,7 @@ public class SlidingScaleEditorPlugIn : PlugInStandard {
 	private Solvonex.Design.Plugin.EditorControls.CheckBox AutoSizeCheckBox;
 	private Solvonex.Design.Plugin.EditorControls.ColorPicker ForeColorPicker;
 	private Solvonex.Design.Plugin.EditorControls.ColorPicker BackColorPicker;
-	private Solvonex.Design.Plugin.EditorControls.EditBox NameTextBox;
+	private Solvonex.Design.Plugin.EditorControls.EditBox ValueTextBox;
 	private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel1;
 	private Solvonex.Design.Plugin.EditorControls.FocusLabel focusLabel3;
 	private Solvonex.Design.Plugin.EditorControls.EditBox UpdateFrameRateTextBox;
@@ -60,7 +60,7 @@ public class SlidingScaleEditorPlugIn : PlugInStandard {
 		BackColorPicker = new Solvonex.Design.Plugin.EditorControls.ColorPicker();
 		label4 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 		AutoSizeCheckBox = new Solvonex.Design.Plugin.EditorControls.CheckBox();
-		NameTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
+		ValueTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
 		focusLabel1 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 		focusLabel3 = new Solvonex.Design.Plugin.EditorControls.FocusLabel();
 		UpdateFrameRateTextBox = new Solvonex.Design.Plugin.EditorControls.EditBox();
@@ -140,20 +140,20 @@ public class SlidingScaleEditorPlugIn : PlugInStandard {
 		AutoSizeCheckBox.TabIndex = 5;
 		AutoSizeCheckBox.Text = "Auto Size";
 		//
-		//NameTextBox
+		//ValueTextBox
 		//
-		NameTextBox.LoadingBegin();
-		NameTextBox.Location = new System.Drawing.Point(128, 16);
-		NameTextBox.Name = "NameTextBox";
-		NameTextBox.PropertyName = "Value";
-		NameTextBox.Size = new System.Drawing.Size(136, 20);
-		NameTextBox.TabIndex = 0;
-		NameTextBox.LoadingEnd();
+		ValueTextBox.LoadingBegin();
+		ValueTextBox.Location = new System.Drawing.Point(128, 16);
+		ValueTextBox.Name = "ValueTextBox";
+		ValueTextBox.PropertyName = "Value";
+		ValueTextBox.Size = new System.Drawing.Size(136, 20);
+		ValueTextBox.TabIndex = 0;
+		ValueTextBox.LoadingEnd();
 		//
 		//focusLabel1
 		//
 		focusLabel1.LoadingBegin();
-		focusLabel1.FocusControl = NameTextBox;
+		focusLabel1.FocusControl = ValueTextBox;
 						
 		focusLabel1.Location = new System.Drawing.Point(92, 18);
 		focusLabel1.Name = "focusLabel1";
@@ -198,7 +198,7 @@ public class SlidingScaleEditorPlugIn : PlugInStandard {
 		Controls.Add(focusLabel3);
 		Controls.Add(UpdateFrameRateTextBox);
 		Controls.Add(focusLabel2);
-		Controls.Add(NameTextBox);
+		Controls.Add(ValueTextBox);
 		Controls.Add(focusLabel1);
 		Controls.Add(AutoSizeCheckBox);
 		Controls.Add(ForeColorPicker);
