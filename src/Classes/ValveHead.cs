@@ -134,7 +134,7 @@ namespace Solvonex.Classes
             iColors.FaceColorDark = SystemColors.ControlDarkDark;
 
             //Local Variables
-            int cy = (r.Left + r.Right) / 2;
+            int centerX = (r.Left + r.Right) / 2;
             int stemWidth = 3;
             Color color;
             iRectangle s;
@@ -157,9 +157,9 @@ namespace Solvonex.Classes
             if (mouseDown)
                 color = iColors.Lighten2(color);
 
-            // The stem starts just under the head's centre line and runs down, centred on cy.
-            s = new iRectangle(cy - stemWidth / 2, stemRadius - 1, stemWidth, r.Bottom);
-            e = new Rectangle(cy - stemRadius, r.Top, headDiameter, headDiameter);
+            // The stem starts just under the head's centre line and runs down, centred on centerX.
+            s = new iRectangle(centerX - stemWidth / 2, stemRadius - 1, stemWidth, r.Bottom);
+            e = new Rectangle(centerX - stemRadius, r.Top, headDiameter, headDiameter);
 
             p.Graphics.FillRectangle(p.Graphics.Brush(color), s.Rectangle);
             // Drawing a dark left edge and a light right edge makes the stem look cylindrical.
