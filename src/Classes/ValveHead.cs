@@ -146,7 +146,7 @@ namespace Solvonex.Classes
             // example 10 becomes 11 and 11 stays 11.
             headDiameter = (headDiameter / 2) * 2 + 1; // ensures odd
             // Half of the odd diameter rounded down, for example 11 gives 5.
-            int stemRadius = headDiameter / 2;
+            int headRadius = headDiameter / 2;
 
             if (value)
                 color = ColorActive;
@@ -158,8 +158,8 @@ namespace Solvonex.Classes
                 color = iColors.Lighten2(color);
 
             // The stem starts just under the head's centre line and runs down, centred on centerX.
-            s = new iRectangle(centerX - stemWidth / 2, stemRadius - 1, stemWidth, r.Bottom);
-            e = new Rectangle(centerX - stemRadius, r.Top, headDiameter, headDiameter);
+            s = new iRectangle(centerX - stemWidth / 2, headRadius - 1, stemWidth, r.Bottom);
+            e = new Rectangle(centerX - headRadius, r.Top, headDiameter, headDiameter);
 
             p.Graphics.FillRectangle(p.Graphics.Brush(color), s.Rectangle);
             // Drawing a dark left edge and a light right edge makes the stem look cylindrical.
@@ -174,7 +174,7 @@ namespace Solvonex.Classes
             Point centre = new Point(e.X + e.Width / 2, e.Y + e.Height / 2);
             // The gradient's highlight sits at 243 degrees, three quarters of the radius from the
             // centre, which puts it up and to the left of the centre.
-            Point cl = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * (double)stemRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * (double)stemRadius * 0.75d));
+            Point cl = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * (double)headRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * (double)headRadius * 0.75d));
 
             // The brush is built from the whole ellipse before the path is reset, so the gradient
             // covers the full circle even though only the top half is filled.
