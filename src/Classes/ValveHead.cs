@@ -174,7 +174,7 @@ namespace Solvonex.Classes
             Point centre = new Point(e.X + e.Width / 2, e.Y + e.Height / 2);
             // The gradient's highlight sits at 243 degrees, three quarters of the radius from the
             // centre, which puts it up and to the left of the centre.
-            Point cl = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * (double)headRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * (double)headRadius * 0.75d));
+            Point cl = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * headRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * headRadius * 0.75d));
 
             // The brush is built from the whole ellipse before the path is reset, so the gradient
             // covers the full circle even though only the top half is filled.
