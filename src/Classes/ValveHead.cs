@@ -174,14 +174,14 @@ namespace Solvonex.Classes
             Point centre = new Point(e.X + e.Width / 2, e.Y + e.Height / 2);
             // The gradient's highlight sits at 243 degrees, three quarters of the radius from the
             // centre, which puts it up and to the left of the centre.
-            Point cl = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * headRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * headRadius * 0.75d));
+            Point highlight = new Point(centre.X + (int)(Math.Cos(243d / 360d * Math.PI * 2d) * headRadius * 0.75d), centre.Y + (int)(Math.Sin(243d / 360d * Math.PI * 2d) * headRadius * 0.75d));
 
             // The brush is built from the whole ellipse before the path is reset, so the gradient
             // covers the full circle even though only the top half is filled.
             pgb = new PathGradientBrush(gp);
             pgb.CenterColor = iColors.ToBright(Color.White);
             pgb.SurroundColors = new Color[] { color };
-            pgb.CenterPoint = cl;
+            pgb.CenterPoint = highlight;
 
             gp.Reset();
             // The pie runs from 180 degrees through a 180 degree sweep, so only the upper half of
