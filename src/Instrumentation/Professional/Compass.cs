@@ -138,13 +138,13 @@ namespace Solvonex.Instrumentation.Professional
 			// autosize depends on the current font.
 			Graphics g = CreateGraphics();
 			PaintArgs p = new PaintArgs(g, InnerRectangle, Color.Empty);
-			int str = ScaleDisplay.GetMaxTextWidth(p, Ticks);
+			int maxTextWidth = ScaleDisplay.GetMaxTextWidth(p, Ticks);
 			g.Dispose();
 			// Diameter is twice the radius stack, from centre outwards: readout radius, then inner
 			// and outer margins, tick length, text margin, the widest label and the bezel. With
 			// the defaults (22 + 3 + 3 + 2 + 6 + 6 = 42) plus a 20 pixel label that gives (42 +
 			// 20) * 2 = 124.
-			int largest = ((Bezel.ActualThickness + (int)PositionDisplay.Radius + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + str) * 2);
+			int largest = ((Bezel.ActualThickness + (int)PositionDisplay.Radius + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth) * 2);
 			return new Size(largest, largest);
 		}
 		protected override void ManualSizeFixup(int innerWidth, int innerHeight)
@@ -154,13 +154,13 @@ namespace Solvonex.Instrumentation.Professional
 				return;
 			Graphics g = CreateGraphics();
 			PaintArgs p = new PaintArgs(g, InnerRectangle, Color.Empty);
-			int str = ScaleDisplay.GetMaxTextWidth(p, Ticks);
+			int maxTextWidth = ScaleDisplay.GetMaxTextWidth(p, Ticks);
 			g.Dispose();
 			// Inverse of CalculateAutoSize: with a fixed size, the readout radius takes whatever
 			// is left. For example, a width of 132 with the defaults and a 20 pixel label gives 66
 			// - (6 + 3 + 3 + 2 + 6 + 20) = 26. A small control or a large font can make this zero
 			// or negative.
-			PositionDisplay.Radius = ((int)(innerWidth / 2)) - (Bezel.ActualThickness + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + str);
+			PositionDisplay.Radius = ((int)(innerWidth / 2)) - (Bezel.ActualThickness + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth);
 			base.ManualSizeFixup(innerWidth, innerHeight);
 		}
 
