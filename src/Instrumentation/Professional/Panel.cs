@@ -225,13 +225,13 @@ namespace Solvonex.Instrumentation.Professional
         {
             // The bevel is drawn below the title: the rectangle top is moved down by the title
             // height. The title itself is drawn indented by the bevel edge margin.
-            iRectangle title = new iRectangle(p.DrawRectangle);
+            iRectangle bevelRectangle = new iRectangle(p.DrawRectangle);
 
             ((IPanelTitle)Title).Draw(p, ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
-            title.Top = ((IPanelTitle)Title).GetHeight(p);
-            title.Height = p.DrawRectangle.Bottom - title.Top;
+            bevelRectangle.Top = ((IPanelTitle)Title).GetHeight(p);
+            bevelRectangle.Height = p.DrawRectangle.Bottom - bevelRectangle.Top;
 
-            ((IBevel)Bevel).Draw(p, title.Rectangle, BackColor, Orientation.Horizontal);
+            ((IBevel)Bevel).Draw(p, bevelRectangle.Rectangle, BackColor, Orientation.Horizontal);
         }
         #endregion
     }
