@@ -281,26 +281,26 @@ namespace Solvonex.Instrumentation.Professional
             }
 
             //Copy them back.
-            MatrixLed newLed;
-            IMatrixLed newIL;
+            MatrixLed oldLed;
+            IMatrixLed oldIL;
 
             for (int k = 0; k < leds.Count; k++)
             {
-                newLed = leds[k] as MatrixLed;
-                newIL = newLed;
+                oldLed = leds[k] as MatrixLed;
+                oldIL = oldLed;
 
                 // A led with no recorded position takes the one its old list index gives under the
                 // current ColCount.
-                if (newIL.CreationColIndex == -1)
-                    newIL.CreationColIndex = Math2.Col(k, MatrixSettings.ColCount);
+                if (oldIL.CreationColIndex == -1)
+                    oldIL.CreationColIndex = Math2.Col(k, MatrixSettings.ColCount);
 
-                if (newIL.CreationRowIndex == -1)
-                    newIL.CreationRowIndex = Math2.Row(k, MatrixSettings.ColCount);
+                if (oldIL.CreationRowIndex == -1)
+                    oldIL.CreationRowIndex = Math2.Row(k, MatrixSettings.ColCount);
 
                 // Cells outside the new bounds are skipped, so shrinking from 5x5 to 3x3 discards
                 // the leds recorded at row 4 or column 4.
-                if ((newIL.CreationRowIndex < MatrixSettings.RowCount) && (newIL.CreationColIndex < MatrixSettings.ColCount))
-                    Leds[(newIL.CreationRowIndex) * MatrixSettings.ColCount + newIL.CreationColIndex] = newLed;
+                if ((oldIL.CreationRowIndex < MatrixSettings.RowCount) && (oldIL.CreationColIndex < MatrixSettings.ColCount))
+                    Leds[(oldIL.CreationRowIndex) * MatrixSettings.ColCount + oldIL.CreationColIndex] = oldLed;
             }
         }
 
