@@ -407,14 +407,14 @@ namespace Solvonex.Instrumentation.Professional
 				{
 					return;
 				}
-				string ss = lines[i];
-				for (x = 0; x < ss.Length; x++)
+				string line = lines[i];
+				for (x = 0; x < line.Length; x++)
 				{
 					if (x >= MatrixSettings.ColCount)
 					{
 						break;
 					}
-					this[x, i].Char = ss[x];
+					this[x, i].Char = line[x];
 				}
 			}
 		}
