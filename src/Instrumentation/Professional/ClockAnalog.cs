@@ -741,13 +741,13 @@ namespace Solvonex.Instrumentation.Professional
 
             for (int i = 1; i < 13; i++)
             {
-                string binding = i.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                string numeral = i.ToString(System.Globalization.CultureInfo.CurrentCulture);
                 // 270 degrees is 12 o'clock here; i = 3 gives 360, the 3 o'clock position, so
                 // numerals run clockwise in 30-degree steps.
                 angle = (i * 30) + 270;
                 Point cp2 = Math2.ToRotatedPoint(angle, radius, cp);
 
-                p.Graphics.DrawString(binding, Font, p.Graphics.Brush(ForeColor), cp2, f);
+                p.Graphics.DrawString(numeral, Font, p.Graphics.Brush(ForeColor), cp2, f);
             }
             f.StringFormat.Dispose();
 
