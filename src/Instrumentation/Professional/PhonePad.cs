@@ -479,9 +479,9 @@ namespace Solvonex.Instrumentation.Professional
         protected override void DoPaint(PaintArgs p)
         {
             // The 3 x 4 block is centred within the paint area. For example, with a 100-wide area
-            // and a 96-wide grid, Left is p.Left + 2.
-            int Left = p.Left + (p.Width - 3 * (MatrixSettings.ColWidth + MatrixSettings.ColSpacing) + MatrixSettings.ColSpacing) / 2;
-            int Top = p.Top + (p.Height - 4 * (MatrixSettings.RowHeight + MatrixSettings.RowSpacing) + MatrixSettings.RowSpacing) / 2;
+            // and a 96-wide grid, gridLeft is p.Left + 2.
+            int gridLeft = p.Left + (p.Width - 3 * (MatrixSettings.ColWidth + MatrixSettings.ColSpacing) + MatrixSettings.ColSpacing) / 2;
+            int gridTop = p.Top + (p.Height - 4 * (MatrixSettings.RowHeight + MatrixSettings.RowSpacing) + MatrixSettings.RowSpacing) / 2;
             //
             MatrixButton l_MatrixButton;
             iRectangle l_Rectangle = new iRectangle();
@@ -497,8 +497,8 @@ namespace Solvonex.Instrumentation.Professional
                     // grid positions.
                     if (l_MatrixButton != null && l_MatrixButton.Visible == true)
                     {
-                        l_Rectangle.Left = i * (MatrixSettings.ColWidth + MatrixSettings.ColSpacing) + Left;
-                        l_Rectangle.Top = j * (MatrixSettings.RowHeight + MatrixSettings.RowSpacing) + Top;
+                        l_Rectangle.Left = i * (MatrixSettings.ColWidth + MatrixSettings.ColSpacing) + gridLeft;
+                        l_Rectangle.Top = j * (MatrixSettings.RowHeight + MatrixSettings.RowSpacing) + gridTop;
                         l_Rectangle.Width = MatrixSettings.ColWidth;
                         l_Rectangle.Height = MatrixSettings.RowHeight;
                         ((IMatrixButton)l_MatrixButton).Draw(p, l_Rectangle.Rectangle, Border);
