@@ -329,7 +329,7 @@ namespace Solvonex.Instrumentation.Professional
         {
             // The old buttons are copied before Clear, because Clear raises ObjectRemoved and
             // unhooks them.
-            ArrayList l = new ArrayList(Buttons);
+            ArrayList oldButtons = new ArrayList(Buttons);
 
             Buttons.Clear();
 
@@ -348,9 +348,9 @@ namespace Solvonex.Instrumentation.Professional
             // A button with no recorded cell gets one from its old flat index, using the new
             // ColCount. If ColCount changed, that button lands in a different row and column than
             // before.
-            for (int i = 0; i < l.Count; i++)
+            for (int i = 0; i < oldButtons.Count; i++)
             {
-                MatrixButton b = l[i] as MatrixButton;
+                MatrixButton b = oldButtons[i] as MatrixButton;
                 IMatrixButton ib = b as IMatrixButton;
 
                 if (ib.CreationRowIndex == -1 )
