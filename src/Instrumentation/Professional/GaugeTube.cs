@@ -60,16 +60,16 @@ namespace Solvonex.Instrumentation.Professional
 		protected override void CreateObjects()
 		{
 			m_Value = new ValueDouble();
-			base.AddSubClass((ISubClassBase)Value);
+			base.AddSubClass(Value);
 			m_ScaleRange = new ScaleRangeLinear();
-			base.AddSubClass((ISubClassBase)ScaleRange);
+			base.AddSubClass(ScaleRange);
 			m_ScaleDisplay = new ScaleDisplayLinear();
-			base.AddSubClass((ISubClassBase)ScaleDisplay);
+			base.AddSubClass(ScaleDisplay);
 			I_Display = ScaleDisplay;
 			m_Tube = new PointerGaugeTube();
-			base.AddSubClass((ISubClassBase)Tube);
+			base.AddSubClass(Tube);
 
-			((IScaleDisplay)I_Display).Range = (Solvonex.Classes.ScaleRange)m_ScaleRange;
+			I_Display.Range = m_ScaleRange;
 			// Changes are relayed so handlers receive this control as the sender instead of the
 			// inner value object.
 			Value.Changing += new ValueDoubleEventHandler(OnValueBeforeChange);
@@ -87,54 +87,54 @@ namespace Solvonex.Instrumentation.Professional
 			Tube.Width = 48; // tube width.
 			Tube.Alignment = AlignmentSide.CenterRight; // where the tube is aligned when unused space exists.
 
-			((Solvonex.Classes.ScaleRange)ScaleRange).Span = 100d;
-			((Solvonex.Classes.ScaleRange)ScaleRange).Min = 0d;
-			((Solvonex.Classes.ScaleRange)ScaleRange).Reverse = false;
+			ScaleRange.Span = 100d;
+			ScaleRange.Min = 0d;
+			ScaleRange.Reverse = false;
 
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorAuto.DesiredIncrement = 0d;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorAuto.MinTextSpacing = 1d;
-			((ScaleGeneratorBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorAuto).MinorCount = 4;
-			((ScaleGeneratorBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorAuto).MidIncluded = false;
-			((ScaleGeneratorBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorFixed).MinorCount = 4;
-			((ScaleGeneratorBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorFixed).MidIncluded = false;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorFixed.MajorCount = 6;
+			ScaleDisplay.GeneratorAuto.DesiredIncrement = 0d;
+			ScaleDisplay.GeneratorAuto.MinTextSpacing = 1d;
+			ScaleDisplay.GeneratorAuto.MinorCount = 4;
+			ScaleDisplay.GeneratorAuto.MidIncluded = false;
+			ScaleDisplay.GeneratorFixed.MinorCount = 4;
+			ScaleDisplay.GeneratorFixed.MidIncluded = false;
+			ScaleDisplay.GeneratorFixed.MajorCount = 6;
 			ScaleDisplay.AntiAliasEnabled = false;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorStyle = ScaleGeneratorStyle.Automatic;
+			ScaleDisplay.GeneratorStyle = ScaleGeneratorStyle.Automatic;
 			ScaleDisplay.Direction = SideDirection.Forward;
 			ScaleDisplay.Margin = 5; // Spacing between the tube and the scale.
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).StartRefValue = 0d;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).StartRefEnabled = false;
+			ScaleDisplay.StartRefValue = 0d;
+			ScaleDisplay.StartRefEnabled = false;
 			ScaleDisplay.TextRotation = TextRotation.None;
 			ScaleDisplay.TextAlignment = StringAlignment.Near;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextWidthMinValue = 0d;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextWidthMinAuto = false;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).LineInnerVisible = false; // Whether or not the scale's inner line is visible.
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).LineOuterVisible = false; // Whether or not the scale's outer line is visible.
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).Visible = true; // whether or not the scale is visible.
-			((TextFormatDouble)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting).Precision = 1;
-			((TextFormatDouble)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting).PrecisionStyle = PrecisionStyle.DecimalPlaces;
-			((TextFormatDouble)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting).UnitsText = "";
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting.Style = TextFormatDoubleStyle.Decimal;
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting.DateTimeFormat = "hh:mm:ss";
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMinor.Alignment = AlignmentStyle.Centered;
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMinor).Length = 3; // length, in pixels.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMinor).Color = Color.Black; // color.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMinor).Thickness = 1; // thickness.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).Length = 5; // length, in pixels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).Font = null; // Font used to display the labels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).ForeColor = Color.Empty; // Foreground color for the labels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).TextVisible = true; // Whether or not labels are shown.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).TextMargin = 2; // Margin between the label and tick, in pixels.
-			((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid.Alignment = AlignmentStyle.Centered;
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).Color = Color.Black; // color.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid).Thickness = 1; // thickness.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).Length = 7; // length, in pixels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).Font = null; // Font used to display the labels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).ForeColor = Color.Empty; // Foreground color for the labels.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).TextVisible = true; // Whether or not labels are shown.
-			((ScaleTickLabel)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).TextMargin = 2; // Margin between the label and tick, in pixels.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).Color = Color.Black; // color.
-			((ScaleTickBase)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor).Thickness = 1; // thickness.
+			ScaleDisplay.TextWidthMinValue = 0d;
+			ScaleDisplay.TextWidthMinAuto = false;
+			ScaleDisplay.LineInnerVisible = false; // Whether or not the scale's inner line is visible.
+			ScaleDisplay.LineOuterVisible = false; // Whether or not the scale's outer line is visible.
+			ScaleDisplay.Visible = true; // whether or not the scale is visible.
+			ScaleDisplay.TextFormatting.Precision = 1;
+			ScaleDisplay.TextFormatting.PrecisionStyle = PrecisionStyle.DecimalPlaces;
+			ScaleDisplay.TextFormatting.UnitsText = "";
+			ScaleDisplay.TextFormatting.Style = TextFormatDoubleStyle.Decimal;
+			ScaleDisplay.TextFormatting.DateTimeFormat = "hh:mm:ss";
+			ScaleDisplay.TickMinor.Alignment = AlignmentStyle.Centered;
+			ScaleDisplay.TickMinor.Length = 3; // length, in pixels.
+			ScaleDisplay.TickMinor.Color = Color.Black; // color.
+			ScaleDisplay.TickMinor.Thickness = 1; // thickness.
+			ScaleDisplay.TickMid.Length = 5; // length, in pixels.
+			ScaleDisplay.TickMid.Font = null; // Font used to display the labels.
+			ScaleDisplay.TickMid.ForeColor = Color.Empty; // Foreground color for the labels.
+			ScaleDisplay.TickMid.TextVisible = true; // Whether or not labels are shown.
+			ScaleDisplay.TickMid.TextMargin = 2; // Margin between the label and tick, in pixels.
+			ScaleDisplay.TickMid.Alignment = AlignmentStyle.Centered;
+			ScaleDisplay.TickMid.Color = Color.Black; // color.
+			ScaleDisplay.TickMid.Thickness = 1; // thickness.
+			ScaleDisplay.TickMajor.Length = 7; // length, in pixels.
+			ScaleDisplay.TickMajor.Font = null; // Font used to display the labels.
+			ScaleDisplay.TickMajor.ForeColor = Color.Empty; // Foreground color for the labels.
+			ScaleDisplay.TickMajor.TextVisible = true; // Whether or not labels are shown.
+			ScaleDisplay.TickMajor.TextMargin = 2; // Margin between the label and tick, in pixels.
+			ScaleDisplay.TickMajor.Color = Color.Black; // color.
+			ScaleDisplay.TickMajor.Thickness = 1; // thickness.
 		}
 
 		protected override Size GetDefaultSize()
@@ -153,7 +153,7 @@ namespace Solvonex.Instrumentation.Professional
 			// These ends must match the ones set in DoPaint; otherwise the ticks generated here
 			// differ from the painted ones and the computed width no longer fits the labels.
 			I_Display.SetBoundsEnds(2 * Tube.Tilt, innerHeight - Tube.Width / 2);
-			((IScaleDisplay)I_Display).Generate(p);
+			I_Display.Generate(p);
 			gra.Dispose();
 
 			// Auto-size width is tube plus widest scale depth plus the gap between them, e.g. 48 +
@@ -166,44 +166,44 @@ namespace Solvonex.Instrumentation.Professional
 		{
 			// Any change that can alter tick text, tick length, range or tube size changes the
 			// needed width, so each of these sources triggers a new auto-size.
-			if (sender == (object)ScaleDisplay)
+			if (sender == ScaleDisplay)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorAuto)
+			if (sender == ScaleDisplay.GeneratorAuto)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).GeneratorFixed)
+			if (sender == ScaleDisplay.GeneratorFixed)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMid)
+			if (sender == ScaleDisplay.TickMid)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMajor)
+			if (sender == ScaleDisplay.TickMajor)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TickMinor)
+			if (sender == ScaleDisplay.TickMinor)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)((Solvonex.Classes.ScaleDisplay)ScaleDisplay).TextFormatting)
+			if (sender == ScaleDisplay.TextFormatting)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)ScaleRange)
+			if (sender == ScaleRange)
 			{
 				base.DoAutoSize();
 			}
-			if (sender == (object)Tube)
+			if (sender == Tube)
 			{
 				base.DoAutoSize();
 			}
 			// Font changes on the control itself change label sizes and so the scale depth.
-			if (sender == (object)this && propertyName == "Font")
+			if (sender == this && propertyName == "Font")
 			{
 				base.DoAutoSize();
 			}
@@ -353,7 +353,7 @@ namespace Solvonex.Instrumentation.Professional
 			// centre of the rounded bulb, so the scale's minimum lines up with the bulb rather
 			// than the control's bottom edge.
 			I_Display.SetBoundsEnds(p.Top + 2 * Tube.Tilt, p.Bottom - Tube.Width / 2);
-			((IScaleDisplay)I_Display).Generate(p);
+			I_Display.Generate(p);
 			// Same width sum as CalculateAutoSize; whatever the control has beyond it becomes
 			// marginWidth, which may be negative when the control is narrower than the content.
 			int displayWidth = Tube.Width + I_Display.MaxDepth + ScaleDisplay.Margin;
@@ -403,13 +403,13 @@ namespace Solvonex.Instrumentation.Professional
 			// update the edge of the scale.
 			if (ScaleDisplay.Direction == SideDirection.Forward)
 			{
-				((IScaleDisplay)I_Display).EdgeRef = rec.Right + ScaleDisplay.Margin;
+				I_Display.EdgeRef = rec.Right + ScaleDisplay.Margin;
 			}
 			else
 			{
-				((IScaleDisplay)I_Display).EdgeRef = rec.Left - ScaleDisplay.Margin;
+				I_Display.EdgeRef = rec.Left - ScaleDisplay.Margin;
 			}
-			((IScaleDisplay)I_Display).Generate(p);
+			I_Display.Generate(p);
 
 			GraphicsPath gp = new GraphicsPath();
 
@@ -434,13 +434,13 @@ namespace Solvonex.Instrumentation.Professional
 			}
 
 			double numValue = Value.AsDouble;
-			if (numValue < ((Solvonex.Classes.ScaleRange)ScaleRange).Min)
+			if (numValue < ScaleRange.Min)
 			{
-				numValue = ((Solvonex.Classes.ScaleRange)ScaleRange).Min;
+				numValue = ScaleRange.Min;
 			}
-			if (numValue > ((Solvonex.Classes.ScaleRange)ScaleRange).Max)
+			if (numValue > ScaleRange.Max)
 			{
-				numValue = ((Solvonex.Classes.ScaleRange)ScaleRange).Max;
+				numValue = ScaleRange.Max;
 			}
 
 			// The value is clamped to the range before mapping, so an out-of-range value shows a
@@ -471,7 +471,7 @@ namespace Solvonex.Instrumentation.Professional
 			p.Graphics.FillTube3D(rec, gp3, dark, bright, Orientation.Vertical, .25f, false);
 			gp3.Dispose();
 
-			((IScaleDisplay)I_Display).Draw(p);
+			I_Display.Draw(p);
 		}
 	}
 }
