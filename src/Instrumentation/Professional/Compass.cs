@@ -144,7 +144,7 @@ namespace Solvonex.Instrumentation.Professional
 			// and outer margins, tick length, text margin, the widest label and the bezel. With
 			// the defaults (22 + 3 + 3 + 2 + 6 + 6 = 42) plus a 20 pixel label that gives (42 +
 			// 20) * 2 = 124.
-			int largest = ((Bezel.ActualThickness + (int)PositionDisplay.Radius + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth) * 2);
+			int largest = ((Bezel.ActualThickness + PositionDisplay.Radius + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth) * 2);
 			return new Size(largest, largest);
 		}
 		protected override void ManualSizeFixup(int innerWidth, int innerHeight)
@@ -160,7 +160,7 @@ namespace Solvonex.Instrumentation.Professional
 			// is left. For example, a width of 132 with the defaults and a 20 pixel label gives 66
 			// - (6 + 3 + 3 + 2 + 6 + 20) = 26. A small control or a large font can make this zero
 			// or negative.
-			PositionDisplay.Radius = ((int)(innerWidth / 2)) - (Bezel.ActualThickness + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth);
+			PositionDisplay.Radius = (innerWidth / 2) - (Bezel.ActualThickness + ScaleDisplay.MarginInner + ScaleDisplay.MarginOuter + ScaleDisplay.TextMargin + ScaleDisplay.TickLength + maxTextWidth);
 			base.ManualSizeFixup(innerWidth, innerHeight);
 		}
 
