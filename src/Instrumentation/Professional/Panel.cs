@@ -79,10 +79,10 @@ namespace Solvonex.Instrumentation.Professional
             // edge.
             Border.Style = BorderStyleControl.Flat;
 
-            ((Solvonex.Classes.Bevel)Bevel).Style      = BevelStyle.Raised;
-            ((Solvonex.Classes.Bevel)Bevel).Thickness  = BevelThickness.Thin;
-            ((Solvonex.Classes.Bevel)Bevel).MarginEdge = 5;
-            ((Solvonex.Classes.Bevel)Bevel).Visible    = true;
+            Bevel.Style      = BevelStyle.Raised;
+            Bevel.Thickness  = BevelThickness.Thin;
+            Bevel.MarginEdge = 5;
+            Bevel.Visible    = true;
             Bevel.Margin          = 2;
 
             // A null font and an empty color make the title use the control's own Font and
@@ -127,7 +127,7 @@ namespace Solvonex.Instrumentation.Professional
 
             int width = innerWidth;
 
-            width  = Math.Max(width,  size.Width +  2 * ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
+            width  = Math.Max(width,  size.Width +  2 * Bevel.MarginEdge);
 
             return new Size(width, 0);
         }
@@ -227,7 +227,7 @@ namespace Solvonex.Instrumentation.Professional
             // height. The title itself is drawn indented by the bevel edge margin.
             iRectangle bevelRectangle = new iRectangle(p.DrawRectangle);
 
-            ((IPanelTitle)Title).Draw(p, ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
+            ((IPanelTitle)Title).Draw(p, Bevel.MarginEdge);
             bevelRectangle.Top = ((IPanelTitle)Title).GetHeight(p);
             bevelRectangle.Height = p.DrawRectangle.Bottom - bevelRectangle.Top;
 
