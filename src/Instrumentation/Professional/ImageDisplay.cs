@@ -89,10 +89,10 @@ namespace Solvonex.Instrumentation.Professional
             m_TextLayout.NoClip = true;
             m_TextLayout.NoWrap = false;
             m_TextLayout.Trimming = StringTrimming.None;
-            ((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Style = StringAlignment.Center;
-            ((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Margin = 0.5;
-            ((TextLayoutBase)m_TextLayout).AlignmentVertical.Style = StringAlignment.Center;
-            ((TextLayoutBase)m_TextLayout).AlignmentVertical.Margin = 0.5;
+            m_TextLayout.AlignmentHorizontal.Style = StringAlignment.Center;
+            m_TextLayout.AlignmentHorizontal.Margin = 0.5;
+            m_TextLayout.AlignmentVertical.Style = StringAlignment.Center;
+            m_TextLayout.AlignmentVertical.Margin = 0.5;
         }
 
         protected override System.Drawing.Size GetDefaultSize()                             { return new Size(96, 96); }

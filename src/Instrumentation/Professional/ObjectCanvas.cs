@@ -89,10 +89,10 @@ namespace Solvonex.Instrumentation.Professional{
 			m_TextLayout.NoWrap = false;
 			m_TextLayout.Trimming = System.Drawing.StringTrimming.None;
 			
-			((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Style = System.Drawing.StringAlignment.Center;
-			((TextLayoutBase)m_TextLayout).AlignmentHorizontal.Margin = 0.5;
-			((TextLayoutBase)m_TextLayout).AlignmentVertical.Style = System.Drawing.StringAlignment.Center;
-			((TextLayoutBase)m_TextLayout).AlignmentVertical.Margin = 0.5;
+			m_TextLayout.AlignmentHorizontal.Style = System.Drawing.StringAlignment.Center;
+			m_TextLayout.AlignmentHorizontal.Margin = 0.5;
+			m_TextLayout.AlignmentVertical.Style = System.Drawing.StringAlignment.Center;
+			m_TextLayout.AlignmentVertical.Margin = 0.5;
 			
 			base.SetDefaults();
 		}
