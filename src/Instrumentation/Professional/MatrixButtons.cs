@@ -138,7 +138,7 @@ namespace Solvonex.Instrumentation.Professional
         {
             // Buttons must exist before RegenerateArray runs in SetDefaults. Add and remove
             // notifications keep m_UICollection and the event wiring in step with the collection.
-            m_Buttons = new MatrixButtonCollection(this as IComponentBase);
+            m_Buttons = new MatrixButtonCollection(this);
             m_UICollection = new UIInputCollection(this);
 
             m_MatrixSettings = new MatrixSettingsFull();

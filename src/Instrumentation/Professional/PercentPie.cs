@@ -58,7 +58,7 @@ namespace Solvonex.Instrumentation.Professional
         {
             // The collection gets this control as its owner. Item changes then come back through
             // PropertyChangedHook as sender == Items or a PercentItem.
-            m_Items = new PercentItemCollection(this as IComponentBase);
+            m_Items = new PercentItemCollection(this);
             m_Legend = new PercentLegend();
             // Registering the legend as a subclass is what lets its property changes reach
             // PropertyChangedHook.
