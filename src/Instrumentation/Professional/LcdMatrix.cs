@@ -399,8 +399,7 @@ namespace Solvonex.Instrumentation.Professional
 					this[colIndex, rowIndex].Char = (char)0;
 				}
 			}
-			string s = Text;
-			string[] lines = s.Split('\n');
+			string[] lines = Text.Split('\n');
 			for (int i = 0; i < lines.Length; i++)
 			{
 				if (i >= MatrixSettings.RowCount)
