@@ -10,11 +10,6 @@ using Solvonex.Interfaces;
 using Solvonex.Design;
 using System.Collections;
 
-#region Files
-//MatrixLeds.cs,
-//WinControls/Professional/MatrixLeds.cs
-#endregion //Files
-
 namespace Solvonex.Instrumentation.Professional
 {
     [DesignerCategory("code")]
