@@ -399,22 +399,21 @@ namespace Solvonex.Instrumentation.Professional
 					this[colIndex, rowIndex].Char = (char)0;
 				}
 			}
-			string s = Text;
-			string[] lines = s.Split('\n');
+			string[] lines = Text.Split('\n');
 			for (int i = 0; i < lines.Length; i++)
 			{
 				if (i >= MatrixSettings.RowCount)
 				{
 					return;
 				}
-				string ss = lines[i];
-				for (x = 0; x < ss.Length; x++)
+				string line = lines[i];
+				for (x = 0; x < line.Length; x++)
 				{
 					if (x >= MatrixSettings.ColCount)
 					{
 						break;
 					}
-					this[x, i].Char = ss[x];
+					this[x, i].Char = line[x];
 				}
 			}
 		}

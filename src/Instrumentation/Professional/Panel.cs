@@ -79,10 +79,10 @@ namespace Solvonex.Instrumentation.Professional
             // edge.
             Border.Style = BorderStyleControl.Flat;
 
-            ((Solvonex.Classes.Bevel)Bevel).Style      = BevelStyle.Raised;
-            ((Solvonex.Classes.Bevel)Bevel).Thickness  = BevelThickness.Thin;
-            ((Solvonex.Classes.Bevel)Bevel).MarginEdge = 5;
-            ((Solvonex.Classes.Bevel)Bevel).Visible    = true;
+            Bevel.Style      = BevelStyle.Raised;
+            Bevel.Thickness  = BevelThickness.Thin;
+            Bevel.MarginEdge = 5;
+            Bevel.Visible    = true;
             Bevel.Margin          = 2;
 
             // A null font and an empty color make the title use the control's own Font and
@@ -127,7 +127,7 @@ namespace Solvonex.Instrumentation.Professional
 
             int width = innerWidth;
 
-            width  = Math.Max(width,  size.Width +  2 * ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
+            width  = Math.Max(width,  size.Width +  2 * Bevel.MarginEdge);
 
             return new Size(width, 0);
         }
@@ -225,13 +225,13 @@ namespace Solvonex.Instrumentation.Professional
         {
             // The bevel is drawn below the title: the rectangle top is moved down by the title
             // height. The title itself is drawn indented by the bevel edge margin.
-            iRectangle title = new iRectangle(p.DrawRectangle);
+            iRectangle bevelRectangle = new iRectangle(p.DrawRectangle);
 
-            ((IPanelTitle)Title).Draw(p, ((Solvonex.Classes.Bevel)Bevel).MarginEdge);
-            title.Top = ((IPanelTitle)Title).GetHeight(p);
-            title.Height = p.DrawRectangle.Bottom - title.Top;
+            ((IPanelTitle)Title).Draw(p, Bevel.MarginEdge);
+            bevelRectangle.Top = ((IPanelTitle)Title).GetHeight(p);
+            bevelRectangle.Height = p.DrawRectangle.Bottom - bevelRectangle.Top;
 
-            ((IBevel)Bevel).Draw(p, title.Rectangle, BackColor, Orientation.Horizontal);
+            ((IBevel)Bevel).Draw(p, bevelRectangle.Rectangle, BackColor, Orientation.Horizontal);
         }
         #endregion
     }
