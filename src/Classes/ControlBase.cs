@@ -126,11 +126,6 @@ namespace Solvonex.Classes
 			subClass.SetControl(this);
 		}
 
-		protected void AddSubClass(ISubClassBase subClass)
-		{
-			AddSubClass((SubClassBase)subClass);
-		}
-
 		/// <summary>
 		/// Lets a control set example values when it is first put on a designer's surface.
 		/// </summary>
