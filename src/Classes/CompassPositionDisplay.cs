@@ -292,10 +292,6 @@ namespace Solvonex.Classes
             if (!TextVisible)
                 return;
 
-            StringFormat drawFormat = new StringFormat();
-            drawFormat.LineAlignment = StringAlignment.Center;
-            drawFormat.Alignment = StringAlignment.Center;
-            
             string text = m_TextFormat.GetText(value);
             // The text's top-left is offset by half its measured size, using integer halves. A
             // width of 41 shifts it 20 pixels left.
@@ -304,7 +300,6 @@ namespace Solvonex.Classes
 
             // Draw value
             p.Graphics.DrawString(text, TextFont, p.Graphics.Brush(TextForeColor), centerPoint.X - textSize.Width/2, centerPoint.Y - textSize.Height/2);
-            drawFormat.Dispose();
         }
     }
 }
