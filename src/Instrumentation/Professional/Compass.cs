@@ -58,7 +58,7 @@ namespace Solvonex.Instrumentation.Professional
 			Dispose(false);
 			}
 
-		//--------------------------------- Enod of constructors ------------------------------------
+		//--------------------------------- End of constructors ------------------------------------
 
 		//Create our sub classes
 		/// <summary> Create all objects in the control.</summary>

@@ -288,7 +288,6 @@ namespace Solvonex.Instrumentation.Professional
             Rectangle boundsP = new Rectangle(p.Left, p.Top, d, d);
             Point centerP = new Point(p.Left + d/2, p.Top + d/2);
             Rectangle boundsL = new Rectangle(p.Left + d, p.Top, p.Width - d, p.Height);
-            Size s = (Legend as IPercentLegend).GetRequiredSize(p, Items);
             currentPos = 0f;
 
             p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
